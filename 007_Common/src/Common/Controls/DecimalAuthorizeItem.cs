@@ -7,6 +7,7 @@ using com.calvelia.common.model;
 using com.calvelia.core.model;
 using Core.Ctrl;
 using Core.Framework;
+using Convert = System.Convert;
 
 
 namespace Common.Controls

@@ -4,6 +4,8 @@ namespace Common.Enums
     {
         Sucess,
         Error,
-        Alert
+        Alert,
+        错误,
+        正常
     }
 }

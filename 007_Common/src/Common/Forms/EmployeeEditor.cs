@@ -9,6 +9,8 @@ using Core.Forms;
 using Common.Ctrl;
 using Core.Ctrl;
 using Common.contract;
+using Convert = System.Convert;
+using EmployeeCtrl = Common.Ctrl.EmployeeCtrl;
 
 namespace Common.Forms
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using com.calvelia.core.contract;
 using com.calvelia.core.model;
+using Convert = System.Convert;
 
 namespace Common.Forms
 {

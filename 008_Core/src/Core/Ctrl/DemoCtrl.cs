@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using Core.Framework;
+using Convert = System.Convert;
 using com.calvelia.core.model;
 using com.calvelia.core.contract;
 

@@ -1,0 +1,28 @@
+using System;
+
+namespace Core.Attributes
+{
+    /// <summary>
+    /// 属性对应的表列名
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ColumnAttribute : Attribute
+    {
+        public ColumnAttribute(string columnName)
+        {
+            ColumnName = columnName;
+        }
+
+        public string ColumnName { get; private set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Property)]
+    public class PrimaryKeyAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Property)]
+    public class AutoIncreAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClientHost;
+using Core.Framework;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Closes the program's modal windows from outside, as a user would: each new modal form is
+    /// answered by the given handler (default: close it) and its text is recorded.
+    /// </summary>
+    public sealed class Modals : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        public readonly List<string> Texts = new List<string>();
+        public Func<Form, bool> Handler;
+
+        public Modals(Func<Form, bool> handler = null)
+        {
+            Handler = handler;
+            foreach (Form f in Application.OpenForms)
+                seen.Add(f);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || seen.Contains(f))
+                        continue;
+                    seen.Add(f);
+                    Texts.Add(f.Text + ":" + MessageText(f) + string.Join("|", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
+                    if (Handler == null || !Handler(f))
+                        f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Mono draws a message box's text instead of holding it in a control.
+        /// </summary>
+        private static string MessageText(Form f)
+        {
+            var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return field == null ? "" : field.GetValue(f) + "|";
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Signs in once through the main window, against the server stand-in and the database that
+    /// the test command starts.
+    /// </summary>
+    public class SignedIn
+    {
+        public readonly MdiForm Main;
+
+        public SignedIn()
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(SignedIn).Assembly.CodeBase).LocalPath));
+            Main = new MdiForm();
+            Assert.True(Main.SignIn("001", "0"), "seeded operator signs in");
+        }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<SignedIn>
+    {
+    }
+}
