@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Core.Controls;
-using Core.Expand;
 using Core.Forms;
 using Core.Framework;
 

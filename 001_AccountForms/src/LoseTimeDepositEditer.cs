@@ -8,6 +8,7 @@ using com.calvelia.deposit.model;
 using Core.Framework;
 using Core.Forms;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 
 namespace Account.Forms

@@ -7,6 +7,7 @@ using Core.Controls;
 using Core.Framework;
 using com.calvelia.account.contract;
 using com.calvelia.account.model;
+using Convert = System.Convert;
 
 namespace Account.Forms
 {

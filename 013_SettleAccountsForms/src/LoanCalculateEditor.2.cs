@@ -4,6 +4,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using Core.Framework;
+using Convert = System.Convert;
 
 namespace SettleAccounts.Forms
 {

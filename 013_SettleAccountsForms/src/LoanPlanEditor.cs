@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using Loan.Ctrl;
 using Loan.Util;
+using Convert = System.Convert;
 
 namespace SettleAccounts.Forms
 {

@@ -3,13 +3,12 @@ using System.Windows.Forms;
 using Core.Framework;
 using Core.Forms;
 
-using Core.Entity;
-using Core.Util;
 using Loan.Ctrl;
 using Loan.Util;
 using Deposit.Ctrl;
 using Microsoft.Reporting.WinForms;
 using BaseBussiness.Ctrl;
+using Convert = System.Convert;
 
 namespace SettleAccounts.Forms
 {

@@ -1,3 +1,4 @@
+using Convert = System.Convert;
 namespace SettleAccounts.Forms
 {
     using System;

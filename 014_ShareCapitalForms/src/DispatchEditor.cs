@@ -9,6 +9,7 @@ using com.calvelia.core.contract;
 using BaseBussiness.Forms;
 using com.calvelia.core.model;
 using Core.Controls;
+using Convert = System.Convert;
 
 namespace ShareCapital.Forms
 {

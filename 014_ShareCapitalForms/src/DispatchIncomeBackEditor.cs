@@ -11,6 +11,7 @@ using com.calvelia.basebusiness.model;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.core.contract;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace ShareCapital.Forms
 {

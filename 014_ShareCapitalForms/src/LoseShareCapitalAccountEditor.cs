@@ -9,10 +9,10 @@ using com.calvelia.account.contract;
 using com.calvelia.associator.contract;
 using com.calvelia.core.model;
 using com.calvelia.sharecapital.contract;
-using ShareCapital.Ctrl;
 using com.calvelia.sharecapital.model;
 using Core.Framework;
 using Core.Ctrl;
+using ShareCapital.Ctrl;
 
 namespace ShareCapital.Forms
 {

@@ -7,6 +7,7 @@ using Core.Forms;
 using com.calvelia.core.model;
 using com.calvelia.sharecapital.contract;
 using Core.Framework;
+using Convert = System.Convert;
 
 namespace ShareCapital.Forms {
     public partial class RegistCapitalEditor : EditForm {

@@ -12,7 +12,6 @@ using com.calvelia.sharecapital.model;
 using Core.Ctrl;
 using Core.Forms;
 using Core.Framework;
-using Core.Model;
 using Microsoft.Reporting.WinForms;
 
 namespace ShareCapital.Forms

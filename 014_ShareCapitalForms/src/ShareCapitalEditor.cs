@@ -10,7 +10,6 @@ using BaseBussiness.Forms;
 using Microsoft.Reporting.WinForms;
 using com.calvelia.sharecapital.model;
 using SomeBusiness.Forms;
-using ShareCapital.Ctrl;
 using BaseBussiness.Mdl;
 using com.calvelia.core.model;
 using com.calvelia.core.contract;
@@ -18,6 +17,7 @@ using com.calvelia.common.contract;
 using com.calvelia.sharecapital.contract;
 using com.calvelia.basebusiness.contract;
 using Convert = System.Convert;
+using ShareCapital.Ctrl;
 
 namespace ShareCapital.Forms
 {

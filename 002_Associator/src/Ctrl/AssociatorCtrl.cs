@@ -2,6 +2,7 @@ using System;
 using com.calvelia.core.model;
 using com.calvelia.associator.contract;
 using Core.Framework;
+using Convert = System.Convert;
 
 namespace Associator.Ctrl
 {

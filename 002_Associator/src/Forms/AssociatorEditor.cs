@@ -11,6 +11,7 @@ using com.calvelia.associator.model;
 using Microsoft.Reporting.WinForms;
 using com.calvelia.core.model;
 using Associator.Ctrl;
+using Convert = System.Convert;
 
 namespace Associator.Forms
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using com.calvelia.associator.contract;
 using com.calvelia.associator.model;
+using Convert = System.Convert;
 
 
 namespace Associator.Forms

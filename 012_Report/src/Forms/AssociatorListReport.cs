@@ -1,12 +1,12 @@
 using BaseBussiness.Ctrl;
 using BaseBussiness.Forms;
-using Core.ExtForm;
 using Core.Framework;
 using Microsoft.Reporting.WinForms;
 using Report.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

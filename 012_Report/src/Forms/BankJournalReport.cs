@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

@@ -8,6 +8,7 @@ using Microsoft.Reporting.WinForms;
 using Core.Framework;
 using BaseBussiness.Model;
 using com.calvelia.yearsettle.model;
+using Convert = System.Convert;
 
 namespace Report.Forms {
     /// <summary>

@@ -10,6 +10,7 @@ using Report.Model;
 using BaseBussiness.Forms;
 using BaseBussiness.Ctrl;
 using System.Data;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

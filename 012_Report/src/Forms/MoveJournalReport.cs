@@ -1,6 +1,5 @@
 using BaseBussiness.Ctrl;
 using BaseBussiness.Forms;
-using Core.ExtForm;
 using Core.Framework;
 using Microsoft.Reporting.WinForms;
 using Report.Model;
@@ -8,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

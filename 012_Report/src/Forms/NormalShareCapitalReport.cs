@@ -11,6 +11,7 @@ using BaseBussiness.Forms;
 using Microsoft.Reporting.WinForms;
 using Report.Model;
 using Report;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

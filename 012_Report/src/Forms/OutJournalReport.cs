@@ -8,6 +8,7 @@ using BaseBussiness.Forms;
 using Microsoft.Reporting.WinForms;
 using Report.Model;
 using com.calvelia.report.model;
+using Convert = System.Convert;
 
 namespace Report.Forms {
     /// <summary>

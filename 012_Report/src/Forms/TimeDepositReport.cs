@@ -8,6 +8,7 @@ using Microsoft.Reporting.WinForms;
 using Report.Model;
 using com.calvelia.report.contract;
 using com.calvelia.report.model;
+using Convert = System.Convert;
 
 namespace Report.Forms
 {

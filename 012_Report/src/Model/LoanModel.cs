@@ -1,5 +1,5 @@
-using BaseBussiness.Attributes;
 using System;
+using BaseBussiness.Attributes;
 
 namespace Report.Model
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using Core.Framework;
-using Core.Tool;
-using Core.Current;
 using System.Data.Common;
 
 namespace BaseBussiness.Ctrl

@@ -3,6 +3,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Ctrl
 {

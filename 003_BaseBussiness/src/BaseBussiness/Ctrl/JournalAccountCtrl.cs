@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.basebusiness.util;
 using System.Data;
 using System.Data.Common;
 using Core.Framework;

@@ -1,5 +1,4 @@
 using System;
-using Core.Utilities;
 using Core.Framework;
 using System.Runtime.Remoting.Contexts;
 using MySql.Data.MySqlClient;

@@ -1,11 +1,9 @@
 using System;
 
-using com.calvelia.framework.model.Collection;
 using BaseBussiness.Model;
 using System.Data;
 using System.Data.OleDb;
 using Core.Framework;
-using com.calvelia.framework.Framework.Common;
 using com.calvelia.common.model;
 
 namespace BaseBussiness.Ctrl

@@ -6,7 +6,6 @@ using Core.Forms;
 using com.calvelia.common.contract;
 using com.calvelia.common.model;
 using Core.Framework;
-using com.calvelia.framework.Framework.Common;
 using Core.Controls;
 using System.Reflection;
 using Microsoft.Reporting.WinForms;

@@ -1,3 +1,4 @@
+using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     using BaseBussiness.Ctrl;

@@ -7,6 +7,7 @@ using com.calvelia.basebusiness.model;
 using Core.Framework;
 using BaseBussiness.Mdl;
 using com.calvelia.basebusiness.contract;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms {
     public partial class DayAccount1 : Form {

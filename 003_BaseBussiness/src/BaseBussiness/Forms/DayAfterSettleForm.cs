@@ -1,10 +1,8 @@
+using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     using BaseBussiness;
-    using BaseBussiness.Company;
     using BaseBussiness.Ctrl;
-    using BaseBussiness.Db;
-    using BaseBussiness.Enum;
     using BaseBussiness.Model;
     using BaseBussiness.Mdl;
     using Core;

@@ -12,6 +12,7 @@ using com.calvelia.common.contract;
 using System.Windows.Forms;
 using com.calvelia.common.model;
 using System.Text;
+using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     /// <summary>

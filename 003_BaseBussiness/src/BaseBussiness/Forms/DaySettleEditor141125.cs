@@ -14,6 +14,7 @@ using Common.Enums;
 using Common;
 using Core.Controls;
 using Common.Util;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

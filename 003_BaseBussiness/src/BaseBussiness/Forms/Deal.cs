@@ -6,6 +6,7 @@ using Core.Ctrl;
 using com.calvelia.basebusiness.contract;
 using Core.Framework;
 using com.calvelia.basebusiness.model;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

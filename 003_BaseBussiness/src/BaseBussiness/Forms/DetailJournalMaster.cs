@@ -9,6 +9,7 @@ using BaseBussiness.Ctrl;
 using Core.Framework;
 using Core.Controls;
 using Microsoft.Reporting.WinForms;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

@@ -11,8 +11,8 @@ using Core.Forms;
 using com.calvelia.core.contract;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.basebusiness.model;
-using com.calvelia.basebusiness.param;
 using BaseBussiness.Ctrl;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

@@ -7,14 +7,12 @@ using System.Windows.Forms;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.core.contract;
 using com.calvelia.core;
-using com.calvelia.basebusiness.common;
 using System.Collections;
 using BaseBussiness.Util;
 using com.calvelia.report.contract;
 using com.calvelia.report.model;
 using Core;
 using Core.Framework;
-using BaseBussiness.Mdl.WagesManageSystemMdl;
 using BaseBussiness.Model;
 using Convert = System.Convert;
 

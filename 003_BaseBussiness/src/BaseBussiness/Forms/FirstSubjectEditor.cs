@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using BaseBussiness.Ctrl;
 using Core.Framework;
-using Core.Utilities;
 using Common.Ctrl;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

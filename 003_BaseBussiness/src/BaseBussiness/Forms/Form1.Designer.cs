@@ -2,24 +2,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.Controls;
 using System.ComponentModel;
-using Common.Logic;
 using Common;
-using Core.Lib;
-using Core.Threading;
-using Core.Logic;
-using Core.Service;
 using Core;
-using Core.Model;
-using Common.Kit;
-using Core.Collections;
-using Core.Misc;
 using System.Collections.Generic;
-using Core.Exceptions;
-using Core.Data;
-using Core.Drawing;
 
 using Core.Attributes;
-using Common.Model;
 
 namespace BaseBussiness.Forms
 {

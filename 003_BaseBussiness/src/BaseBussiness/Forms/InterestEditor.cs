@@ -6,8 +6,8 @@ using Core.Controls;
 using Core.Forms;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.basebeans.contract;
 using Common.Ctrl;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

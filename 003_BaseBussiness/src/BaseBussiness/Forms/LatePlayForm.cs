@@ -1,9 +1,7 @@
 namespace BaseBussiness.Forms
 {
     using BaseBussiness;
-    using BaseBussiness.Company;
     using BaseBussiness.Ctrl;
-    using BaseBussiness.Db;
     using BaseBussiness.Mdl;
     using Core;
     using Core.Controls;

@@ -7,7 +7,6 @@ using com.calvelia.basebusiness.contract;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Core.Model;
 using com.calvelia.manual.model;
 using System.Threading;
 using System.Linq;

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.basebusiness.model;
-using Core.Exceptions;
 using BaseBussiness.Ctrl;
 using BaseBussiness.Mdl;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

@@ -1,14 +1,11 @@
 using Core.Framework;
-using Core.Model;
 using Microsoft.Reporting.WinForms;
-using ReportView;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using BaseBussiness.Ctrl;
 using System.Drawing;
 using System.Windows.Forms;
-using Configs.CfgModel;
 
 namespace BaseBussiness.Forms
 {

@@ -1,10 +1,7 @@
 using BaseBussiness.Ctrl;
 using BaseBussiness.Model;
 using Core.Framework;
-using Core.Model;
 using Microsoft.Reporting.WinForms;
-using Photowall;
-using ReportView;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,6 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BaseBussiness.Mdl;
+using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     /// <summary>

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Common.Util;
-using Core.BaseInterface;
 using Convert = Core.Framework.Convert;
 
 namespace BaseBussiness.Forms

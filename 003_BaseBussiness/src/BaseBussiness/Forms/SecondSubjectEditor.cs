@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Core.Controls;
-using Core.Forms.Model.Object;
 using Core.Framework;
 
 namespace BaseBussiness.Forms

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using com.calvelia.basebusiness.model;
 using Core.Framework;
+using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     public partial class SummaryJournalMaster : Form

@@ -8,10 +8,9 @@ using System.Windows.Forms;
 using BaseBussiness.Mdl;
 using BaseBussiness.Ctrl;
 using con = com.calvelia.basebusiness;
-using App;
-using Core.DeclaringTable;
 using Core.Framework;
 using Microsoft.Reporting.WinForms;
+using Convert = System.Convert;
 
 namespace BaseBussiness.Forms
 {

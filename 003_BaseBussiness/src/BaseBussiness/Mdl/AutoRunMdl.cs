@@ -1,4 +1,3 @@
-using Core.Mdl;
 
 namespace BaseBussiness.Mdl
 {

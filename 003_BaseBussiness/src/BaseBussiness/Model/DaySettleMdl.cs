@@ -1,5 +1,4 @@
 using System;
-using Core.Utilities;
 using Common.Ctrl;
 
 namespace BaseBussiness.Model

@@ -5,7 +5,6 @@ using Core.Framework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.calvelia.core.Events;
 
 namespace BaseBussiness.Util
 {

@@ -6,6 +6,7 @@ using Core.Framework;
 using MySql.Data.MySqlClient;
 using BaseBussiness.Ctrl;
 using Core.Ctrl;
+using Convert = System.Convert;
 
 namespace Deposit.Ctrl
 {

@@ -13,7 +13,6 @@ using com.calvelia.core.contract;
 using com.calvelia.common.contract;
 using com.calvelia.deposit.contract;
 
-using com.calvelia.global.util;
 using com.calvelia.core.model;
 using BaseBussiness.Mdl;
 using Core.Forms;

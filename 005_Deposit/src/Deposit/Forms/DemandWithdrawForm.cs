@@ -13,13 +13,13 @@ using Core.Framework;
 using Core.Ctrl;
 
 using SomeBusiness.Forms;
-using Core.Enums;
 using com.calvelia.core.contract;
 using com.calvelia.deposit.model;
 using BaseBussiness.Mdl;
 using BaseBussiness.Forms;
 using Account.Forms;
 using Convert = System.Convert;
+using Core.Enums;
 
 namespace Deposit.Forms
 {

@@ -1,7 +1,6 @@
 using BaseBussiness.Forms;
 using com.calvelia.account.contract;
 using com.calvelia.common.contract;
-using com.calvelia.common.util;
 using Core.Ctrl;
 using Core.Forms;
 using Core.Framework;
@@ -16,6 +15,7 @@ using BaseBussiness.Util;
 using com.calvelia.account.model;
 using Core.Controls;
 using com.calvelia.core.contract;
+using Convert = System.Convert;
 
 namespace Deposit.Forms
 {

@@ -7,10 +7,10 @@ using com.calvelia.core.contract;
 using com.calvelia.core.model;
 using com.calvelia.deposit.contract;
 using com.calvelia.deposit.model;
-using Core.Common;
 using Core.Forms;
 using Core.Framework;
 using SomeBusiness.Forms;
+using Convert = System.Convert;
 
 namespace Deposit.Forms
 {

@@ -18,11 +18,8 @@ using com.calvelia.deposit.model;
 using System.Data.OleDb;
 using BaseBussiness.Forms;
 using com.calvelia.common.model;
-using com.calvelia.common.miunte;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.common.util;
 using Common.Util;
-using com.calvelia.deposit.util;
 using Convert = System.Convert;
 
 namespace Deposit.Forms

@@ -1,9 +1,6 @@
 using System;
-using DayLight.Account.RecordBussiness;
 using Deposit.Ctrl;
-using Com.DayLight.BaseBusiness.Model;
 using BaseBussiness.Ctrl;
-using Deposit.Enum;
 using Core.Framework;
 using System.Windows.Forms;
 using com.calvelia.basebusiness.contract;

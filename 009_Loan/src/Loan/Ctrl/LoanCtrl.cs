@@ -9,6 +9,7 @@ using Account.Ctrl;
 using System.Data.Common;
 using com.calvelia.loan.contract;
 using com.calvelia.loan.model;
+using Convert = System.Convert;
 
 namespace Loan.Ctrl
 {

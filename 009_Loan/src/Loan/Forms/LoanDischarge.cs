@@ -18,8 +18,8 @@ using com.calvelia.deposit.model;
 using com.calvelia.loan.model;
 using com.calvelia.core.contract;
 using com.calvelia.loan.contract;
-using ShareCapital.Ctrl;
 using Convert = System.Convert;
+using ShareCapital.Ctrl;
 namespace Loan.Forms
 {
     /// <summary>

@@ -7,7 +7,7 @@ using Core.Controls;
 using com.calvelia.loan.contract;
 using Core.Framework;
 using com.calvelia.core.contract;
-using com.calvelia.loan.objects;
+using Convert = System.Convert;
 
 namespace Loan.Forms
 {

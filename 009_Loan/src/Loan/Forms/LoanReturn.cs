@@ -9,7 +9,6 @@ using Core.Framework;
 using Core.Ctrl;
 
 using com.calvelia.common.model;
-using com.calvelia.common.util;
 using com.calvelia.loan.model;
 using com.calvelia.loan.contract;
 using BaseBussiness.Forms;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Core.Framework.Entity;
 using Core.Framework;
-using Core.Orm;
 using com.calvelia.loan.model;
 using Loan.Ctrl;
 using Loan.Util;

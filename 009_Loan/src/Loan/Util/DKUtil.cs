@@ -1,8 +1,6 @@
 using System;
 
 using Core.Framework;
-using Core.Framework.Entity;
-using Core.Orm;
 using Convert = Core.Framework.Convert;
 
 namespace Loan.Util

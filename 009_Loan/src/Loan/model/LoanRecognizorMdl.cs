@@ -1,6 +1,4 @@
 using Core.Framework;
-using Core.Framework.WebService;
-using Core.Framework.FormBuilderDescription;
 
 
 namespace Loan.model

@@ -1,6 +1,7 @@
 using Core.Framework;
 using System;
 using com.calvelia.sharecapital.contract;
+using Convert = System.Convert;
 
 namespace TimeShareCapital.Ctrl
 {

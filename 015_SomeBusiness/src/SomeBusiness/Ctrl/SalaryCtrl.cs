@@ -1,6 +1,5 @@
 using BaseBussiness.Ctrl;
 using Core.Framework;
-using Core.Tool;
 using MySql.Data.MySqlClient;
 using System.Data;
 using System;

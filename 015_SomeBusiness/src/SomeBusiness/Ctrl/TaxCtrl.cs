@@ -4,6 +4,7 @@ using Core.Framework;
 using MySql.Data.MySqlClient;
 using BaseBussiness.Ctrl;
 using com.calvelia.basebusiness.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Ctrl
 {

@@ -8,6 +8,7 @@ using com.calvelia.core.contract;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.basebusiness.model;
 using com.calvelia.core.model;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Ctrl
 {

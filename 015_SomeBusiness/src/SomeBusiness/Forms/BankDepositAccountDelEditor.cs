@@ -4,11 +4,10 @@ using System.Text;
 using System.Drawing;
 using Core.Forms;
 using Core.Framework;
-using Core.Model;
 using Core.Controls;
-using SomeBusiness.Properties;
 using BaseBussiness.Ctrl;
 using System.ComponentModel;
+using Convert = System.Convert;
 
 
 namespace SomeBusiness.Forms

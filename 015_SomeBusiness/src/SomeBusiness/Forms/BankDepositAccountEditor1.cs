@@ -10,7 +10,7 @@ using BaseBussiness.Forms;
 using com.calvelia.basebusiness.model;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.basebusiness.model.common;
+using Convert = System.Convert;
 
 
 namespace SomeBusiness.Forms

@@ -7,11 +7,9 @@ using Core.Framework;
 using Core.Forms;
 using com.calvelia.basebusiness.contract;
 using BaseBussiness.Ctrl;
-using com.calvelia.basebusiness.entity;
-using com.calvelia.basebusiness.custom;
 using BaseBussiness.Forms;
-using com.calvelia.core.entity;
 using com.calvelia.core.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -8,6 +8,7 @@ using BaseBussiness.Forms;
 using BaseBussiness.Ctrl;
 using SomeBusiness.Ctrl;
 using com.calvelia.basebusiness.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -8,7 +8,6 @@ using com.calvelia.basebusiness.model;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using BaseBussiness.Forms;
-using com.calvelia.basebusiness.model.common;
 using BaseBussiness.Ctrl;
 
 namespace SomeBusiness.Forms

@@ -6,6 +6,7 @@ using Core.Forms;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.core.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -6,6 +6,7 @@ using Core.Framework;
 using com.calvelia.core.contract;
 using com.calvelia.basebusiness.contract;
 using Core.Controls;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

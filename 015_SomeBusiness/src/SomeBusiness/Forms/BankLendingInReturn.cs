@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

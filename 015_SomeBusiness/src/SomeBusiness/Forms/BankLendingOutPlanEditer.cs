@@ -8,10 +8,10 @@ using Core.Forms;
 using Core.Framework;
 
 using com.calvelia.basebusiness.contract;
-using com.calvelia.basebusiness.dto;
 using com.calvelia.common.contract;
 using com.calvelia.core.contract;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

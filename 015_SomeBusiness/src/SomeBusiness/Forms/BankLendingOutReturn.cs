@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using Core.Forms;
 using Core.Framework;
 using BaseBussiness.Contract;
-using Core.Common.Contract;
 using com.calvelia.common.model;
 using com.calvelia.core.contract;
 using BaseBussiness.Forms;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.basebusiness;
+using Convert = System.Convert;
 
 
 namespace SomeBusiness.Forms

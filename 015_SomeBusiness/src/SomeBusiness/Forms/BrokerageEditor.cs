@@ -8,8 +8,8 @@ using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.core.contract;
 using Core.Controls;
-using BaseBussiness.Datasets;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

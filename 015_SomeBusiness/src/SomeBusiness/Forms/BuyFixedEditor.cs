@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using Core.Controls;
 using Core.Ctrl;
 using Core.Framework;
-using Core.Report;
 using Core.Forms;
 using com.calvelia.basebusiness.contract;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 namespace SomeBusiness.Forms
 {
     public class BuyFixedEditor : EditForm

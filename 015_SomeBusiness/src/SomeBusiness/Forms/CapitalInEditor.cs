@@ -12,6 +12,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -7,10 +7,9 @@ using com.calvelia.basebusiness.contract;
 using Core.Controls;
 using Core.Ctrl;
 using Core.Framework;
-using Core.Grid;
-using Core.Report;
 using Core.Forms;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

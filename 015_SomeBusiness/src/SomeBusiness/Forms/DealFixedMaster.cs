@@ -3,7 +3,6 @@ using Core.Controls;
 using Core.Forms;
 using Core.Framework;
 using SomeBusiness.contract;
-using BaseBussiness.BusinessEntity;
 using BaseBussiness.Forms;
 
 

@@ -1,5 +1,4 @@
 using BaseBussiness.Forms;
-using Core.Code;
 using Core.Controls;
 namespace SomeBusiness.Forms
 {

@@ -5,11 +5,10 @@ using BaseBussiness.Forms;
 using Core.Controls;
 using BaseBussiness.Ctrl;
 using com.calvelia.core.contract;
-using com.calvelia.core.bean;
 using Core.Framework;
 using BaseBussiness.Util;
-using com.calvelia.somebusiness.common;
 using com.calvelia.basebusiness.contract;
+using Convert = System.Convert;
 namespace SomeBusiness.Forms
 {
     public partial class FinancialCostEditer : Core.Forms.EditForm

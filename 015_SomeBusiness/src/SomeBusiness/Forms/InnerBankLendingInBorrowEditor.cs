@@ -7,8 +7,8 @@ using SomeBusiness.contract;
 using Core.Framework;
 
 using com.calvelia.core.contract;
-using BaseBussiness.BusinessEntity;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -4,9 +4,6 @@ using SomeBusiness.contract;
 using SomeBusiness.Model;
 using System;
 using System.Windows.Forms;
-using Core.Logger;
-using Core.Utils;
-using Core.Reports.ExpressionUtil;
 using Core.Framework;
 
 namespace SomeBusiness.Forms

@@ -1,7 +1,6 @@
 using BaseBussiness.Forms;
 using com.calvelia.core.contract;
 using Core.Controls;
-using Core.Entity;
 using Core.Forms;
 using Core.Framework;
 using SomeBusiness.contract;
@@ -9,6 +8,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -6,14 +6,12 @@ using Core.Controls;
 using Core.Framework;
 using SomeBusiness.Ctrl;
 using com.calvelia.core.contract;
-using com.calvelia.core.util;
 using com.calvelia.core.model;
-using com.calvelia.basebusiness.contant;
 using com.calvelia.basebusiness.model;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.basebusiness.Orm;
 using BaseBussiness.Ctrl;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

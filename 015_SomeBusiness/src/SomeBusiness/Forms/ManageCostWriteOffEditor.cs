@@ -5,11 +5,11 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Core.Forms;
-using BaseBussiness.Read.Ctrl;
 using BaseBussiness.Ctrl;
 using Core.Framework;
 using SomeBusiness.contract;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

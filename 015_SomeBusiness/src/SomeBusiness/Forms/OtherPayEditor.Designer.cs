@@ -1,5 +1,4 @@
 using BaseBussiness.Forms;
-using Core.Code;
 namespace SomeBusiness.Forms
 {
     partial class OtherPayEditor

@@ -5,12 +5,11 @@ using BaseBussiness.Forms;
 using Core.Controls;
 using BaseBussiness.Ctrl;
 using com.calvelia.core.contract;
-using com.calvelia.core.bean;
 using Core.Framework;
 using BaseBussiness.Util;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.somebusiness.servlet;
-using com.calvelia.somebusiness.common;
+using Convert = System.Convert;
 namespace SomeBusiness.Forms
 {
     public partial class OtherPayEditor : Core.Forms.EditForm

@@ -1,3 +1,4 @@
+using Convert = System.Convert;
 namespace SomeBusiness.Forms {
 
     using System;

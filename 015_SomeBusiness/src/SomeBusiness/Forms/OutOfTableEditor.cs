@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BaseBussiness.Entity;
 using Core.Controls;
 using Core.Forms;
 using Core.Framework;
@@ -8,6 +7,7 @@ using BaseBussiness.Ctrl;
 using com.calvelia.core.contract;
 using com.calvelia.basebusiness.contract;
 using System.Text;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

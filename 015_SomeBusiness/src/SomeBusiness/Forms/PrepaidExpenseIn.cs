@@ -7,6 +7,7 @@ using com.calvelia.core.contract;
 using com.calvelia.somebusiness.contract;
 using Core.Forms;
 using Core.Framework;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -10,6 +10,7 @@ using Core.Controls;
 using Core.Forms;
 using Core.Framework;
 using Session = Core.Framework.Session;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

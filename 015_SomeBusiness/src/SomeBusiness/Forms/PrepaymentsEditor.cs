@@ -6,6 +6,7 @@ using Core.Forms;
 using BaseBussiness.Forms;
 using Core.Framework;
 using com.calvelia.somebusiness.servlet;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

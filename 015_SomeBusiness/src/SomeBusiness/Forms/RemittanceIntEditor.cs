@@ -11,6 +11,7 @@ using com.calvelia.core.contract;
 using Core.Controls;
 using Core.Forms;
 using Core.Framework;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

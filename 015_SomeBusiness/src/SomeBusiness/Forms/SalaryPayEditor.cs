@@ -7,6 +7,7 @@ using com.calvelia.core.contract;
 using Core.Framework;
 using Core.Forms;
 using SomeBusiness.Ctrl;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

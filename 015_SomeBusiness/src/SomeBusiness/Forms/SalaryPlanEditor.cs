@@ -6,6 +6,7 @@ using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using SomeBusiness.Ctrl;
 using com.calvelia.core.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.core.contract;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -7,6 +7,7 @@ using Core.Forms;
 using com.calvelia.basebusiness.contract;
 using com.calvelia.basebusiness.model;
 using SomeBusiness.Ctrl;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

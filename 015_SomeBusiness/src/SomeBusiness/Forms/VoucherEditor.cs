@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using Core.Ctrl;
 using Core.Framework;
 using BaseBussiness.Ctrl;
-using Core.Business;
 using BaseBussiness.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using com.calvelia.basebusiness.contract;
 using Core.Framework;
 using Core.Forms;
+using Convert = System.Convert;
 
 namespace SomeBusiness.Forms
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using com.calvelia.core.model;
-using com.calvelia.core.util;
 using SomeBusiness.Ctrl;
 using Core.Framework;
 namespace SomeBusiness.Forms

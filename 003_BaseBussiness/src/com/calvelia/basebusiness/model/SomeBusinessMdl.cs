@@ -1,5 +1,4 @@
 using Core.Attributes;
-using Core.Collections;
 
 namespace com.calvelia.basebusiness.model
 {

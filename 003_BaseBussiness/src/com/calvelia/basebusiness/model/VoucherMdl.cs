@@ -1,4 +1,3 @@
-using Core.Collections;
 using Core.Attributes;
 using com.calvelia.common.model;
 

@@ -1,6 +1,5 @@
 using com.calvelia.basebusiness.contract;
 using Core.Framework;
-using Core.Mdl;
 using System;
 
 namespace com.calvelia.core.model

@@ -1,0 +1,6 @@
+namespace com.calvelia.basebusiness.model
+{
+    public class BankDepositMdl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace com.calvelia.common.model
+{
+    public class LoanUseMethodMdl
+    {
+    }
+}

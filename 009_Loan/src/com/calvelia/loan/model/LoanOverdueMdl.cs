@@ -1,0 +1,6 @@
+namespace com.calvelia.loan.model
+{
+    public class LoanOverdueMdl
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using com.calvelia.yearsettle.model;
+
+namespace com.calvelia.yearsettle.contract
+{
+    public interface IYearSettleServlet
+    {
+        List<IncomPhotoMdl> QueryIncomPhoto(string connCode);
+    }
+}
