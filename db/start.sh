@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the project's own MariaDB server (if it is not running yet), then loads schema.sql and
-# seed.sql and grants user coop/coop on dawnbase and selbedor. Running it again reloads both
+# seed.sql (then each part's seed-<part>.sql) and grants user coop/coop on dawnbase and selbedor. Running it again reloads both
 # files, which resets every table to the seed rows.
 #
 #   DB_DIR   data directory (default: <repo>/.db); socket, pid file and log live inside it
@@ -96,6 +96,9 @@ fi
 echo "Loading schema.sql and seed.sql"
 root_sql <"$HERE/schema.sql"
 root_sql <"$HERE/seed.sql"
+for part in "$HERE"/seed-*.sql; do
+    [ -e "$part" ] && root_sql <"$part"
+done
 
 root_sql <<'SQL'
 CREATE USER IF NOT EXISTS 'coop'@'127.0.0.1' IDENTIFIED BY 'coop';

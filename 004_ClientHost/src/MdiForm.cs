@@ -23,6 +23,7 @@ namespace ClientHost
         {
             Text = "农村资金互助社业务系统";
             IsMdiContainer = true;
+            Size = new Size(1024, 768);
             WindowState = FormWindowState.Maximized;
             Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             menu = new MenuStrip { Name = "menu" };
