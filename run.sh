@@ -29,7 +29,7 @@ stop_all() {
 
 start_services() {
   bash db/start.sh
-  mono bin/ServerStub.exe > "$ROOT/bin/server.log" 2>&1 &
+  mono bin/ServerStub.exe > "$ROOT/bin/server.log" 2>&1 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&- &
   SERVER_PID=$!
   for _ in $(seq 1 50); do
     grep -q "listening" "$ROOT/bin/server.log" 2>/dev/null && return 0

@@ -278,7 +278,7 @@ CREATE TABLE auto_run (run_date DATE NOT NULL, item_id INT NOT NULL, result TINY
   oper_code VARCHAR(16) NULL, oper_time DATETIME NULL, memo VARCHAR(255) NULL, PRIMARY KEY (run_date, item_id));
 CREATE TABLE auto_run_result (run_date DATE PRIMARY KEY, result TINYINT(1) NOT NULL);
 CREATE TABLE navigation (Id INT AUTO_INCREMENT PRIMARY KEY, p_id INT NOT NULL, text VARCHAR(64) NOT NULL,
-  function_code VARCHAR(64) NULL, employee_type_id INT NOT NULL, args VARCHAR(255) NULL);
+  function_code VARCHAR(255) NULL, employee_type_id INT NOT NULL, args VARCHAR(255) NULL);
 CREATE TABLE authorization (Id INT PRIMARY KEY, name VARCHAR(64) NULL, value VARCHAR(64) NULL, isOpened TINYINT(1) NOT NULL DEFAULT 1);
 CREATE TABLE switches (Id INT PRIMARY KEY, name VARCHAR(64) NULL, value TINYINT(1) NOT NULL DEFAULT 0);
 

@@ -74,7 +74,7 @@ else
         --collation-server=utf8mb4_general_ci \
         --innodb-flush-log-at-trx-commit=2 \
         --innodb-log-file-size=16M \
-        </dev/null >/dev/null 2>&1 &
+        </dev/null >/dev/null 2>&1 3>&- 4>&- 5>&- 6>&- 7>&- 8>&- 9>&- &
     SERVER_PID=$!
     for _ in $(seq 1 120); do
         if "$ADMIN" --no-defaults --socket="$SOCK" -uroot ping >/dev/null 2>&1; then

@@ -116,7 +116,7 @@ namespace BaseBussiness.Ctrl
         /// </summary>
         /// <param name="ids"></param>
         /// <returns></returns>
-        public static DataTable QuerySecondSubjectsBySecondSubjectId(int[] ids)
+        public static DataTable QuerySecondSubjectsBySecondSubjectId(params int[] ids)
         {
             string idStr = string.Empty;
             foreach(int id in ids)

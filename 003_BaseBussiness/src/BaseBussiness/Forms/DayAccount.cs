@@ -1,4 +1,3 @@
-using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     using BaseBussiness.Ctrl;
@@ -7,6 +6,7 @@ namespace BaseBussiness.Forms
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using Convert = System.Convert;
 
     /// <summary>
     /// Daily ledger form. The grid lists debit and credit totals per first- and second-level

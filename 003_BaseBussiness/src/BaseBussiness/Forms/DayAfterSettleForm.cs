@@ -1,4 +1,3 @@
-using Convert = System.Convert;
 namespace BaseBussiness.Forms
 {
     using BaseBussiness;
@@ -16,6 +15,7 @@ namespace BaseBussiness.Forms
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
+    using Convert = System.Convert;
 
     /// <summary>
     /// Day-end settlement screen: a date picker, a grid of PlanBusinessMdl rows, and a button that

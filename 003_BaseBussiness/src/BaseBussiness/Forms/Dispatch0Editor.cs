@@ -50,7 +50,7 @@ namespace BaseBussiness.Forms
 
 			IDealServlet sereve = ServiceUtil.GetService<IDealServlet>("Deal");
 			List<DealMdl> dealMdls = sereve.QueryBorrowGroupByFirstSubjectId(Session.ConnCode
-						, 103);
+						, new int[] { 103 });
 
 			// A null or empty result shows "?". Otherwise only the first row's Remain is shown.
 			if (dealMdls == null || dealMdls.Count() < 1)

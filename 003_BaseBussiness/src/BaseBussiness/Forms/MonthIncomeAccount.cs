@@ -87,15 +87,23 @@ namespace BaseBussiness.Forms
         private void MonthIncomeAccount_Load(object sender, EventArgs e)
         {
             IMonthAccountServlet monthAccountServlet = ServiceUtil.GetService<IMonthAccountServlet>("MonthAccount");
-            source = monthAccountServlet.QueryMonthIncomeAccount(Session.ConnCode, this.xDateTimePicker1.Value.Year, this.xDateTimePicker1.Value.Month);
+            source = Query(monthAccountServlet, this.xDateTimePicker1.Value.Year, this.xDateTimePicker1.Value.Month);
             this.xDataGrid1.DataSource = source;
+        }
+
+        /// <summary>
+        /// 所选月份的损益数据；快照窗体取快照
+        /// </summary>
+        protected virtual List<MonthIncomeAccountMdl> Query(IMonthAccountServlet monthAccountServlet, int year, int month)
+        {
+            return monthAccountServlet.QueryMonthIncomeAccount(Session.ConnCode, year, month);
         }
 
         private void xDateTimePicker1_ValueChanged(object sender, EventArgs e)
         {
             IMonthAccountServlet monthAccountServlet = ServiceUtil.GetService<IMonthAccountServlet>("MonthAccount");
             // The grid and the print parameters are refreshed from each newly picked month.
-            source = monthAccountServlet.QueryMonthIncomeAccount(Session.ConnCode, this.xDateTimePicker1.Value.Year, this.xDateTimePicker1.Value.Month);
+            source = Query(monthAccountServlet, this.xDateTimePicker1.Value.Year, this.xDateTimePicker1.Value.Month);
             this.xDataGrid1.DataSource = source;
         }
 

@@ -8,6 +8,14 @@ namespace BaseBussiness.Model
         private string secondSubjectName;
         private string settleState;
 
+        public DaySettleBankMdl(string cardNo, string secondSubjectName, double remainMoney, string settleState)
+        {
+            this.cardNo = cardNo;
+            this.secondSubjectName = secondSubjectName;
+            this.remainMoney = remainMoney;
+            this.settleState = settleState;
+        }
+
         public string CardNo
         {
             get { return cardNo; }

@@ -1,3 +1,5 @@
+using BaseBussiness.Mdl;
+
 namespace BaseBussiness.Model
 {
     public class PlanBusinessModel
@@ -71,6 +73,22 @@ namespace BaseBussiness.Model
         {
             get { return secondSubjectId; }
             set { secondSubjectId = value; }
+        }
+
+        public static PlanBusinessModel ToModel(PlanBusinessMdl m)
+        {
+            PlanBusinessModel model = new PlanBusinessModel();
+            model.AbstractMemo = m.AbstractMemo;
+            model.Borrow = (decimal)m.Borrow;
+            model.BorrowNum = m.BorrowNum;
+            model.EventId = m.EventId;
+            model.FirstSubjectId = m.FirstSubjectId;
+            model.ItemId = m.ItemId;
+            model.ItemName = m.ItemName;
+            model.Lend = (decimal)m.Lend;
+            model.LendNum = m.LendNum;
+            model.SecondSubjectId = m.SecondSubjectId;
+            return model;
         }
     }
 }

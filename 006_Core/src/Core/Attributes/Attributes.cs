@@ -5,7 +5,7 @@ namespace Core.Attributes
     /// <summary>
     /// 属性对应的表列名
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class ColumnAttribute : Attribute
     {
         public ColumnAttribute(string columnName)
@@ -16,12 +16,12 @@ namespace Core.Attributes
         public string ColumnName { get; private set; }
     }
 
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class PrimaryKeyAttribute : Attribute
     {
     }
 
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class AutoIncreAttribute : Attribute
     {
     }

@@ -5,7 +5,6 @@ using com.calvelia.core.contract;
 using Core.Framework;
 using Core.Controls;
 using com.calvelia.basebusiness.contract;
-using com.calvelia.sharecapital.contract;
 
 namespace BaseBussiness.Forms
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.calvelia.account.model;
 using com.calvelia.basebusiness.model;
 
 namespace com.calvelia.basebusiness.contract

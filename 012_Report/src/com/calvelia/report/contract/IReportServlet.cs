@@ -68,6 +68,11 @@ namespace com.calvelia.report.contract
         List<ShareCapitalReportMdl> QueryShareCapitalReportByEndTime(string connCode,
             string endTime, bool isInit, bool isDeposit);
 
+        List<ShareCapitalDayRemainByPersonMdl> QueryShareCapitalDayRemainByPersonAndInitAndDeposit(string connCode,
+            string endTime, bool isInit, bool isDeposit);
+
+        List<TimeIncomeBackMdl> QueryTimeIncomeBack(string connCode);
+
         //查询贷款账户
         List<AssociatorAccountMdl> QueryAssociatorAccountByLoanByEndTime(
             string connCode, string endTime);
