@@ -1,6 +1,6 @@
-using Convert = System.Convert;
 namespace SomeBusiness.Forms
 {
+    using Convert = System.Convert;
     using BaseBussiness.Forms;
     using Common.Util;
     using com.calvelia.basebusiness.contract;

@@ -1,5 +1,5 @@
-using Convert = System.Convert;
 namespace SomeBusiness.Forms {
+    using Convert = System.Convert;
 
     using System;
     using System.ComponentModel;

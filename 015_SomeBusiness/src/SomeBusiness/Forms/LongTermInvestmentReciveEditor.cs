@@ -1,6 +1,6 @@
-using Convert = System.Convert;
 namespace SomeBusiness.Forms
 {
+    using Convert = System.Convert;
     using com.calvelia.basebusiness.contract;
     using Core.Controls;
     using Core.Forms;

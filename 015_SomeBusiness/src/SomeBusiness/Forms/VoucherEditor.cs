@@ -46,9 +46,9 @@ namespace SomeBusiness.Forms
             // not write a name for a subject the clerk never chose.
             this.cbBorrow.SelectedIndexChanged -= this.cbBorrow_SelectedIndexChanged;
 
-            this.cbBorrow.DataSource = SecondSubjectCtrl.QuerySecondSubjectsByFirstSubjectId(129,        // 管理费
+            this.cbBorrow.DataSource = SecondSubjectCtrl.QuerySecondSubjectsByFirstSubjectId(129, new int[] { // 管理费
                 9, 10, 11,                   // 借方包括 低值易耗品 办公费 差旅费
-                94);                         // 通讯费
+                94 });                       // 通讯费
             this.cbBorrow.DisplayMember = "name";
             this.cbBorrow.ValueMember = "Id";
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.calvelia.core.model;
 using com.calvelia.account.model;
-using com.calvelia.sharecapital.model;
 using com.calvelia.deposit.model;
 
 namespace com.calvelia.account.contract
