@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using com.calvelia.permission.model;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +82,49 @@ namespace Tests
             Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(SignedIn).Assembly.CodeBase).LocalPath));
             Main = new MdiForm();
             Assert.True(Main.SignIn("001", "0"), "seeded operator signs in");
+        }
+    }
+
+    /// <summary>
+    /// Creates a job's form as the menu does (by the navigation row's text) and works its
+    /// controls by name.
+    /// </summary>
+    public static class Ui
+    {
+        public static Form Open(string menuText)
+        {
+            DataRow row = Session.NavigationItemLocal.Select("text = '" + menuText + "' AND functionCode IS NOT NULL").First();
+            Form form = MdiForm.CreateForm(new Navigation { text = menuText, functionCode = (string)row["functionCode"], args = row["args"] as string });
+            form.Show();
+            return form;
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).First();
+        }
+
+        public static void Set(Control form, string name, string text)
+        {
+            Find<Control>(form, name).Text = text;
+        }
+
+        public static void Click(Control form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        public static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Runs SQL on the test database to read back what a job stored.
+        /// </summary>
+        public static DataTable Sql(string sql, params MySql.Data.MySqlClient.MySqlParameter[] ps)
+        {
+            return DBManager.Instance().ExecuteDataSet(sql, ps).Tables[0];
         }
     }
 

@@ -100,11 +100,7 @@ namespace ClientHost
         /// </summary>
         public Form OpenForm(Navigation n)
         {
-            string[] parts = n.functionCode.Split(',');
-            Assembly assembly = Assembly.LoadFrom(parts[0].Trim());
-            Form form = (Form)Activator.CreateInstance(assembly.GetType(parts[1].Trim(), true));
-            foreach (string name in (n.args ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                Show(form, name.Trim());
+            Form form = CreateForm(n);
             if (form is EditForm || form.FormBorderStyle == FormBorderStyle.FixedDialog)
             {
                 using (form)
@@ -119,6 +115,16 @@ namespace ClientHost
                 form.WindowState = FormWindowState.Maximized;
                 form.Show();
             }
+            return form;
+        }
+
+        public static Form CreateForm(Navigation n)
+        {
+            string[] parts = n.functionCode.Split(',');
+            Assembly assembly = Assembly.LoadFrom(parts[0].Trim());
+            Form form = (Form)Activator.CreateInstance(assembly.GetType(parts[1].Trim(), true));
+            foreach (string name in (n.args ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                Show(form, name.Trim());
             return form;
         }
 

@@ -5,7 +5,7 @@ using com.calvelia.associator.model;
 namespace ServerStub.Services
 {
     [Service("Associator")]
-    public class AssociatorServlet : Servlet
+    public partial class AssociatorServlet : Servlet
     {
         /// <summary>
         /// All members still in the co-op, for the list screen.

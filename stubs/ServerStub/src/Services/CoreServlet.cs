@@ -2,7 +2,7 @@
 namespace ServerStub.Services
 {
     [Service("Core")]
-    public class CoreServlet : Servlet
+    public partial class CoreServlet : Servlet
     {
         /// <summary>
         /// The operator's business number for today, starting at 1. The business submit that

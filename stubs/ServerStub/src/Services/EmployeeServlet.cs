@@ -7,7 +7,7 @@ using com.calvelia.core.model;
 namespace ServerStub.Services
 {
     [Service("Employee")]
-    public class EmployeeServlet : Servlet
+    public partial class EmployeeServlet : Servlet
     {
         private const string Select = "SELECT e.*, r.name AS employee_type_name FROM employee e LEFT JOIN role r ON r.Id = e.employee_type_id ";
 
@@ -62,7 +62,7 @@ namespace ServerStub.Services
     }
 
     [Service("Role")]
-    public class RoleServlet : Servlet
+    public partial class RoleServlet : Servlet
     {
         public List<RoleMdl> Get(string connCode)
         {

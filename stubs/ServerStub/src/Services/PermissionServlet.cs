@@ -6,7 +6,7 @@ using Core;
 namespace ServerStub.Services
 {
     [Service("Permission")]
-    public class PermissionServlet : Servlet
+    public partial class PermissionServlet : Servlet
     {
         public SessionMdl Login(string connCode, string operCode)
         {

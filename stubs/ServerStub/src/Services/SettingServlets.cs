@@ -8,7 +8,7 @@ using com.calvelia.core.model;
 namespace ServerStub.Services
 {
     [Service("Switches")]
-    public class SwitchServlet : Servlet
+    public partial class SwitchServlet : Servlet
     {
         public List<int> QuerySwitchIdsByOpened(string connCode)
         {
@@ -17,7 +17,7 @@ namespace ServerStub.Services
     }
 
     [Service("FirstSubjectRename")]
-    public class FirstSubjectRenameServlet : Servlet
+    public partial class FirstSubjectRenameServlet : Servlet
     {
         public List<FirstSubjectRenameMdl> QueryForLoad(string connCode)
         {
@@ -31,7 +31,7 @@ namespace ServerStub.Services
     }
 
     [Service("SecondSubjectRename")]
-    public class SecondSubjectRenameServlet : Servlet
+    public partial class SecondSubjectRenameServlet : Servlet
     {
         public List<SecondSubjectRenameMdl> QueryForLoad(string connCode)
         {
@@ -45,7 +45,7 @@ namespace ServerStub.Services
     }
 
     [Service("CashBox")]
-    public class CashBoxServlet : Servlet
+    public partial class CashBoxServlet : Servlet
     {
         public List<CashBoxMdl> QueryCashBoxByOperCode(string connCode, string holder)
         {
@@ -54,7 +54,7 @@ namespace ServerStub.Services
     }
 
     [Service("Authorize", "Authorized")]
-    public class AuthorizeServlet : Servlet
+    public partial class AuthorizeServlet : Servlet
     {
         public List<AuthorizationMdl> QueryAuthorizationOpened(string connCode)
         {

@@ -6,7 +6,7 @@ using com.calvelia.yearsettle.model;
 namespace ServerStub.Services
 {
     [Service("YearSettle")]
-    public class YearSettleServlet : Servlet
+    public partial class YearSettleServlet : Servlet
     {
         public List<IncomPhotoMdl> QueryIncomPhoto(string connCode)
         {
