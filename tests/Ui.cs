@@ -15,12 +15,14 @@ namespace Tests
 {
     /// <summary>
     /// Closes the program's modal windows from outside, as a user would: each new modal form is
-    /// answered by the given handler (default: close it) and its text is recorded.
+    /// answered by the given handler (default: close it, again on each tick while it stays open,
+    /// since a form busy in its own Load ignores the first close) and its text is recorded.
     /// </summary>
     public sealed class Modals : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 100 };
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly HashSet<Form> closing = new HashSet<Form>();
         public readonly List<string> Texts = new List<string>();
         public Func<Form, bool> Handler;
 
@@ -33,12 +35,17 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (closing.Contains(f) && f.Visible)
+                        f.Close();
                     if (!f.Modal || seen.Contains(f))
                         continue;
                     seen.Add(f);
                     Texts.Add(f.Text + ":" + MessageText(f) + string.Join("|", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
                     if (Handler == null || !Handler(f))
+                    {
+                        closing.Add(f);
                         f.Close();
+                    }
                 }
             };
             timer.Start();
