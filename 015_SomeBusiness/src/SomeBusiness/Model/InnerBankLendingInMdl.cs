@@ -107,7 +107,9 @@ namespace SomeBusiness.Model
         private string loanToName;
         private double interestDay;
         private double punishInterestDay;
+        [Newtonsoft.Json.JsonProperty]
         private string startTime;
+        [Newtonsoft.Json.JsonProperty]
         private string endTime;
         private int totalDays;
         private int loanState;

@@ -65,6 +65,7 @@ namespace SomeBusiness.Model
         /// Stored as text and parsed with the current culture on every read. A null string gives
         /// DateTime.MinValue, and unparseable text throws FormatException.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty]
         private string startTime;
         public DateTime StartTime
         {
@@ -74,6 +75,7 @@ namespace SomeBusiness.Model
         /// <summary>
         /// Parsed the same way as the start time on each read; no parsed value is cached.
         /// </summary>
+        [Newtonsoft.Json.JsonProperty]
         private string endTime;
         public DateTime EndTime
         {

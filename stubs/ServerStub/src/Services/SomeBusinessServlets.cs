@@ -62,9 +62,7 @@ namespace ServerStub.Services
     {
         public List<InnerBankLendingOutMdl> QueryInnerBankLendingOuts(string connCode)
         {
-            return Rows<InnerBankLendingOutMdl>("SELECT l.Id, l.account_no, l.loan_to_code, l.loan_to_name, l.interest_day, l.punish_interest_day, "
-                + "l.start_time, l.end_time, l.total_days, l.loan_state, c.name AS loan_state_name, l.discharge, l.charge, l.charge_for_discharge "
-                + "FROM inner_bank_lending l LEFT JOIN const_info c ON c.Id = l.loan_state WHERE l.direction = 'OUT' ORDER BY l.Id");
+            return Contracts();
         }
     }
 
