@@ -389,6 +389,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Day_number_tables_pool_a_members_accounts_and_keep_unknown_introducers_unnamed()
+        {
+            string unknown = Uid("U");
+            string pid = Member("两户社员", new DateTime(2005, 1, 1));
+            string a = Account(pid, 18), b = Account(pid, 18);
+            Deposit41(a, new DateTime(2005, 2, 20, 9, 0, 0), 1000, 0, unknown);
+            Deposit41(a, new DateTime(2005, 3, 2, 9, 0, 0), 3321.07m, 0, unknown);
+            Deposit41(b, new DateTime(2005, 3, 1, 9, 0, 0), 500, 0, null);
+
+            // the day numbers cover the 1st only
+            string[] tabs = Tabs("活期存款报表", new DateTime(2005, 3, 1), new DateTime(2005, 3, 2));
+            Assert.Equal(new[] { a + "|3321.07", b + "|500" },
+                Rows(tabs[0]).Where(r => r["AccountNo"] == a || r["AccountNo"] == b).Select(r => r["AccountNo"] + "|" + D(r["Borrow"])));
+            Assert.Equal(new[] { "4321.07|1000", "500|500" },
+                Rows(tabs[1]).Where(r => r["AssociatorPersonalId"] == pid).Select(r => D(r["Remain"]) + "|" + D(r["DayRemain"])));
+            var member = Rows(tabs[2]).Single(r => r["AssociatorPersonalId"] == pid);
+            Assert.Equal((4821.07m, 1500m), (D(member["Remain"]), D(member["DayRemian"])));
+            var introducer = Rows(tabs[3]).Single(r => D(r["Remain"]) == 4321.07m);
+            Assert.Equal(("", "", 1000m), (introducer["IntroductorCode"], introducer["IntroductorName"], D(introducer["DayNumber"])));
+        }
+
+        [Fact]
         public void R8_time_deposit_reports_show_terms_and_day_numbers()
         {
             string intro = Employee("定期介绍人");
