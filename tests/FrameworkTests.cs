@@ -70,14 +70,15 @@ namespace Tests
         }
 
         [Fact]
-        public void Interest_days_count_the_first_day_and_not_the_last()
+        public void Interest_days_count_both_ends_and_ranges_cover_the_same_days()
         {
             DateTime start = new DateTime(2024, 2, 27);
-            Assert.Equal(3, DateUtil.GetDaysByNoHours(start, new DateTime(2024, 3, 1)).Count);
-            List<DateTime> days = DateUtil.GetDaysByNoHours(start, start.AddDays(3));
-            days.AddRange(DateUtil.GetDaysByNoHours(start.AddDays(5), start.AddDays(6)));
+            Assert.Equal(4, DateUtil.GetDaysByNoHours(start, new DateTime(2024, 3, 1)).Count);
+            Assert.Single(DateUtil.GetDaysByNoHours(start, start));
+            List<DateTime> days = DateUtil.GetDaysByNoHours(start, start.AddDays(2));
+            days.AddRange(DateUtil.GetDaysByNoHours(start.AddDays(5), start.AddDays(5)));
             List<DateTime> range = DateUtil.GetRangeOfDateByNoHours(days);
-            Assert.Equal(new[] { start, start.AddDays(3), start.AddDays(5), start.AddDays(6) }, range);
+            Assert.Equal(new[] { start, start.AddDays(2), start.AddDays(5), start.AddDays(5) }, range);
             Assert.Equal(days.Count, DateUtil.GetDaysByNoHours(range[0], range[1]).Count + DateUtil.GetDaysByNoHours(range[2], range[3]).Count);
         }
 

@@ -128,18 +128,18 @@ namespace Core.Framework
         }
 
         /// <summary>
-        /// start 当天起至 end 前一天的每一天（算头不算尾），其个数即计息天数
+        /// start 当天至 end 当天的每一天（首尾都算）
         /// </summary>
         public static List<DateTime> GetDaysByNoHours(DateTime start, DateTime end)
         {
             List<DateTime> days = new List<DateTime>();
-            for (DateTime d = start.Date; d < end.Date; d = d.AddDays(1))
+            for (DateTime d = start.Date; d <= end.Date; d = d.AddDays(1))
                 days.Add(d);
             return days;
         }
 
         /// <summary>
-        /// 把若干天合并成连续区间，依次给出每段的起日与止日（止日为段末次日，与 GetDaysByNoHours 相配）
+        /// 把若干天合并成连续区间，依次给出每段的起日与止日（首尾都在段内，与 GetDaysByNoHours 相配）
         /// </summary>
         public static List<DateTime> GetRangeOfDateByNoHours(List<DateTime> days)
         {
@@ -149,12 +149,12 @@ namespace Core.Framework
                 if (i == 0 || days[i].Date != days[i - 1].Date.AddDays(1))
                 {
                     if (i > 0)
-                        range.Add(days[i - 1].Date.AddDays(1));
+                        range.Add(days[i - 1].Date);
                     range.Add(days[i].Date);
                 }
             }
             if (days.Count > 0)
-                range.Add(days[days.Count - 1].Date.AddDays(1));
+                range.Add(days[days.Count - 1].Date);
             return range;
         }
 
