@@ -127,6 +127,9 @@ namespace Common.Forms
             txtAddress.Text = data.Address;
             txtSchool.Text = data.School;
             txtSpeciality.Text = data.Speciality;
+            cbIsLoan.Checked = data.LimitLoan;
+            numPer.Value = Convert.ToDecimal(data.LimitPer);
+            numAll.Value = Convert.ToDecimal(data.LimitAll);
         }
 
         private void cbIsLoan_CheckedChanged(object sender, EventArgs e)

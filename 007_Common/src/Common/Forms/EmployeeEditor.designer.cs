@@ -61,11 +61,11 @@ namespace Common.Forms
             // 
             // btnSubmit
             // 
-            this.btnSubmit.Location = new System.Drawing.Point(462, 360);
+            this.btnSubmit.Location = new System.Drawing.Point(462, 480);
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(543, 360);
+            this.btnCancel.Location = new System.Drawing.Point(543, 480);
             // 
             // label1
             // 
@@ -247,7 +247,7 @@ namespace Common.Forms
             this.xGroupBox1.Font = new System.Drawing.Font("微软雅黑", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.xGroupBox1.Location = new System.Drawing.Point(12, 12);
             this.xGroupBox1.Name = "xGroupBox1";
-            this.xGroupBox1.Size = new System.Drawing.Size(606, 332);
+            this.xGroupBox1.Size = new System.Drawing.Size(606, 452);
             this.xGroupBox1.TabIndex = 20;
             this.xGroupBox1.TabStop = false;
             this.xGroupBox1.Text = "基本信息设定";
@@ -260,13 +260,12 @@ namespace Common.Forms
             this.xGroupBox2.Controls.Add(this.xLabel1);
             this.xGroupBox2.Controls.Add(this.cbIsLoan);
             this.xGroupBox2.Font = new System.Drawing.Font("微软雅黑", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.xGroupBox2.Location = new System.Drawing.Point(6, 200);
+            this.xGroupBox2.Location = new System.Drawing.Point(6, 320);
             this.xGroupBox2.Name = "xGroupBox2";
-            this.xGroupBox2.Size = new System.Drawing.Size(32, 122);
+            this.xGroupBox2.Size = new System.Drawing.Size(594, 122);
             this.xGroupBox2.TabIndex = 21;
             this.xGroupBox2.TabStop = false;
             this.xGroupBox2.Text = "贷款权限设定";
-            this.xGroupBox2.Visible = false;
             // 
             // numPer
             // 
@@ -330,7 +329,7 @@ namespace Common.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(637, 408);
+            this.ClientSize = new System.Drawing.Size(637, 528);
             this.Controls.Add(this.xGroupBox1);
             this.Name = "EmployeeEditor";
             this.Text = "雇员维护";
