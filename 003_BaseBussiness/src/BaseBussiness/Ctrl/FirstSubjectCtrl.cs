@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Core.Framework;
 using System.Data.Common;
+using com.calvelia.basebusiness.contract;
 
 namespace BaseBussiness.Ctrl
 {
@@ -40,8 +41,7 @@ namespace BaseBussiness.Ctrl
         /// <returns></returns>
         public static int AddFirstSubject(string name,string code,int subject_type_id)
         {
-            //为解决报表发布问题，暂时写成没有增加
-            return 1;
+            return ServiceUtil.GetService<IFirstSubjectServlet>("FirstSubject").AddFirstSubject(Session.ConnCode, name, code, subject_type_id);
         }
 
         /// <summary>

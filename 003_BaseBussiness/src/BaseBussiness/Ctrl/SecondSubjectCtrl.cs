@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using Core.Framework;
 using com.calvelia.common.model;
+using com.calvelia.basebusiness.contract;
 
 namespace BaseBussiness.Ctrl
 {
@@ -15,9 +16,8 @@ namespace BaseBussiness.Ctrl
     {
         public static int AddSecondSubject(string name,string code,int first_subject_id,string memo)
         {
-            // Writes nothing; every call returns 1.
-            return 1;
-
+            // 所属一级科目由编码前缀（一级科目编码）确定
+            return ServiceUtil.GetService<ISecondSubjectServlet>("SecondSubject").AddSecondSubject(Session.ConnCode, name, code, memo);
         }
         public static DataTable QuerySecondSubjects()
         {
