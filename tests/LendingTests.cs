@@ -276,10 +276,10 @@ namespace Tests
                     return false;
                 }))
                     Ui.Click(f, "btnCalculator");
-                Assert.Equal(1.00m, Ui.Find<XDecimalBox>(f, "money").Value);
+                Assert.Equal(2m, Ui.Find<XDecimalBox>(f, "money").Value);
                 Submit(f);
             }
-            Assert.Equal(1.00m, Balance(130, card));
+            Assert.Equal(2m, Balance(130, card));
             Assert.Equal(-3651.00m, Balance(32, card));
         }
 
@@ -434,11 +434,11 @@ namespace Tests
 
             // matured ten days ago: 29 days at 2‱ before maturity, 9 days at 5‱ after
             Backdate(no, 40, 10);
-            Assert.Equal(41.2m, Repay("拆入资金还款", no, 4000m, card));
+            Assert.Equal(44m, Repay("拆入资金还款", no, 4000m, card));
             Assert.Equal(61.8m, Repay("拆入资金还款", no, null, card));
             Assert.Equal("61 10000.00 103.00", Row("SELECT loan_state, charge_for_discharge, charge FROM inner_bank_lending WHERE account_no = ?a", no));
             Assert.Equal(0m, Balance(102, no));
-            Assert.Equal(41.2m, Balance(127, no));
+            Assert.Equal(44m, Balance(127, no));
             Assert.Equal(61.8m, Balance(126, no));
             Assert.Equal(897m, Balance(302, card));
         }
@@ -461,10 +461,10 @@ namespace Tests
 
             // 9 days at 2‱ on 800, not yet due
             Backdate(no, 10, -50);
-            Assert.Equal(1.44m, Repay("拆出资金收回", no, null));
-            Assert.Equal(till + 1.44m, Session.Money);
+            Assert.Equal(1.6m, Repay("拆出资金收回", no, null));
+            Assert.Equal(till + 1.6m, Session.Money);
             Assert.Equal(0m, Balance(103, no));
-            Assert.Equal(-1.44m, Balance(125, no));
+            Assert.Equal(-1.6m, Balance(125, no));
             Assert.Equal(61, One("SELECT loan_state FROM inner_bank_lending WHERE account_no = ?a", "?a", no));
         }
 

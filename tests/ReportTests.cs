@@ -378,13 +378,13 @@ namespace Tests
             string[] tabs = Tabs("活期存款报表", new DateTime(1998, 6, 3), new DateTime(1998, 6, 6));
             var journal = Rows(tabs[0]).Where(r => r["AccountNo"] == acc).ToList();
             Assert.Equal("活期报表社员|0|400", string.Join(";", journal.Select(r => r["AssociatorName"] + "|" + D(r["Borrow"]) + "|" + D(r["Lend"]))));
-            // balances 1000, 1000 and 600 on the days from the 3rd up to the 6th
+            // balances 1000, 1000, 600 and 600 on the 3rd to the 6th
             var account = Rows(tabs[1]).Single(r => r["AccountNo"] == acc);
-            Assert.Equal((600m, 866.67m), (D(account["Remain"]), D(account["DayRemain"])));
+            Assert.Equal((600m, 800m), (D(account["Remain"]), D(account["DayRemain"])));
             var member = Rows(tabs[2]).Single(r => r["AssociatorPersonalId"] == pid);
-            Assert.Equal((600m, 866.67m), (D(member["Remain"]), D(member["DayRemian"])));
+            Assert.Equal((600m, 800m), (D(member["Remain"]), D(member["DayRemian"])));
             var introducer = Rows(tabs[3]).Single(r => r["IntroductorCode"] == intro);
-            Assert.Equal(("活期介绍人", 600m, 866.67m), (introducer["IntroductorName"], D(introducer["Remain"]), D(introducer["DayNumber"])));
+            Assert.Equal(("活期介绍人", 600m, 800m), (introducer["IntroductorName"], D(introducer["Remain"]), D(introducer["DayNumber"])));
             Assert.Equal(new DateTime(1998, 6, 3).ToString("yyyy/MM/dd"), Params(tabs[1])["startTime"]);
         }
 
@@ -398,16 +398,16 @@ namespace Tests
             Deposit41(a, new DateTime(2005, 3, 2, 9, 0, 0), 3321.07m, 0, unknown);
             Deposit41(b, new DateTime(2005, 3, 1, 9, 0, 0), 500, 0, null);
 
-            // the day numbers cover the 1st only
+            // the day numbers cover the 1st and the 2nd
             string[] tabs = Tabs("活期存款报表", new DateTime(2005, 3, 1), new DateTime(2005, 3, 2));
             Assert.Equal(new[] { a + "|3321.07", b + "|500" },
                 Rows(tabs[0]).Where(r => r["AccountNo"] == a || r["AccountNo"] == b).Select(r => r["AccountNo"] + "|" + D(r["Borrow"])));
-            Assert.Equal(new[] { "4321.07|1000", "500|500" },
+            Assert.Equal(new[] { "4321.07|2660.54", "500|500" },
                 Rows(tabs[1]).Where(r => r["AssociatorPersonalId"] == pid).Select(r => D(r["Remain"]) + "|" + D(r["DayRemain"])));
             var member = Rows(tabs[2]).Single(r => r["AssociatorPersonalId"] == pid);
-            Assert.Equal((4821.07m, 1500m), (D(member["Remain"]), D(member["DayRemian"])));
+            Assert.Equal((4821.07m, 3160.54m), (D(member["Remain"]), D(member["DayRemian"])));
             var introducer = Rows(tabs[3]).Single(r => D(r["Remain"]) == 4321.07m);
-            Assert.Equal(("", "", 1000m), (introducer["IntroductorCode"], introducer["IntroductorName"], D(introducer["DayNumber"])));
+            Assert.Equal(("", "", 2660.54m), (introducer["IntroductorCode"], introducer["IntroductorName"], D(introducer["DayNumber"])));
         }
 
         [Fact]
@@ -423,13 +423,13 @@ namespace Tests
             string[] tabs = Tabs("定期存款报表", new DateTime(1999, 1, 5), new DateTime(1999, 1, 15));
             var journal = Rows(tabs[0]).Single(r => r["AccountNo"] == acc);
             Assert.Equal(("定期报表社员", 5000m), (journal["AssociatorName"], D(journal["InMoney"])));
-            // nothing on the 5th to the 9th, 5000 on the 10th to the 14th
+            // nothing on the 5th to the 9th, 5000 on the 10th to the 15th
             var account = Rows(tabs[1]).Single(r => r["AccountNo"] == acc);
-            Assert.Equal(("一年", 1.75m, 5000m, 2500m), (account["HowLongName"], D(account["HopeInterest"]), D(account["Discharge"]), D(account["DayNumber"])));
+            Assert.Equal(("一年", 1.75m, 5000m, 2727.27m), (account["HowLongName"], D(account["HopeInterest"]), D(account["Discharge"]), D(account["DayNumber"])));
             var member = Rows(tabs[2]).Single(r => r["AssociatorPersonalId"] == pid);
-            Assert.Equal((5000m, 2500m), (D(member["Remain"]), D(member["DayRemian"])));
+            Assert.Equal((5000m, 2727.27m), (D(member["Remain"]), D(member["DayRemian"])));
             var introducer = Rows(tabs[3]).Single(r => r["IntroductorCode"] == intro);
-            Assert.Equal(("定期介绍人", 5000m, 2500m), (introducer["IntroductorName"], D(introducer["Remain"]), D(introducer["DayNumber"])));
+            Assert.Equal(("定期介绍人", 5000m, 2727.27m), (introducer["IntroductorName"], D(introducer["Remain"]), D(introducer["DayNumber"])));
         }
 
         [Fact]
@@ -452,11 +452,11 @@ namespace Tests
             Assert.Equal(new[] { normal }, Rows(member[0]).Select(r => r["AccountNo"]).Where(a => a == founder || a == normal));
             var a1 = Rows(init[1]).Single(r => r["AccountNo"] == founder);
             Assert.Equal((2000m, 2000m), (D(a1["Remain"]), D(a1["DayRemain"])));
-            // the member share: nothing on the 1st to the 3rd, 300 on the 4th
+            // the member share: nothing on the 1st to the 3rd, 300 on the 4th and the 5th
             var a2 = Rows(member[1]).Single(r => r["AccountNo"] == normal);
-            Assert.Equal((300m, 75m), (D(a2["Remain"]), D(a2["DayRemain"])));
+            Assert.Equal((300m, 120m), (D(a2["Remain"]), D(a2["DayRemain"])));
             var m2 = Rows(member[2]).Single(r => r["AssociatorPersonalId"] == pid);
-            Assert.Equal(("股金报表社员", 300m, 75m), (m2["AssociatorName"], D(m2["Remain"]), D(m2["DayRemian"])));
+            Assert.Equal(("股金报表社员", 300m, 120m), (m2["AssociatorName"], D(m2["Remain"]), D(m2["DayRemian"])));
             var i1 = Rows(init[3]).Single(r => r["IntroductorCode"] == intro);
             Assert.Equal(("股金介绍人", 2000m), (i1["IntroductorName"], D(i1["Remain"])));
         }

@@ -39,15 +39,26 @@ namespace Tests
             MenuStrip menu = app.Main.MainMenuStrip;
             var entries = menu.Items.Cast<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.Cast<ToolStripItem>()).ToList();
             Assert.NotEmpty(entries);
-            using (new Modals())
+            var errors = new System.Collections.Generic.List<string>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.ToString());
+            Application.ThreadException += onError;
+            try
             {
-                foreach (ToolStripItem entry in entries)
+                using (new Modals())
                 {
-                    Form form = app.Main.OpenForm((Navigation)entry.Tag);
-                    Assert.NotNull(form);
-                    form.Dispose();
+                    foreach (ToolStripItem entry in entries)
+                    {
+                        Form form = app.Main.OpenForm((Navigation)entry.Tag);
+                        Assert.NotNull(form);
+                        form.Dispose();
+                    }
                 }
             }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Empty(errors);
         }
 
         [Fact]
