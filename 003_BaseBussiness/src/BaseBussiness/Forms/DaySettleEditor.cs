@@ -231,7 +231,8 @@ namespace BaseBussiness.Forms
         private void BindFirstSubject(List<DaySettleMdl> ls)
         {
             FirstSuject.DataSource = null;
-            FirstSuject.DataSource = ls;
+            // A fresh list each time: Mono keeps the old position of a list bound before.
+            FirstSuject.DataSource = ls == null ? null : new List<DaySettleMdl>(ls);
             FirstSuject.DisplayMember = "FirstSubjectName";//科目名
             FirstSuject.ValueMember = "FirstSubjectId";
             FirstSuject.SelectedIndex = -1;

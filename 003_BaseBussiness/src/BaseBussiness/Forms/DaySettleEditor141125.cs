@@ -286,7 +286,8 @@ namespace BaseBussiness.Forms
         void BindFirstSubject(List<DaySettleMdl> ls)
         {
             FirstSuject.DataSource = null;
-            FirstSuject.DataSource = ls;
+            // A fresh list each time: Mono keeps the old position of a list bound before.
+            FirstSuject.DataSource = ls == null ? null : new List<DaySettleMdl>(ls);
             FirstSuject.DisplayMember = "FirstSubjectName";
             FirstSuject.ValueMember = "FirstSubjectId";
             FirstSuject.SelectedIndex = -1;

@@ -187,6 +187,7 @@ namespace BaseBussiness.Forms
             this.xButton2.TabIndex = 10;
             this.xButton2.Text = "查询";
             this.xButton2.UseVisualStyleBackColor = true;
+            this.xButton2.Click += new System.EventHandler(this.xButton2_Click);
             this.xButton2.Click += new System.EventHandler(this.xButton2_Click_1);
             // 
             // panel1

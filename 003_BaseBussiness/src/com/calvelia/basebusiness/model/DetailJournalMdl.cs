@@ -1,5 +1,6 @@
 namespace com.calvelia.basebusiness.model
 {
+    [System.Serializable]
     public class DetailJournalMdl
     {
         private double borrow;
