@@ -545,5 +545,155 @@ namespace Tests
             Assert.Contains("Report: Day.rdlc", Ui.Find<TextBox>(form, "documentText").Text);
             form.Close();
         }
+
+        private static void Confirm(Form notice, string typed)
+        {
+            Ui.Set(notice, "xTextBox2", typed ?? Ui.Find<Control>(notice, "xTextBox1").Text);
+            Ui.Click(notice, "xButton1");
+        }
+
+        [Fact]
+        public void Day_settlement_states_and_the_override_after_the_typed_notice()
+        {
+            DateTime day = NewDay(), other = NewDay();
+            Book(day.AddHours(9), 317, 10m, 0m, null, 316, 0m, 10m, null);
+            string first = null, second = null;
+            Driver driver = new Driver().On("NoticForm", f =>
+            {
+                Confirm(f, "不对");
+                Confirm(f, null);
+            });
+            Form counts = Ui.Open("业务笔数");
+            using (Modals modals = new Modals(f =>
+            {
+                if (f.GetType().Name != "DaySettleEditor141125")
+                    return driver.Handle(f);
+                f.BeginInvoke((MethodInvoker)(() =>
+                {
+                    Ui.Find<DateTimePicker>(f, "Time").Value = day;
+                    Ui.Click(f, "TimeSettle");
+                    if (first == null)
+                        first = Ui.Find<Label>(f, "lblResult").Text;
+                    else
+                    {
+                        second = Ui.Find<Label>(f, "lblResult").Text;
+                        Ui.Click(f, "xButton1");
+                    }
+                    f.Close();
+                }));
+                return true;
+            }))
+            {
+                Ui.Click(counts, "xButton4");
+                Assert.False(Convert.ToBoolean(Ui.Sql("SELECT result FROM day_settle WHERE settle_date = ?d", P("?d", day)).Rows[0][0]));
+                Ui.Click(counts, "xButton4");
+                driver.Check();
+                Assert.Contains(modals.Texts, t => t.Contains("请重新核对输入文字"));
+            }
+            counts.Close();
+            Assert.Equal("当日尚未进行日结", first);
+            Assert.Equal("当日已进行过日结，但未成功", second);
+            Assert.True(Convert.ToBoolean(Ui.Sql("SELECT result FROM day_settle WHERE settle_date = ?d", P("?d", day)).Rows[0][0]));
+
+            using (Modals modals = new Modals(new Driver().On("NoticForm", f => Ui.Click(f, "xButton2")).Handle))
+            {
+                Form menu = Ui.Open("日结");
+                Ui.Find<DateTimePicker>(menu, "Time").Value = other;
+                Ui.Click(menu, "TimeSettle");
+                Ui.Click(menu, "xButton1");
+                Assert.Equal(0, Ui.Sql("SELECT * FROM day_settle WHERE settle_date = ?d", P("?d", other)).Rows.Count);
+                menu.Close();
+            }
+            using (Modals modals = new Modals(new Driver().On("NoticForm", f => Confirm(f, null)).Handle))
+            {
+                Form menu = Ui.Open("日结");
+                Ui.Find<DateTimePicker>(menu, "Time").Value = other;
+                Ui.Click(menu, "TimeSettle");
+                Ui.Click(menu, "xButton1");
+                menu.Close();
+            }
+            Assert.True(Convert.ToBoolean(Ui.Sql("SELECT result FROM day_settle WHERE settle_date = ?d", P("?d", other)).Rows[0][0]));
+        }
+
+        [Fact]
+        public void Batch_items_wait_for_the_day_settlement_and_for_the_items_before_them()
+        {
+            DateTime day = NewDay(0, 10);
+            Form counts = Ui.Open("业务笔数");
+            Driver driver = new Driver().On("ManualRunEditor", f =>
+            {
+                Ui.Find<DateTimePicker>(f, "dtpTime").Value = day;
+                Ui.Click(f, "btnQuery");
+                Raise(Ui.Find<Control>(f, "manualRunItem2"), "OnClick", EventArgs.Empty);
+                Raise(Ui.Find<Control>(f, "manualRunItem1"), "OnClick", EventArgs.Empty);
+            });
+            using (Modals modals = new Modals(driver.Handle))
+            {
+                Ui.Click(counts, "xButton5");
+                driver.Check();
+                Assert.Contains(modals.Texts, t => t.Contains("请先完成 1/3 单元"));
+                Assert.Contains(modals.Texts, t => t.Contains("此项需要日结后方可进行"));
+            }
+            counts.Close();
+            Assert.Equal(0, Ui.Sql("SELECT * FROM auto_run WHERE run_date = ?d", P("?d", day)).Rows.Count);
+            Assert.False(Convert.ToBoolean(Ui.Sql("SELECT result FROM auto_run_result WHERE run_date = ?d", P("?d", day)).Rows[0][0]));
+        }
+
+        [Fact]
+        public void Refused_entries_show_their_message_and_store_nothing()
+        {
+            Book(DateTime.Now, 317, 50m, 0m, null, 74, 0m, 50m, null);
+            int lines = Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM journal_account").Rows[0][0]);
+            string memo = "冲销" + random.Next(100000, 999999);
+            using (Modals modals = new Modals(Ok))
+            {
+                Form transfer = Ui.Open("科目间转账");
+                AddLine(transfer, 82, 317, true, 100m);
+                AddLine(transfer, 82, 316, false, 90m);
+                Ui.Click(transfer, "btnSubmit");
+                Assert.Contains(modals.Texts, t => t.Contains("借方总额与贷方总额不相等"));
+                transfer.Close();
+
+                Form reserve = Ui.Open("补亏");
+                Ui.Find<ComboBox>(reserve, "secondSubject").SelectedValue = 76;
+                Ui.Find<XDecimalBox>(reserve, "money").Value = Convert.ToDecimal(Ui.Find<Control>(reserve, "allMoney").Text) + 1m;
+                Ui.Click(reserve, "btnSubmit");
+                Assert.Contains(modals.Texts, t => t.Contains("补亏科目余额不足"));
+                reserve.Close();
+
+                Form dispatch = Ui.Open("利润分配");
+                Ui.Find<XDecimalBox>(dispatch, "xDecimalBox1").Value = Convert.ToDecimal(Ui.Find<Control>(dispatch, "allMoney").Text) + 1m;
+                Ui.Click(dispatch, "xButton1");
+                Assert.Contains(modals.Texts, t => t.Contains("利润不足"));
+                dispatch.Close();
+            }
+            int asked = 0;
+            using (new Modals(f =>
+            {
+                if (!IsMessage(f))
+                    return false;
+                f.DialogResult = ++asked == 2 ? DialogResult.Cancel : DialogResult.OK;
+                return true;
+            }))
+            {
+                Form deal = Ui.Open("损益结转");
+                Ui.Click(deal, "xButton2");
+                deal.Close();
+            }
+            Assert.Equal(2, asked);
+            Assert.Equal(lines, Convert.ToInt32(Ui.Sql("SELECT COUNT(*) FROM journal_account").Rows[0][0]));
+
+            using (Modals modals = new Modals(Ok))
+            {
+                Form transfer = Ui.Open("科目间转账");
+                Ui.Find<CheckBox>(transfer, "IsRush").Checked = true;
+                AddLine(transfer, 82, 317, true, 30m);
+                AddLine(transfer, 82, 316, false, 30m);
+                Ui.Set(transfer, "txtMemo", memo);
+                Ui.Click(transfer, "btnSubmit");
+                transfer.Close();
+            }
+            Assert.Equal(new[] { "-30.00:0.00", "0.00:-30.00" }, Ui.Sql("SELECT borrow, lend FROM journal_account WHERE abstract = ?m ORDER BY Id", P("?m", memo)).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+        }
     }
 }
