@@ -170,6 +170,7 @@ namespace Tests
             string holder = "C" + random.Next(1000, 9999);
             Book(day.AddHours(9), 301, 120m, 0m, holder, 221, 0m, 120m, null);
             Book(day.AddHours(10), 219, 30m, 0m, "x", 220, 0m, 30m, "x");
+            DBManager.Instance().ExecuteNonQuery("INSERT INTO out_table (second_subject_id, second_subject_name, borrow, lend, create_oper_date) VALUES (24, '表外应收利息', 8.8, 0, ?t)", P("?t", day.AddHours(11)));
             Form counts = Ui.Open("业务笔数");
             string result = null;
             Driver driver = new Driver().On("DaySettleEditor141125", f =>
@@ -189,6 +190,8 @@ namespace Tests
                 result = Ui.Find<Label>(f, "lblResult").Text;
                 Ui.Find<TabControl>(f, "xTabControl1").SelectedIndex = 0;
                 Ui.Click(f, "printNorm");
+                Ui.Find<TabControl>(f, "xTabControl1").SelectedIndex = 1;
+                Ui.Click(f, "PrintOut");
             });
             using (Modals modals = new Modals(driver.Handle))
             {
@@ -197,6 +200,7 @@ namespace Tests
                 Assert.Equal("当日日结成功！", result);
                 Assert.Contains(modals.Texts, t => t.Contains("贷方总额错误"));
                 Assert.Contains(modals.Texts, t => t.Contains("DaySettlePage") && t.Contains("120") && t.Contains("1/4"));
+                Assert.Contains(modals.Texts, t => t.Contains("DaySettleOutPage") && t.Contains("表外应收利息") && t.Contains("lendSum=0") && t.Contains("8.8"));
             }
             counts.Close();
             Assert.True(Convert.ToBoolean(Ui.Sql("SELECT result FROM day_settle WHERE settle_date = ?d", P("?d", day)).Rows[0][0]));
@@ -347,6 +351,7 @@ namespace Tests
             Book(DateTime.Now, 317, 1000m, 0m, null, 74, 0m, 1000m, null);
             DBManager.Instance().ExecuteNonQuery("INSERT INTO share_capital (account_no, use_personal_id, in_money, create_time) VALUES (?a, ?p, 3650, ?t)",
                 P("?a", "S" + person), P("?p", person), P("?t", day.AddDays(-1)));
+            DBManager.Instance().ExecuteNonQuery("INSERT INTO associator (personal_id, code, name, is_initiator) VALUES (?p, ?p, '发起人', 1)", P("?p", person));
             string memo = "提取" + person;
             decimal reserve = Balance(76);
             using (Modals modals = new Modals(Ok))
@@ -366,7 +371,12 @@ namespace Tests
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["UsePersonalId"].Value == person);
                 decimal pay = Convert.ToDecimal(row.Cells["Pay"].Value);
                 Ui.Click(form, "xButton3");
+                tabs.SelectedTab = Ui.Find<TabPage>(form, "tabPage5");
+                Ui.Find<ComboBox>(form, "xComboBox1").SelectedValue = person;
+                Ui.Find<XDecimalBox>(form, "xDecimalBox5").Value = 20m;
+                Ui.Click(form, "xButton5");
                 form.Close();
+                Assert.Equal(20m, Convert.ToDecimal(Ui.Sql("SELECT SUM(lend) FROM journal_account WHERE second_subject_id = 85 AND extend = ?p", P("?p", person)).Rows[0][0]));
                 Assert.Equal(pay, Convert.ToDecimal(Ui.Sql("SELECT SUM(lend) FROM journal_account WHERE second_subject_id = 215 AND extend = ?p", P("?p", person)).Rows[0][0]));
                 Assert.True(pay > 0);
             }
