@@ -96,8 +96,8 @@ namespace ServerStub.Services
                         int first = Convert.ToInt32(db.S("SELECT first_subject_id FROM second_subject WHERE Id = ?s", "?s", secondSubjectIds[i]));
                         string extend = null;
                         if (first == 7)
-                            extend = cashParam.Holder ?? operCode;
-                        else if (first == 8 && cashParam.BankCardNo != null && bank < cashParam.BankCardNo.Length)
+                            extend = cashParam != null && cashParam.Holder != null ? cashParam.Holder : operCode;
+                        else if (first == 8 && cashParam != null && cashParam.BankCardNo != null && bank < cashParam.BankCardNo.Length)
                             extend = cashParam.BankCardNo[bank++];
                         db.Line(eventId, "科目间转账", abstractMem, secondSubjectIds[i], borrows[i], lends[i], extend, operCode, now, paperNo);
                     }
