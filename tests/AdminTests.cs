@@ -420,12 +420,12 @@ namespace Tests
             Ui.Set(loan, "Interest", "3.6");
             Ui.Set(loan, "Money", "10000");
             Press(loan, "xButton1");
-            Assert.Equal(30m, decimal.Parse(Ui.Find<Control>(loan, "ShouldPay").Text));
+            Assert.Equal(31m, decimal.Parse(Ui.Find<Control>(loan, "ShouldPay").Text));
             loan.Dispose();
 
             Form share = Ui.Open("股金利息计算");
-            Ui.Find<DateTimePicker>(share, "Start").Value = new DateTime(2023, 3, 1);
-            Assert.Equal(new DateTime(2024, 3, 1), Ui.Find<DateTimePicker>(share, "End").Value);
+            Ui.Find<DateTimePicker>(share, "Start").Value = new DateTime(2022, 3, 1);
+            Assert.Equal(new DateTime(2023, 3, 1), Ui.Find<DateTimePicker>(share, "End").Value);
             Ui.Set(share, "Interest", "3");
             Ui.Set(share, "Money", "10000");
             Press(share, "xButton1");

@@ -280,7 +280,7 @@ namespace Tests
                 Submit(f);
             }
             Assert.Equal(2m, Balance(130, card));
-            Assert.Equal(-3651.00m, Balance(32, card));
+            Assert.Equal(-3652m, Balance(32, card));
         }
 
         [Fact]
@@ -432,15 +432,15 @@ namespace Tests
                 Assert.Contains(Submit(f, false), t => t.Contains("请选择结清"));
             }
 
-            // matured ten days ago: 29 days at 2‱ before maturity, 9 days at 5‱ after
+            // matured ten days ago: 2‱ a day up to maturity, 5‱ a day after it, counting both ends
             Backdate(no, 40, 10);
             Assert.Equal(44m, Repay("拆入资金还款", no, 4000m, card));
-            Assert.Equal(61.8m, Repay("拆入资金还款", no, null, card));
-            Assert.Equal("61 10000.00 103.00", Row("SELECT loan_state, charge_for_discharge, charge FROM inner_bank_lending WHERE account_no = ?a", no));
+            Assert.Equal(66m, Repay("拆入资金还款", no, null, card));
+            Assert.Equal("61 10000.00 110.00", Row("SELECT loan_state, charge_for_discharge, charge FROM inner_bank_lending WHERE account_no = ?a", no));
             Assert.Equal(0m, Balance(102, no));
             Assert.Equal(44m, Balance(127, no));
-            Assert.Equal(61.8m, Balance(126, no));
-            Assert.Equal(897m, Balance(302, card));
+            Assert.Equal(66m, Balance(126, no));
+            Assert.Equal(890m, Balance(302, card));
         }
 
         [Fact]

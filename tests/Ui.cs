@@ -89,6 +89,7 @@ namespace Tests
             Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(SignedIn).Assembly.CodeBase).LocalPath));
             Main = new MdiForm();
             Assert.True(Main.SignIn("001", "0"), "seeded operator signs in");
+            Main.Show();
         }
     }
 

@@ -106,7 +106,7 @@ namespace SettleAccounts.Forms
                     }
                     else if (Convert.ToInt32(row.Cells["loan_method"].Value) == 58)
                     {
-                        num3 = Deposit.Ctrl._41Ctrl.GetRemain(row.Cells["loan_method_account"].Value.ToString());
+                        num3 = Deposit.Ctrl.DemandDepositCtrl.GetRemain(row.Cells["loan_method_account"].Value.ToString());
                     }
                     // The payment is all or nothing. If the funds cannot cover num + num2 in full,
                     // nothing is deducted and the whole amount becomes overdue.
@@ -139,7 +139,7 @@ namespace SettleAccounts.Forms
                         {
                             #region 账户分类账统计
                             //变更账户资金
-                            int sn = Deposit.Ctrl._41Ctrl.Add41(
+                            int sn = Deposit.Ctrl.DemandDepositCtrl.Add41(
                                 row.Cells["loan_method_account"].Value.ToString(),
                                 "投放金扣息",
                                 0,
@@ -151,7 +151,7 @@ namespace SettleAccounts.Forms
                             {
                                 throw new Exception("Id is null.");
                             }
-                            result = Deposit.Ctrl._41Ctrl.UpdateBussinessId(sn);
+                            result = Deposit.Ctrl.DemandDepositCtrl.UpdateBussinessId(sn);
                             if (result <= 0)
                             {
                                 return -1;

@@ -106,7 +106,7 @@ namespace SettleAccounts.Forms
                             }
                             else if (Convert.ToInt32(r.Cells["loan_method"].Value) == 58)
                             {
-                                allMoney = _41Ctrl.GetRemain(r.Cells["loan_method_account"].Value.ToString());
+                                allMoney = DemandDepositCtrl.GetRemain(r.Cells["loan_method_account"].Value.ToString());
                             }
                             // Settlement is all or nothing. A partial balance never pays part of
                             // the loan.
@@ -280,12 +280,12 @@ namespace SettleAccounts.Forms
             }
             // A withdrawal record is added for the linked account first. Its id then ties both
             // journal lines together.
-            int bussinessId = _41Ctrl.Add41(r.Cells["loan_method_account"].Value.ToString(), abstractMemo, 0, money, string.Empty, now, Session.OperCode);
+            int bussinessId = DemandDepositCtrl.Add41(r.Cells["loan_method_account"].Value.ToString(), abstractMemo, 0, money, string.Empty, now, Session.OperCode);
             if (bussinessId < 0)
             {
                 throw new Exception("账户扣款失败" + r.Cells["account_no"].Value.ToString());
             }
-            int effect = _41Ctrl.UpdateBussinessId(bussinessId);
+            int effect = DemandDepositCtrl.UpdateBussinessId(bussinessId);
             if (effect <= 0)
             {
                 throw new Exception("账户扣款失败" + r.Cells["account_no"].Value.ToString());

@@ -223,7 +223,7 @@ namespace SettleAccounts.Forms
         /// </summary>
         private void S141_Load(object sender, EventArgs e)
         {
-            remainAccount = _41Ctrl.QueryAccountsFor41();
+            remainAccount = DemandDepositCtrl.QueryAccountsFor41();
             this.xDataGrid1.DataSource = remainAccount;
             DateTime now = Session.ServerTime;
             DateTime startdatetime = now.AddDays(1 - now.Day);
@@ -272,7 +272,7 @@ namespace SettleAccounts.Forms
                 }
             }
             // interests and accounts are filled in step, so their indexes line up.
-            res = _41Ctrl.AddInterest(interests, Session.OperCode, accounts);
+            res = DemandDepositCtrl.AddInterest(interests, Session.OperCode, accounts);
             return res;
         }
 

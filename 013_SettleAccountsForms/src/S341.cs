@@ -1,4 +1,3 @@
-using Convert = System.Convert;
 namespace SettleAccounts.Forms
 {
     using System;
@@ -13,6 +12,7 @@ namespace SettleAccounts.Forms
     using Deposit.Ctrl;
     using Core.Forms;
     using Deposit.Util;
+    using Convert = System.Convert;
 
     /// <summary>
     /// Quarter-end settlement screen: works out interest for each listed account over the
@@ -222,7 +222,7 @@ namespace SettleAccounts.Forms
         /// </summary>
         private void S341_Load(object sender, EventArgs e)
         {
-            remainAccount = _41Ctrl.QueryAccountsFor41();
+            remainAccount = DemandDepositCtrl.QueryAccountsFor41();
             this.xDataGrid1.DataSource = remainAccount;
             DateTime now = Session.ServerTime;
             int m = now.Month;
@@ -257,7 +257,7 @@ namespace SettleAccounts.Forms
         protected override int SubmitForAdd()
         {
             int res = 0;
-            DataTable dt = _41Ctrl.QueryInterestFor15LendNotSettled();//未结算的放款记录
+            DataTable dt = DemandDepositCtrl.QueryInterestFor15LendNotSettled();//未结算的放款记录
             List<decimal> interests = new List<decimal>();
             List<string> accounts = new List<string>();
             DateTime start = DateUtil.ToDate(xDateTimePicker1.DateValue);
@@ -295,7 +295,7 @@ namespace SettleAccounts.Forms
                 // row the full 120.50 is kept.
                 calcInterest.Add(interests[i] - exists_interest);
             }
-            res = _41Ctrl.DealInterest(accounts, calcInterest, interests);
+            res = DemandDepositCtrl.DealInterest(accounts, calcInterest, interests);
             return res;
         }
 

@@ -384,6 +384,20 @@ namespace ShareCapital.Forms
 
                 if (dtr.Visible && dtr.Checked == true)
                 {
+                    // 分红另打分红支取凭证，凭证单号顺延一号
+                    if (cashBoxInterest.Value > 0)
+                    {
+                        MessageBox.Show("请准备好支取凭证，按确定打印分红支取凭证", "凭证打印", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        paperNo = Session.OperCode + (++businessNum).ToString().PadLeft(3, '0');
+                        using (PrintForm printForm = new PrintForm())
+                        {
+                            printForm.Report.ReportPath = "Rdlc\\VoucherOutBonus.rdlc";
+                            printForm.SetNormalVoucherOutBonusParam(businessNo, 215, Session.CompanyName, associator.AccountNo, Session.OperCode,
+                                                                    associator.Name, false, cashBoxInterest.Value, paperNo, associator.AssociatorCode);
+                            printForm.RefreshReport();
+                            printForm.ShowDialog();
+                        }
+                    }
                     // A re-deposit voucher is printed only for a partial withdrawal of a per-item
                     // share. The amount is the item total minus the paid amount. For example, 5000
                     // minus 2000 paid gives 3000 re-deposited.

@@ -4,7 +4,7 @@ using BaseBussiness.Mdl;
 using Core.Framework;
 using com.calvelia.basebusiness.contract;
 
-namespace TimeShareCapital
+namespace ShareCapital
 {
     class Util
     {

@@ -118,7 +118,7 @@ namespace Deposit.Forms
         {
             int result = -1;
             decimal needInterest = InterestUtil.GetGZQInterest(cashBox.Value, cbHowLong.GetSelectColumnForInt("Id"), Session.ServerTime, Convert.ToDateTime(txtCompleteTime.Text),
-                            ref totalDays, ref shouldPayInterest, Convert.ToDecimal(txtDesInterest.Text));
+                            out totalDays, out shouldPayInterest, Convert.ToDecimal(txtDesInterest.Text));
             accountNo = ServiceUtil.GetService<I42Servlet>("Deposit42").StoreDeposit42(Session.ConnCode, Convert.ToDouble(cashBox.Value),
                 cbIntroductor.SelectedValue.ToString(), Session.OperCode, txtCompleteTime.Text, Convert.ToDouble(needInterest), cbHowLong.Text, 
                 totalDays, Convert.ToDouble(shouldPayInterest),
@@ -222,7 +222,7 @@ namespace Deposit.Forms
             try
             {
                 decimal needInterest = InterestUtil.GetGZQInterest(cashBox.Value, cbHowLong.GetSelectColumnForInt("Id"), Session.ServerTime, Convert.ToDateTime(txtCompleteTime.Text),
-                       ref totalDays, ref shouldPayInterest, Convert.ToDecimal(txtDesInterest.Text) + txtOtherInterest.Value);
+                       out totalDays, out shouldPayInterest, Convert.ToDecimal(txtDesInterest.Text) + txtOtherInterest.Value);
                 using (PrintForm form = new PrintForm())
                 {
                     string numberSign = string.Empty;

@@ -80,7 +80,7 @@ namespace Loan.Forms
             this.interestOutRemain.Text = loan.InterestOutRemain.ToString();//逾期利息
             this.notCharge.Text = (loan.Discharge - loan.ChargeForDischarge).ToString();//尚欠本金
             this.loanState.Text = ConstCtrl.GetNameById(loan.LoanState);//合同状态
-            this.remain.Text = _41Ctrl.GetRemain(loan.LoanMethodAccount).ToString();//账户金额
+            this.remain.Text = DemandDepositCtrl.GetRemain(loan.LoanMethodAccount).ToString();//账户金额
             state = loan.LoanState;
 
             DateTime week = Session.ServerTime;
@@ -201,7 +201,7 @@ namespace Loan.Forms
             {
                 // For an account deduction, the amount must be positive and no more than the
                 // current balance of the linked account.
-                if ((moneyMove.Value <= 0) || (moneyMove.Value > _41Ctrl.GetRemain(loan.LoanMethodAccount)))
+                if ((moneyMove.Value <= 0) || (moneyMove.Value > DemandDepositCtrl.GetRemain(loan.LoanMethodAccount)))
                 {
                     builder.Append("扣款账户余额不足.\r\n");
                     flag = false;
@@ -209,7 +209,7 @@ namespace Loan.Forms
 
                 Validator.ValidateEmptyState(this.moneyMove, flag);
                 flag = true;
-                if (moneyMove.Value > 0 && (moneyMove.Value <= _41Ctrl.GetRemain(loan.LoanMethodAccount)))
+                if (moneyMove.Value > 0 && (moneyMove.Value <= DemandDepositCtrl.GetRemain(loan.LoanMethodAccount)))
                 {
                     // The target range checks run only once the deduction amount is valid, so a
                     // single bad input does not produce several messages.
@@ -273,7 +273,7 @@ namespace Loan.Forms
             //活期账户
             else if (loan.LoanMethod == 58)
             {
-                remain = _41Ctrl.GetRemain(loan.LoanMethodAccount);
+                remain = DemandDepositCtrl.GetRemain(loan.LoanMethodAccount);
             }
             if (all.Checked)     //结清
             {

@@ -3,9 +3,9 @@ using System;
 using com.calvelia.sharecapital.contract;
 using Convert = System.Convert;
 
-namespace TimeShareCapital.Ctrl
+namespace ShareCapital.Ctrl
 {
-    public class TimeShareCapitalCtrl
+    public class ShareCapitalCtrl
     {
         public static Decimal GetRemainMoneyByPersonalId(String personalId)
         {

@@ -115,5 +115,10 @@ namespace com.calvelia.deposit.model
 		     operName = value;
 	     }
      }
+	   public int iId{
+	     get{
+		     return Id;
+	     }
+     }
 	}
 }
