@@ -54,7 +54,20 @@ namespace Tests
         /// </summary>
         private static string[] Lines(string memo)
         {
-            return Ui.Sql("SELECT second_subject_id, borrow, lend, extend FROM journal_account WHERE abstract = ?a ORDER BY Id", new MySqlParameter("?a", memo))
+            return Posted("abstract = ?v", memo);
+        }
+
+        /// <summary>
+        /// The lines of the last slip posted with the given extend (an asset number).
+        /// </summary>
+        private static string[] EventLines(string extend)
+        {
+            return Posted("event_id = (SELECT MAX(event_id) FROM journal_account WHERE extend = ?v)", extend);
+        }
+
+        private static string[] Posted(string where, string value)
+        {
+            return Ui.Sql("SELECT second_subject_id, borrow, lend, extend FROM journal_account WHERE " + where + " ORDER BY Id", new MySqlParameter("?v", value))
                 .Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.00} {2:0.00} {3}", r[0], r[1], r[2], r[3]).Trim()).ToArray();
         }
 
@@ -87,20 +100,6 @@ namespace Tests
                 }));
                 return true;
             };
-        }
-
-        /// <summary>
-        /// The lines of the last slip posted with the given extend (an asset number).
-        /// </summary>
-        private static string[] EventLines(string extend)
-        {
-            return Ui.Sql("SELECT second_subject_id, borrow, lend, extend FROM journal_account WHERE event_id = (SELECT MAX(event_id) FROM journal_account WHERE extend = ?e) ORDER BY Id", new MySqlParameter("?e", extend))
-                .Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.00} {2:0.00} {3}", r[0], r[1], r[2], r[3]).Trim()).ToArray();
-        }
-
-        private static object Scalar(string sql, string value)
-        {
-            return Ui.Sql(sql, new MySqlParameter("?v", value)).Rows[0][0];
         }
 
         /// <summary>
@@ -244,6 +243,7 @@ namespace Tests
             Assert.Equal(new[] { "313 80.00 0.00", "301 0.00 80.00 001" }, Lines(memo));
             Assert.Contains(memo + "|80", Grid(master, "xDataGrid1", "AbstractMemo", "Borrow"));
         }
+
         /// <summary>
         /// O6 buys an asset for money (paid from a till stocked first) and returns its number.
         /// </summary>
@@ -587,7 +587,7 @@ namespace Tests
             Form list = Ui.Open("固定资产列表");
             Pick(list, "xDataGrid1", "Code", code);
             Assert.Contains("保存失败", Press(list, "btnDeal", Editor("DealFixedEditor", w => Ui.Set(w, "money", "150"))));
-            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT deal_money FROM fixed_accet WHERE code = ?v", code)));
+            Assert.Equal(0m, Convert.ToDecimal(Ui.Sql("SELECT deal_money FROM fixed_accet WHERE code = ?c", new MySqlParameter("?c", code)).Rows[0][0]));
 
             Pick(list, "xDataGrid1", "Code", code);
             Press(list, "btnSale", Editor("SaleFixedEditor", w => Cash(w, 10m)));
