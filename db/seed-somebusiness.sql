@@ -33,7 +33,6 @@ INSERT INTO navigation (Id, p_id, text, function_code, employee_type_id, args) V
   (2106, 2100, '计提税费', 'SomeBusiness.dll,SomeBusiness.Forms.TaxPlanEditor', 1, NULL),
   (2107, 2100, '支付税费', 'SomeBusiness.dll,SomeBusiness.Forms.TaxPayMaster', 1, 'btnAddNew'),
   (2108, 2100, '购入固定资产', 'SomeBusiness.dll,SomeBusiness.Forms.BuyFixedEditor', 1, NULL),
-  (2109, 2100, '固定资产折旧', 'SomeBusiness.dll,SomeBusiness.Forms.DealFixedEditor', 1, NULL),
   (2110, 2100, '管理费', 'SomeBusiness.dll,SomeBusiness.Forms.ManageCostEditor', 1, NULL),
   (2111, 2100, '管理费列表', 'SomeBusiness.dll,SomeBusiness.Forms.ManageCostMaster', 1, 'toolStripButton1,toolStripButton2'),
   (2112, 2100, '财务费', 'SomeBusiness.dll,SomeBusiness.Forms.FinancialCostEditer', 1, NULL),

@@ -31,7 +31,7 @@ INSERT INTO const_info (Id, name, type) VALUES
   (18, '活期存款', '账户类型'),
   (91, '定期存款', '账户类型'),
   -- voucher (blank card / passbook / slip) states; 26 = held by an operator
-  (25, '已入库', '凭证状态'),
+  (25, '已作废', '凭证状态'),
   (26, '已领用', '凭证状态'),
   (27, '已使用', '凭证状态'),
   (28, '已挂失', '凭证状态'),

@@ -224,7 +224,7 @@ namespace Core.Controls
             decimal rest = Math.Abs(Value);
             foreach (Note n in Notes)
             {
-                int count = (int)Math.Floor(rest / n.Face);
+                int count = (int)Math.Min(Math.Floor(rest / n.Face), int.MaxValue);
                 if (!Inward)
                     count = Math.Min(count, n.InitNum);
                 n.Count = count;
