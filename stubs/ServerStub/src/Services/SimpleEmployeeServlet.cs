@@ -1,0 +1,36 @@
+// Stands in for the application server: the member behind a card (swipe and password) or an ID
+// number and password, with his account of the asked kind.
+using com.calvelia.core.model;
+
+namespace ServerStub.Services
+{
+    [Service("SimpleEmployee")]
+    public partial class SimpleEmployeeServlet : Servlet
+    {
+        private const string Member = "SELECT a.personal_id, a.name, s.name AS sex_name, a.is_initiator, a.address, ab.card_no, a.introducer_code, "
+            + "ab.account_no, ab.create_time, ab.create_oper_code, ab.is_init_account, a.code AS associator_code ";
+
+        /// <summary>
+        /// The card's holder and account of kind 17/18/91, when the password (DES text) matches;
+        /// null otherwise. A frozen account is not found.
+        /// </summary>
+        public SimpleEmployeeMdl GetSimpleEmployee(string connCode, string cardNo, string password, int kind)
+        {
+            return Row<SimpleEmployeeMdl>(Member + "FROM voucher v JOIN account ab ON ab.card_no = v.code AND ab.type = ?k AND ab.is_block = 0 "
+                + "JOIN associator a ON a.personal_id = ab.personal_id LEFT JOIN const_info s ON s.Id = a.sex_code "
+                + "WHERE v.code = ?c AND v.use_password = ?p ORDER BY ab.Id DESC LIMIT 1", "?k", kind, "?c", cardNo, "?p", password);
+        }
+
+        /// <summary>
+        /// Same, also requiring the ID number; an empty card number means this member's account of
+        /// the kind, checked against the password of its card.
+        /// </summary>
+        public SimpleEmployeeMdl GetSimpleEmployeeByPersonalId(string connCode, string cardNo, string personalId, string password, int kind)
+        {
+            return Row<SimpleEmployeeMdl>(Member + "FROM account ab JOIN voucher v ON v.code = ab.card_no "
+                + "JOIN associator a ON a.personal_id = ab.personal_id LEFT JOIN const_info s ON s.Id = a.sex_code "
+                + "WHERE ab.personal_id = ?id AND ab.type = ?k AND ab.is_block = 0 AND v.use_password = ?p AND (?c = '' OR v.code = ?c) ORDER BY ab.Id DESC LIMIT 1",
+                "?id", personalId, "?k", kind, "?p", password, "?c", cardNo ?? "");
+        }
+    }
+}
