@@ -139,7 +139,7 @@ namespace ShareCapital.Forms
             // 
             this.cashBox.IsAllowZero = false;
             this.cashBox.IsBankAccountVisible = true;
-            this.cashBox.IsIn = true;
+            this.cashBox.IsIn = false;
             this.cashBox.IsReadOnly = false;
             this.cashBox.IsRush = false;
             this.cashBox.Location = new System.Drawing.Point(292, 239);
