@@ -194,7 +194,7 @@ namespace Deposit.Forms
                     // Reprinting a line already marked as printed changes nothing on the server.
                     if (!Convert.ToBoolean(this.xDataGrid1.SelectedRows[0].Cells["isPrint"].Value))
                     {
-                        result = ServiceUtil.GetService<I41Servlet>("ShareCapital").UpdatePrintStateTrueAndPrintNumById(Session.ConnCode, iId, associator.CardNo);
+                        result = ServiceUtil.GetService<I41Servlet>("Deposit41").UpdatePrintStateTrueAndPrintNumById(Session.ConnCode, iId, associator.CardNo);
                     }
 
                     if (result < 0)
