@@ -78,7 +78,7 @@ namespace Associator.Forms
                 cbInitiator.Checked = associatorMdl.IsInitiator;
                 cbInitiator.Enabled = false;
                 dtpBirty.Value = Convert.ToDateTime(associatorMdl.Birthday);
-                comAddress.SelectedValue = associatorMdl.AddressId;
+                comAddress.SelectedValue = associatorMdl.AddressId.ToString();
                 comAddress.SelectedText = associatorMdl.AddressName;
                 txtPhone.Text = associatorMdl.PhoneNo;
                 income.Value = (decimal)associatorMdl.Income;
