@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Core.Controls;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -45,7 +46,7 @@ namespace Tests
 
         /// <summary>
         /// A member with a share card (password 123456) holding the given shares, and a passbook
-        /// account; returns personal id, share card and passbook account no.
+        /// account with its passbook; returns personal id, share card and passbook account no.
         /// </summary>
         private static string[] Member(decimal shares, string name = "贷款户")
         {
@@ -53,10 +54,22 @@ namespace Tests
             string pid = "41" + u, card = "17" + u, book = "18" + u;
             Exec("INSERT INTO associator (personal_id, code, name, oper_date) VALUES (?p, ?c, ?n, NOW())", "?p", pid, "?c", "L" + u, "?n", name);
             Exec("INSERT INTO voucher (code, kind, state, use_password) VALUES (?c, 17, 27, ?w)", "?c", card, "?w", Encrypt.DesEncrypt("123456", KeyUtil.GetOneKey()));
-            Exec("INSERT INTO account_base (account_no, personal_id, card_no, type, create_time) VALUES (?a, ?p, ?c, 17, NOW()), (?b, ?p, NULL, 18, NOW())",
-                "?a", "S" + u, "?p", pid, "?c", card, "?b", book);
+            Exec("INSERT INTO voucher (code, kind, state) VALUES (?c, 18, 27)", "?c", "28" + u);
+            Exec("INSERT INTO account_base (account_no, personal_id, card_no, type, create_time) VALUES (?a, ?p, ?c, 17, NOW()), (?b, ?p, ?d, 18, NOW())",
+                "?a", "S" + u, "?p", pid, "?c", card, "?b", book, "?d", "28" + u);
             Exec("INSERT INTO share_capital (account_no, in_money, create_time) VALUES (?a, ?m, NOW())", "?a", "S" + u, "?m", shares);
             return new[] { pid, card, book };
+        }
+
+        /// <summary>
+        /// Answers each message box with OK (print the voucher, print the passbook).
+        /// </summary>
+        private static bool Ok(Form f)
+        {
+            if (f.GetType().Name != "MessageBoxForm")
+                return false;
+            f.DialogResult = DialogResult.OK;
+            return true;
         }
 
         private static void Invoke(Control c)
@@ -66,7 +79,7 @@ namespace Tests
 
         private static List<string> Submit(Form f)
         {
-            using (Modals m = new Modals())
+            using (Modals m = new Modals(Ok))
             {
                 Ui.Click(f, "btnSubmit");
                 return m.Texts;
@@ -173,11 +186,12 @@ namespace Tests
         private static List<string> Discharge(string loan, string money)
         {
             using (Form f = Ui.Open("放贷"))
-            using (Modals m = new Modals())
+            using (Modals m = new Modals(Ok))
             {
                 Ui.Set(f, "accountNo", loan.Substring(2));
                 Invoke(Ui.Find<Control>(f, "query"));
                 Ui.Set(f, "moneyMove", money);
+                Ui.Find<CashBoxControl>(f, "cashBoxControl1").Value = decimal.Parse(money);
                 Ui.Click(f, "btnSubmit");
                 return m.Texts;
             }
@@ -188,7 +202,9 @@ namespace Tests
         {
             string[] m = Member(1000);
             string loan = Granted(m, "6000", 54);
-            Discharge(loan, "5000");
+            List<string> texts = Discharge(loan, "5000");
+            Assert.Contains(texts, t => t.Contains("Report: InPage.rdlc") && t.Contains("5,000.00"));
+            Assert.Equal(1, Convert.ToInt32(One("SELECT print_num FROM voucher v JOIN account a ON a.card_no = v.code WHERE a.account_no = ?a", "?a", m[2])));
             Assert.Equal(60, Convert.ToInt32(One("SELECT loan_state FROM `43` WHERE account_no = ?a", "?a", loan)));
             Assert.Equal(5000m, One("SELECT discharge FROM `43` WHERE account_no = ?a", "?a", loan));
             Assert.Equal(5000m, One("SELECT SUM(in_money) FROM `41` WHERE account_no = ?a", "?a", m[2]));
@@ -206,6 +222,118 @@ namespace Tests
             Discharge(loan, "6000");
             Assert.Contains(Discharge(loan, "1"), t => t.Contains("未找到授信合同或合同已执行"));
             Assert.Equal(6000m, One("SELECT SUM(in_money) FROM `41` WHERE account_no = ?a", "?a", m[2]));
+        }
+
+        /// <summary>
+        /// 冲销投放金收回: takes the given cash into the operator's till.
+        /// </summary>
+        private static List<string> Recycle(decimal money)
+        {
+            using (Form f = Ui.Open("冲销投放金收回"))
+            using (Modals m = new Modals(Ok))
+            {
+                Ui.Find<CashBoxControl>(f, "cashBoxControl1").Value = money;
+                Ui.Click(f, "btnSubmit");
+                return m.Texts;
+            }
+        }
+
+        [Fact]
+        public void L2_DisburseInCash()
+        {
+            string[] m = Member(1000);
+            string loan = Granted(m, "3000");
+            Recycle(3000m);
+            decimal till = Session.Money;
+            Discharge(loan, "3000");
+            Assert.Equal(60, Convert.ToInt32(One("SELECT loan_state FROM `43` WHERE account_no = ?a", "?a", loan)));
+            Assert.Equal(3000m, Balance(20, loan));
+            Assert.Equal(till - 3000m, Session.Money);
+            Assert.Null(One("SELECT SUM(in_money) FROM `41` WHERE account_no = ?a", "?a", m[2]));
+        }
+
+        [Fact]
+        public void L5_ReverseLoanRecoveryTakesCashIn()
+        {
+            decimal till = Session.Money;
+            Assert.Contains(Recycle(0m), t => t.Contains("请正确配钞"));
+            Assert.Equal(till, Session.Money);
+            Recycle(300m);
+            Assert.Equal(till + 300m, Session.Money);
+            Assert.Equal(300m, One("SELECT j.lend FROM journal_account j JOIN event e ON e.Id = j.event_id WHERE e.name = '冲销投放金收回' AND j.second_subject_id = 20 ORDER BY j.Id DESC"));
+        }
+
+        /// <summary>
+        /// A loan of the member paid out 31 days ago (method 57 cash or 58 passbook), interest
+        /// settled up to then, ending in endDays days, with overdue interest carried off balance.
+        /// </summary>
+        private static string PaidOut(string[] member, decimal money, int method, int endDays = 300, decimal overdue = 0)
+        {
+            string loan = "DK" + Unique();
+            Exec("INSERT INTO account_base (account_no, personal_id, type, create_time) VALUES (?a, ?p, 43, NOW())", "?a", loan, "?p", member[0]);
+            Exec("INSERT INTO `43` (account_no, loan_name, personal_id, permission_money, loan_type, interest_year, punish_interest, start_time, end_time, get_interest_type, "
+                + "how_long_month, loan_method, loan_method_account, create_time, loan_state, last_interest_day, discharge, interest_out_remain) VALUES (?a, '贷款户', ?p, ?m, 43, 6, 0.025, "
+                + "CURDATE() - INTERVAL 30 DAY, CURDATE() + INTERVAL ?e DAY, 54, 12, ?lm, ?la, NOW(), 60, CURDATE() - INTERVAL 31 DAY, ?m, ?o)",
+                "?a", loan, "?p", member[0], "?m", money, "?e", endDays, "?lm", method, "?la", method == 58 ? member[2] : null, "?o", overdue);
+            if (overdue > 0)
+                Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, borrow, lend, create_time, extend) VALUES ('投放金计提', 28, 24, ?o, 0, NOW(), ?a), ('投放金计提', 28, 26, 0, ?o, NOW(), ?a)",
+                    "?o", overdue, "?a", loan);
+            return loan;
+        }
+
+        private static decimal Loan(string column, string loan)
+        {
+            return Convert.ToDecimal(One("SELECT " + column + " FROM `43` WHERE account_no = ?a", "?a", loan));
+        }
+
+        /// <summary>
+        /// Opens 还贷 and loads the contract by its number (typed without "DK").
+        /// </summary>
+        private static Form Return(string loan)
+        {
+            Form f = Ui.Open("还贷");
+            Ui.Set(f, "accountNo", loan.Substring(2));
+            using (new Modals())
+                Invoke(Ui.Find<Control>(f, "query"));
+            return f;
+        }
+
+        [Fact]
+        public void L3_SettleLoanInFullFromPassbook()
+        {
+            string[] m = Member(1000);
+            string loan = PaidOut(m, 5000m, 58, overdue: 100m);
+            Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code) VALUES (?a, '存入', 6000, NOW(), '001')", "?a", m[2]);
+            using (Form f = Ui.Open("还贷"))
+            {
+                using (new Modals(d =>
+                {
+                    if (d.Name != "PersonalAccounts")
+                        return false;
+                    Ui.Set(d, "txtPersonalId", m[0]);
+                    Ui.Click(d, "xButton3");
+                    Ui.Click(d, "xButton1");
+                    return true;
+                }))
+                    Invoke(Ui.Find<Control>(f, "queryById"));
+                Assert.Equal("5000", Ui.Find<Control>(f, "notCharge").Text.Split('.')[0]);
+                Ui.Find<RadioButton>(f, "all").Checked = true;
+                // 25.00 interest for 30 days at 6%/360, 100 overdue and 0.75 penalty at 0.025% a day
+                Assert.Equal(5125.75m, Ui.Find<XDecimalBox>(f, "moneyMove").Value);
+                List<string> texts = Submit(f);
+                Assert.Contains(texts, t => t.Contains("Report: LoanReturn.rdlc"));
+                Assert.Contains(texts, t => t.Contains("Report: InPage.rdlc") && t.Contains("5,125.75"));
+            }
+            Assert.Equal(61m, Loan("loan_state", loan));
+            Assert.Equal(5000m, Loan("charge_for_discharge", loan));
+            Assert.Equal(0m, Loan("interest_out_remain", loan));
+            Assert.Equal(125.75m, Loan("interest_payed", loan));
+            Assert.Equal(DateTime.Today.AddDays(-1), One("SELECT last_interest_day FROM `43` WHERE account_no = ?a", "?a", loan));
+            Assert.Equal(5125.75m, One("SELECT out_money FROM `41` WHERE account_no = ?a AND abstract = '还贷'", "?a", m[2]));
+            Assert.Equal(-5000m, Balance(20, loan));
+            Assert.Equal(-125.75m, Balance(25, loan));
+            Assert.Equal(0m, Balance(24, loan));
+            Assert.Equal(2, Convert.ToInt32(One("SELECT print_num FROM voucher v JOIN account a ON a.card_no = v.code WHERE a.account_no = ?a", "?a", m[2])));
         }
     }
 }

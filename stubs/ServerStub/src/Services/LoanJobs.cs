@@ -134,6 +134,51 @@ namespace ServerStub.Services
                 return -1;
             }
         }
+
+        /// <summary>
+        /// A loan in use and not overdue, for the extension screen.
+        /// </summary>
+        public LoanMdl GetLoanByAccountNoAndInDate(string connCode, string accountNo)
+        {
+            return Row<LoanMdl>("SELECT Id, account_no, loan_name, personal_id, loan_method, loan_method_account, loan_state, DATE_FORMAT(start_time, '%Y-%m-%d') AS start_time, "
+                + "DATE_FORMAT(end_time, '%Y-%m-%d') AS end_time, go_out_num FROM `43` WHERE account_no = ?a AND loan_state = 60", "?a", accountNo);
+        }
+
+        /// <summary>
+        /// Extends a loan in use to a later end date, storing the extension count as given.
+        /// </summary>
+        public int UpdateEndTimeByAccountNo(string connCode, string accountNo, string endTime, int goOutNum)
+        {
+            DateTime end = LendingBook.ParseDate(endTime).Date;
+            return Execute("UPDATE `43` SET end_time = ?e, go_out_num = ?g WHERE account_no = ?a AND loan_state = 60 AND end_time < ?e",
+                "?e", end, "?g", goOutNum, "?a", accountNo) == 1 ? 1 : -1;
+        }
+
+        /// <summary>
+        /// Correcting entry for loan money taken back: the cash comes in, Cr 20.
+        /// </summary>
+        public int LoanOutRecycleEditor(string connCode, double money, string createOperCode, CashParam cashParam, string paperNo, int businessNum)
+        {
+            if (money <= 0)
+                return -1;
+            try
+            {
+                return InTransaction(() =>
+                {
+                    LendingBook book = new LendingBook(Connection, createOperCode, paperNo);
+                    book.Begin("冲销投放金收回", "冲销投放金收回", money, "43");
+                    book.Settle(cashParam, true, money);
+                    book.Line(20, 0, money, null);
+                    book.Done(businessNum);
+                    return 1;
+                });
+            }
+            catch (LendingRefused e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return -1;
+            }
+        }
     }
 
     public partial class AccountServlet : Servlet
