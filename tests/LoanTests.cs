@@ -89,11 +89,13 @@ namespace Tests
         /// <summary>
         /// Opens 贷款授信--多担保人 and swipes the member's share card in VoucherPermission.
         /// </summary>
-        private static Form Grant(string[] member, string money, int loanType, int interestType = 53)
+        private static Form Grant(string[] member, string money, int loanType, int interestType = 53, Func<Form, bool> more = null)
         {
             Form f = Ui.Open("贷款授信--多担保人");
             using (new Modals(d =>
             {
+                if (more != null && more(d))
+                    return true;
                 if (d.Name != "VoucherPermission")
                     return false;
                 Ui.Set(d, "txtCardNo", member[1]);
@@ -165,6 +167,37 @@ namespace Tests
                 Assert.Contains(Submit(f), t => t.Contains("授权额度超出股投倍数"));
         }
     
+        [Fact]
+        public void L1_GrantAgainstShareDepositWhenSwitch107IsOpen()
+        {
+            string[] m = Member(0);
+            string shares = (string)One("SELECT account_no FROM account WHERE personal_id = ?p AND type = 17", "?p", m[0]);
+            Exec("INSERT INTO share_capital (account_no, introducer_id, in_money, is_deposit, interest, end_time, create_time) VALUES (?a, '001', 600, 1, 3, NOW() + INTERVAL 1 YEAR, NOW())", "?a", shares);
+            List<int> switches = (List<int>)typeof(Session).GetField("switches", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            switches.Add(107);
+            try
+            {
+                using (Form f = Grant(m, "6000", 43, more: d =>
+                {
+                    if (d.Name != "ShareCapitalItemForm")
+                        return Ok(d);
+                    Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
+                    Ui.Click(d, "btnSubmit");
+                    return true;
+                }))
+                {
+                    Assert.Equal("600", Ui.Find<Control>(f, "shareCapital").Text.Split('.')[0]);
+                    Submit(f);
+                }
+            }
+            finally
+            {
+                switches.Remove(107);
+            }
+            Assert.Equal(Convert.ToInt32(One("SELECT Id FROM share_capital WHERE account_no = ?a AND is_deposit = 1", "?a", shares)),
+                Convert.ToInt32(One("SELECT share_capital_id FROM `43` WHERE personal_id = ?p", "?p", m[0])));
+        }
+
         /// <summary>
         /// A granted contract of the member (through the approval form); its loan account no.
         /// </summary>
@@ -334,6 +367,131 @@ namespace Tests
             Assert.Equal(-125.75m, Balance(25, loan));
             Assert.Equal(0m, Balance(24, loan));
             Assert.Equal(2, Convert.ToInt32(One("SELECT print_num FROM voucher v JOIN account a ON a.card_no = v.code WHERE a.account_no = ?a", "?a", m[2])));
+        }
+
+        [Fact]
+        public void L3_RepayPrincipalThenOverdueInterestInCash()
+        {
+            string[] m = Member(1000);
+            string loan = PaidOut(m, 5000m, 57, overdue: 100m);
+            decimal till = Session.Money;
+            using (Form f = Return(loan))
+            {
+                Ui.Find<RadioButton>(f, "discharged").Checked = true;
+                Ui.Set(f, "target", "6000");
+                Assert.Contains(Submit(f), t => t.Contains("请输入值不应大于未还本金"));
+                // 5.00 interest on the 1000 repaid, 30 days at 6%/360
+                Ui.Set(f, "target", "1000");
+                Assert.Equal(1005m, Ui.Find<CashBoxControl>(f, "cashBoxControl1").Value);
+                Submit(f);
+            }
+            Assert.Equal(1000m, Loan("charge_for_discharge", loan));
+            Assert.Equal(5m, Loan("interest_payed", loan));
+            Assert.Equal(60m, Loan("loan_state", loan));
+            Assert.Equal(till + 1005m, Session.Money);
+            Assert.Equal(-1000m, Balance(20, loan));
+            using (Form f = Return(loan))
+            {
+                Assert.Equal("4000", Ui.Find<Control>(f, "notCharge").Text.Split('.')[0]);
+                Ui.Find<RadioButton>(f, "interest").Checked = true;
+                Ui.Set(f, "target", "150");
+                Assert.Contains(Submit(f), t => t.Contains("输入值不应大于应付利息"));
+                // 0.30 penalty on 40 of overdue interest, 30 days at 0.025% a day
+                Ui.Set(f, "target", "40");
+                Assert.Equal(40.3m, Ui.Find<CashBoxControl>(f, "cashBoxControl1").Value);
+                Submit(f);
+            }
+            Assert.Equal(60m, Loan("interest_out_remain", loan));
+            Assert.Equal(45.3m, Loan("interest_payed", loan));
+            Assert.Equal(60m, Balance(24, loan));
+            Assert.Equal(-45.3m, Balance(25, loan));
+            Assert.Equal(till + 1045.3m, Session.Money);
+        }
+
+        [Fact]
+        public void L3_RefusedRepaymentsStoreNothing()
+        {
+            string[] m = Member(1000);
+            string loan = PaidOut(m, 5000m, 58);
+            Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time) VALUES (?a, '存入', 100, NOW())", "?a", m[2]);
+            using (Form f = Return(loan))
+            {
+                Assert.False(Ui.Find<RadioButton>(f, "interest").Enabled);
+                Ui.Find<RadioButton>(f, "all").Checked = true;
+                Assert.Contains(Submit(f), t => t.Contains("扣款账户余额不足"));
+            }
+            Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time) VALUES (?a, '存入', 20000, NOW())", "?a", m[2]);
+            using (Form stale = Return(loan))
+            using (Form f = Return(loan))
+            {
+                Ui.Find<RadioButton>(f, "all").Checked = true;
+                Ui.Find<RadioButton>(stale, "all").Checked = true;
+                Submit(f);
+                Assert.Contains(Submit(stale), t => t.Contains("保存失败"));
+            }
+            Assert.Equal(1, Convert.ToInt32(One("SELECT COUNT(*) FROM `41` WHERE account_no = ?a AND abstract = '还贷'", "?a", m[2])));
+            using (Modals alert = new Modals())
+            using (Return(loan))
+                Assert.Contains(alert.Texts, t => t.Contains("合同未执行或已执行成功"));
+            using (Form f = Ui.Open("还贷"))
+            using (Modals picker = new Modals(d =>
+            {
+                if (d.Name != "PersonalAccounts")
+                    return false;
+                Ui.Set(d, "txtPersonalId", m[0]);
+                Ui.Click(d, "xButton3");
+                // outside the timer tick, so its message box is answered too
+                d.BeginInvoke((Action)(() =>
+                {
+                    Ui.Click(d, "xButton1");
+                    d.Close();
+                }));
+                return true;
+            }))
+            {
+                Invoke(Ui.Find<Control>(f, "queryById"));
+                Assert.Contains(picker.Texts, t => t.Contains("请选择合同号"));
+            }
+        }
+
+        /// <summary>
+        /// Opens 展期 and loads the contract by pressing Enter in its number box.
+        /// </summary>
+        private static Form Extend(string loan, List<string> texts)
+        {
+            Form f = Ui.Open("展期");
+            TextBox box = Ui.Find<TextBox>(f, "accountNo");
+            box.Text = loan;
+            using (Modals m = new Modals())
+            {
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                texts.AddRange(m.Texts);
+            }
+            return f;
+        }
+
+        [Fact]
+        public void L4_ExtendLoan()
+        {
+            string[] m = Member(1000);
+            string loan = PaidOut(m, 5000m, 57, 30);
+            List<string> texts = new List<string>();
+            using (Form f = Extend(loan, texts))
+            {
+                Assert.Equal("0", Ui.Find<Control>(f, "goOutNum").Text);
+                DateTimePicker date = Ui.Find<DateTimePicker>(f, "xDateTimePicker1");
+                date.Value = DateTime.Today.AddDays(30);
+                Assert.Contains(Submit(f), t => t.Contains("请正确选择延期时间"));
+                date.Value = DateTime.Today.AddDays(120);
+                Submit(f);
+            }
+            Assert.Equal(DateTime.Today.AddDays(120), One("SELECT end_time FROM `43` WHERE account_no = ?a", "?a", loan));
+            Assert.Equal(1m, Loan("go_out_num", loan));
+            using (Form f = Extend(loan, texts))
+                Assert.Equal("1", Ui.Find<Control>(f, "goOutNum").Text);
+            Exec("UPDATE `43` SET loan_state = 62 WHERE account_no = ?a", "?a", loan);
+            using (Extend(loan, texts))
+                Assert.Contains(texts, t => t.Contains("合同不在期内"));
         }
     }
 }
