@@ -1,5 +1,5 @@
-// Stands in for the application server: loan approval, pay-out, repayment, extension and the
-// loan-loss provision (table 43, loan accounts in account_base with type 43, guarantors in
+// Stands in for the application server: loan approval, pay-out, repayment, extension, the
+// recovery reversal and the loan-loss provision (table 43, loan accounts in account_base with type 43, guarantors in
 // loan_recognizor). Principal 20/21/22, interest receivable 23, interest income 25, passbook 13,
 // provision 28/27; extend = loan account no. Client-computed interest is stored as given.
 using System;
