@@ -344,7 +344,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A6_profit_distribution_posts_reserves_and_dividends_by_day_number()
+        public void A6_profit_distribution_posts_reserves_dividends_by_day_number_and_surplus_returns()
         {
             DateTime day = NewDay(1, 1);
             string person = "P" + random.Next(100000, 999999);
@@ -352,6 +352,9 @@ namespace Tests
             DBManager.Instance().ExecuteNonQuery("INSERT INTO share_capital (account_no, use_personal_id, in_money, create_time) VALUES (?a, ?p, 3650, ?t)",
                 P("?a", "S" + person), P("?p", person), P("?t", day.AddDays(-1)));
             DBManager.Instance().ExecuteNonQuery("INSERT INTO associator (personal_id, code, name, is_initiator) VALUES (?p, ?p, '发起人', 1)", P("?p", person));
+            DBManager.Instance().ExecuteNonQuery("INSERT INTO account_base (account_no, personal_id, type, create_time) VALUES (?a, ?p, 91, ?t)", P("?a", "T" + person), P("?p", person), P("?t", day));
+            DBManager.Instance().ExecuteNonQuery("INSERT INTO `42` (account_no, in_money, create_time, start_time, complete_time, how_long_name) VALUES (?a, 10000, ?t, ?t, ?c, '三个月')",
+                P("?a", "T" + person), P("?t", day), P("?c", day.AddDays(89)));
             string memo = "提取" + person;
             decimal reserve = Balance(76);
             using (Modals modals = new Modals(Ok))
@@ -375,7 +378,16 @@ namespace Tests
                 Ui.Find<ComboBox>(form, "xComboBox1").SelectedValue = person;
                 Ui.Find<XDecimalBox>(form, "xDecimalBox5").Value = 20m;
                 Ui.Click(form, "xButton5");
+                tabs.SelectedTab = Ui.Find<TabPage>(form, "tabPage4");
+                Ui.Find<DateTimePicker>(form, "dtpIncomeBackStart").Value = day;
+                Ui.Find<DateTimePicker>(form, "dtpIncomeBackEnd").Value = day.AddDays(364);
+                Ui.Click(form, "xButton7");
+                decimal back = Convert.ToDecimal(Ui.Find<DataGridView>(form, "gridIncomeBack").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["PersonalId"].Value == person).Cells["Pay"].Value);
+                Ui.Click(form, "xButton4");
                 form.Close();
+                Assert.Equal(Math.Round(1.35m / 100 / 360 * 3 * 30 * 10000 * 89 / (DateTime.IsLeapYear(day.Year) ? 366 : 365), 2), back);
+                Assert.Equal(back, Convert.ToDecimal(Ui.Sql("SELECT SUM(lend) FROM journal_account WHERE second_subject_id = 220 AND extend = ?p", P("?p", person)).Rows[0][0]));
+                Assert.Contains(modals.Texts, t => t.Contains("PlanMove.rdlc"));
                 Assert.Equal(20m, Convert.ToDecimal(Ui.Sql("SELECT SUM(lend) FROM journal_account WHERE second_subject_id = 85 AND extend = ?p", P("?p", person)).Rows[0][0]));
                 Assert.Equal(pay, Convert.ToDecimal(Ui.Sql("SELECT SUM(lend) FROM journal_account WHERE second_subject_id = 215 AND extend = ?p", P("?p", person)).Rows[0][0]));
                 Assert.True(pay > 0);
