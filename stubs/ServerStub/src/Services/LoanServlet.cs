@@ -24,5 +24,23 @@ namespace ServerStub.Services
             object remain = Scalar("SELECT SUM(lend) - SUM(borrow) FROM journal_account WHERE second_subject_id = 28");
             return remain == null ? 0 : Convert.ToDouble(remain);
         }
+
+        /// <summary>
+        /// Posts a loan-loss provision of the client's amount: Dr 27 (impairment loss), Cr 28.
+        /// </summary>
+        public int AddPlanLose(string connCode, string operCode, double money, string paperNo, int businessNum)
+        {
+            if (money <= 0)
+                return -1;
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo);
+                book.Begin("计提投放金损失准备", "计提投放金损失准备", money, "journal_account");
+                book.Line(27, money, 0, null);
+                book.Line(28, 0, money, null);
+                book.Done(businessNum);
+                return 1;
+            });
+        }
     }
 }
