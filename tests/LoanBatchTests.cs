@@ -23,9 +23,6 @@ namespace Tests
 
         public LoanBatchTests(SignedIn app)
         {
-            // These screens work on every open loan. A paid-out loan always has its last interest
-            // day; give one to loans other tests stored without it.
-            Exec("UPDATE `43` SET last_interest_day = DATE_SUB(IFNULL(start_time, create_time), INTERVAL 1 DAY) WHERE loan_state IN (60, 62, 63) AND last_interest_day IS NULL");
         }
 
         private static string Unique()

@@ -467,9 +467,9 @@ namespace Tests
             string pid = Member("投放金报表社员", new DateTime(2003, 1, 1));
             string l1 = Uid("D"), l2 = Uid("D");
             Action<string, decimal, decimal, decimal, decimal> loan = (no, discharge, payed, outRemain, back) =>
-                Exec("INSERT INTO `43` (account_no, personal_id, loan_type, interest_year, punish_interest, start_time, end_time, get_interest_type, how_long_month, loan_method, create_time, create_oper_code, loan_state, discharge, interest_payed, interest_out_remain, charge_for_discharge, loan_oper_code) "
-                    + "VALUES (?a, ?p, 43, 6.5, 9, ?s, ?e, 53, 12, 57, ?s, '001', 60, ?d, ?ip, ?io, ?c, '001')",
-                    "?a", no, "?p", pid, "?s", new DateTime(2003, 2, 1), "?e", new DateTime(2004, 2, 1), "?d", discharge, "?ip", payed, "?io", outRemain, "?c", back);
+                Exec("INSERT INTO `43` (account_no, personal_id, loan_type, interest_year, punish_interest, start_time, end_time, get_interest_type, how_long_month, loan_method, create_time, create_oper_code, loan_state, discharge, interest_payed, interest_out_remain, charge_for_discharge, loan_oper_code, last_interest_day) "
+                    + "VALUES (?a, ?p, 43, 6.5, 9, ?s, ?e, 53, 12, 57, ?s, '001', 60, ?d, ?ip, ?io, ?c, '001', ?l)",
+                    "?a", no, "?p", pid, "?l", new DateTime(2003, 1, 31), "?s", new DateTime(2003, 2, 1), "?e", new DateTime(2004, 2, 1), "?d", discharge, "?ip", payed, "?io", outRemain, "?c", back);
             loan(l1, 10000, 120, 0, 2000);
             loan(l2, 5000, 30, 15, 0);
 
