@@ -454,7 +454,7 @@ namespace Deposit.Forms
                         return -1;
                 }
             }
-            return 1;
+            return i < 0 ? -1 : 1;
         }
 
         protected override bool PrintMethod(params string[] strs)
