@@ -153,12 +153,17 @@ namespace Tests
             grid.Rows[Rows(f).FindIndex(r => which(r))].Selected = true;
         }
 
-        private static string Withdraw(Form f, decimal money)
+        /// <summary>
+        /// 支取 on the open deposit: the slip swiped again in the form (存单) unless swipe is false,
+        /// then the amount when given.
+        /// </summary>
+        private static string Withdraw(Form f, decimal money, bool swipe = true)
         {
             Select(f, r => (double)r["InMoney"] > 0 && !(bool)r["IsComplete"]);
             using (Modals m = Answer(Ui.Find<Control>(f, "txtCardNo").Text, "TimeDepositWithdrawForm", d =>
             {
-                LabelClick(Ui.Find<Control>(d, "xLabel2"));
+                if (swipe)
+                    LabelClick(Ui.Find<Control>(d, "xLabel2"));
                 if (money > 0)
                     Ui.Find<CashBoxControl>(d, "cashBox").Value = money;
             }))
@@ -256,6 +261,92 @@ namespace Tests
             Assert.Contains("TimeDepositInPage.rdlc", shown);
             Assert.Contains(m[2], shown);
             Assert.Contains("20,000.00", shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void Early_partial_withdrawal_pays_demand_interest_keeps_the_rest_on_a_new_slip_once_and_reprints()
+        {
+            string[] m = Deposit(50000, 100, 265, 750);
+            Form f = List(m[1]);
+            string shown = Withdraw(f, 36500);
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            decimal interest = Math.Round(36500m * 100 * 0.35m / 100 / (DateTime.IsLeapYear(yesterday.Year) ? 366 : 365), 2);
+            Assert.Contains("是否提前支取", shown);
+            Assert.Contains("TimeDepositOutPagePre.rdlc", shown);
+            Assert.Contains("TimeDepositInPage.rdlc", shown);
+            Assert.Contains("13,500.00", shown);
+            DataRow rest = Sql("SELECT * FROM `42` WHERE account_no = ?a AND isComplete = 0", "?a", m[2]).Rows[0];
+            Assert.Equal(13500m, rest["in_money"]);
+            Assert.Equal(202.5m, rest["should_interest"]);
+            Assert.True(Convert.ToBoolean(rest["isHasOne"]));
+            Assert.Equal(DateTime.Today.AddDays(265), rest["complete_time"]);
+            Assert.Equal((double)interest, Sum("SELECT SUM(out_money) FROM `42` WHERE event_id = ?e AND isInterest = 1", "?e", rest["event_id"]));
+            Assert.Equal(-(36500 + (double)interest), Sum("SELECT SUM(borrow - lend) FROM journal_account WHERE first_subject_id = 7 AND event_id = ?e", "?e", rest["event_id"]));
+            Assert.Equal(-13500, Sum("SELECT SUM(borrow - lend) FROM journal_account WHERE second_subject_id = 17 AND extend = ?b", "?b", rest["business_id"]));
+            string card = (string)Sql("SELECT card_no FROM account WHERE account_no = ?a", "?a", m[2]).Rows[0][0];
+            Assert.NotEqual(m[1], card);
+            Assert.Equal(Password(Pin), Sql("SELECT use_password FROM voucher WHERE code = ?c AND state = 27", "?c", card).Rows[0][0]);
+            Assert.Equal(29, Convert.ToInt32(Sql("SELECT state FROM voucher WHERE code = ?c", "?c", m[1]).Rows[0][0]));
+            Select(f, r => (bool)r["IsInterest"]);
+            using (Modals modals = Answer(card))
+            {
+                Press(f, "btnPrint");
+                shown = string.Join("\n", modals.Texts);
+            }
+            Assert.Contains("TimeDepositOutPagePre.rdlc", shown);
+            Assert.Contains("36,500.00", shown);
+            f.Close();
+            // a second partial withdrawal before maturity is refused
+            f = List(card);
+            Assert.Contains("保存失败", Withdraw(f, 5000));
+            Assert.Equal(1, Sql("SELECT * FROM `42` WHERE account_no = ?a AND isComplete = 0 AND in_money = 13500", "?a", m[2]).Rows.Count);
+            Assert.Equal(5, Sql("SELECT * FROM `42` WHERE account_no = ?a", "?a", m[2]).Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void Withdrawal_refuses_more_than_the_deposit_part_of_a_matured_one_and_a_frozen_slip()
+        {
+            string[] m = Deposit(10000, 365, 0, 150);
+            Form f = List(m[1]);
+            Assert.Contains("账户余额不足", Withdraw(f, 20000));
+            Assert.Contains("保存失败", Withdraw(f, 5000));
+            Exec("UPDATE account_base SET is_block = 1 WHERE account_no = ?a", "?a", m[2]);
+            Assert.Contains("保存失败", Withdraw(f, 10000, false));
+            Assert.Equal(1, Sql("SELECT * FROM `42` WHERE account_no = ?a", "?a", m[2]).Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void Opening_refuses_missing_inputs_and_unequal_passwords()
+        {
+            string[] m = Deposit(1000, 400, -35, 15);
+            Form f = List(m[1]);
+            string shown;
+            using (Modals modals = Answer(m[1], "DepositInForm", d => { }))
+            {
+                Press(f, "btnIn");
+                shown = string.Join("\n", modals.Texts);
+            }
+            foreach (string message in new[] { "请选择介绍人", "请正确配钞", "请选择存期", "请输入密码" })
+                Assert.Contains(message, shown);
+            using (Modals modals = Answer(m[1], "DepositInForm", d =>
+            {
+                Ui.Set(d, "txtPersonalId", m[0]);
+                LabelClick(Ui.Find<Control>(d, "lblQuery"));
+                Ui.Find<ComboBox>(d, "cbHowLong").SelectedValue = 47;
+                Ui.Find<ComboBox>(d, "cbIntroductor").SelectedIndex = 0;
+                Ui.Find<CashBoxControl>(d, "cashBox").Value = 3000;
+                Ui.Set(d, "txtPassword", "111111");
+                Ui.Set(d, "txtPassword1", "222222");
+            }))
+            {
+                Press(f, "btnIn");
+                shown = string.Join("\n", modals.Texts);
+            }
+            Assert.Contains("两次输入密码不一致", shown);
+            Assert.Equal(1, Sql("SELECT * FROM account WHERE personal_id = ?p AND type = 91", "?p", m[0]).Rows.Count);
             f.Close();
         }
     }
