@@ -14,7 +14,7 @@ using Convert = System.Convert;
 namespace Tests
 {
     /// <summary>
-    /// Share capital (S1), through the forms of the 股金 menu.
+    /// Share capital (S1-S5), through the forms of the 股金 menu and BusinessNumMaster's 盈余.
     /// </summary>
     [Collection("app")]
     public class ShareTests
@@ -114,19 +114,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// 划卡 through VoucherPermission, reading the card and PIN from the device stand-ins.
+        /// 划卡: the card number and PIN typed into VoucherPermission.
         /// </summary>
         private static void Swipe(Form f, string button, string card)
         {
-            string dir = Environment.GetEnvironmentVariable("HARDDRIVER_DIR");
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "card"), "=" + card + "=\n");
-            File.WriteAllText(Path.Combine(dir, "pin"), Pin + "\n");
             using (new Modals(d =>
             {
                 if (d.GetType().Name != "VoucherPermission")
                     return false;
-                LabelClick(Ui.Find<Control>(d, "lblCard"));
+                Ui.Set(d, "txtCardNo", card);
+                Ui.Set(d, "txtPassword", Pin);
+                Ui.Click(d, "xButton1");
                 return true;
             }))
                 LabelClick(Ui.Find<Control>(f, button));
@@ -185,6 +183,168 @@ namespace Tests
             Assert.Equal(2500m, Dec("SELECT SUM(in_money - out_money) FROM share_capital WHERE account_no = ?a", "?a", card));
             Assert.Equal(2000m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 131 AND extend = ?a", "?a", card));
             Assert.Equal(1m, Dec("SELECT print_num FROM voucher WHERE code = ?c", "?c", card));
+        }
+
+        [Fact]
+        public void S2_RedeemMaturedItemWithDividend()
+        {
+            string card = Member();
+            Share(card, 1000, false, 400, DateTime.Today.AddDays(-35));
+            Till(20);
+            decimal cash = Dec("SELECT SUM(borrow - lend) FROM journal_account WHERE first_subject_id = 7 AND extend = '001'");
+            using (Form f = Ui.Open("退股支取"))
+            {
+                ById(f, card);
+                using (new Modals(d =>
+                {
+                    if (d.GetType().Name != "ShareCapitalItemForm")
+                        return false;
+                    Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
+                    Ui.Click(d, "btnSubmit");
+                    return true;
+                }))
+                    Ui.Find<RadioButton>(f, "dtr").Checked = true;
+                Assert.Equal(1000m, Ui.Find<CashBoxControl>(f, "cashBox").Value);
+                // 365 days of the term and 35 days since at the 3% rate in force, per year of the start
+                decimal bonus = Ui.Find<CashBoxControl>(f, "cashBoxInterest").Value;
+                Assert.Equal(Math.Round(400 * 30m / (DateTime.IsLeapYear(DateTime.Today.AddDays(-400).Year) ? 366 : 365), 2), bonus);
+                string shown = Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Contains("退股", shown);
+                Assert.Equal(1000m + bonus, cash - Dec("SELECT SUM(borrow - lend) FROM journal_account WHERE first_subject_id = 7 AND extend = '001'"));
+                Assert.Equal(bonus, Dec("SELECT SUM(borrow) FROM journal_account WHERE second_subject_id = 215 AND extend = ?p", "?p", PersonalId(card)));
+            }
+            Assert.Equal(0m, Dec("SELECT SUM(in_money - out_money) FROM share_capital WHERE account_no = ?a", "?a", card));
+            Assert.Equal(1m, Dec("SELECT isComplete FROM share_capital WHERE account_no = ?a AND in_money > 0", "?a", card));
+        }
+
+        [Fact]
+        public void S3_PayMemberDividend()
+        {
+            string card = Member();
+            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('社员股金分红', 20, 215, 300, NOW(), '001', ?p)",
+                "?p", PersonalId(card));
+            Till(5);
+            using (Form f = Ui.Open("分红支取"))
+            {
+                Swipe(f, "btnPerson", card);
+                Assert.Equal("300", Ui.Find<Control>(f, "allMoney").Text);
+                Cash(f, 200);
+                string shown = Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Contains("200", shown);
+            }
+            Assert.Equal(100m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 215 AND extend = ?p", "?p", PersonalId(card)));
+        }
+
+        [Fact]
+        public void S4_PaySurplusReturnFromBusinessNumMaster()
+        {
+            string card = Member();
+            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('盈余返还', 20, 220, 150, NOW(), '001', ?p)",
+                "?p", PersonalId(card));
+            Till(5);
+            string allMoney = null;
+            using (Form master = Ui.Open("业务笔数"))
+            using (new Modals(d =>
+            {
+                if (d.GetType().Name == "DispatchIncomeBackEditor")
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        Swipe(d, "btnPerson", card);
+                        allMoney = Ui.Find<Control>(d, "allMoney").Text;
+                        Cash(d, 100);
+                        Submit(d);
+                        d.Close();
+                    }));
+                return true;
+            }))
+                Ui.Click(master, "xButton10");
+            Assert.Equal("150", allMoney);
+            Assert.Equal(50m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 220 AND extend = ?p", "?p", PersonalId(card)));
+        }
+
+        [Fact]
+        public void S5_RecordAndListRegisteredCapital()
+        {
+            using (Form f = Ui.Open("注册资本登记"))
+            {
+                Cash(f, 12300);
+                Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            using (Form f = Ui.Open("注册资本"))
+            {
+                DataGridView grid = Ui.Find<DataGridView>(f, "xDataGrid1");
+                Assert.Equal(12300m, Convert.ToDecimal(grid.Rows[0].Cells["lendDataGridViewTextBoxColumn"].Value));
+                Assert.Equal("实收资本", grid.Rows[0].Cells["secondSubjectNameDataGridViewTextBoxColumn"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Withdrawals are refused while a loan is outstanding or above the balance; an early
+        /// partial drawing of an item keeps the rest as a new item; the dividend payout is limited
+        /// to the remaining bonus; a wrong password finds no member.
+        /// </summary>
+        [Fact]
+        public void Rules_RefusalsAndPartialDrawing()
+        {
+            string card = Member(true);
+            Share(card, 800, true);
+            Till(20);
+            Exec("INSERT INTO `43` (account_no, personal_id, end_time, get_interest_type, loan_method, create_time, loan_state, discharge) VALUES (?a, ?p, NOW() + INTERVAL 1 YEAR, 53, 57, NOW(), 60, 500)",
+                "?a", "L" + card, "?p", PersonalId(card));
+            using (Form f = Ui.Open("退股支取"))
+            {
+                ById(f, card);
+                Ui.Find<RadioButton>(f, "fr").Checked = true;
+                Assert.Equal("800", Ui.Find<Control>(f, "txtMoney").Text);
+                Cash(f, 300);
+                Assert.Contains("该社员有未完成贷款", Submit(f));
+                Exec("UPDATE `43` SET charge_for_discharge = 500 WHERE account_no = ?a", "?a", "L" + card);
+                Cash(f, 900);
+                Assert.Contains("账户余额不足", Submit(f));
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(800m, Dec("SELECT SUM(in_money - out_money) FROM share_capital WHERE account_no = ?a", "?a", card));
+
+            Share(card, 1000, false, 30, DateTime.Today.AddDays(300));
+            using (Form f = Ui.Open("退股支取"))
+            {
+                Assert.Contains("身份证号或密码错误", string.Join("\n", ById(f, card, "111111")));
+                ById(f, card);
+                using (new Modals(d =>
+                {
+                    if (d.GetType().Name != "ShareCapitalItemForm")
+                        return false;
+                    Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
+                    Ui.Click(d, "btnSubmit");
+                    return true;
+                }))
+                    Ui.Find<RadioButton>(f, "dtr").Checked = true;
+                Assert.Equal(0m, Ui.Find<CashBoxControl>(f, "cashBoxInterest").Value);
+                LabelClick(Ui.Find<Control>(f, "xPart"));
+                Cash(f, 400);
+                Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            DataTable items = Ui.Sql("SELECT in_money, isComplete, DATE(create_time) AS d FROM share_capital WHERE account_no = ?a AND is_deposit = 1 AND in_money > 0 ORDER BY Id",
+                new MySqlParameter("?a", card));
+            Assert.Equal(2, items.Rows.Count);
+            Assert.Equal(600m, items.Rows[1]["in_money"]);
+            Assert.True(Convert.ToBoolean(items.Rows[0]["isComplete"]) && !Convert.ToBoolean(items.Rows[1]["isComplete"]));
+            Assert.Equal(items.Rows[0]["d"], items.Rows[1]["d"]);
+
+            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('发起人股金分红', 20, 85, 50, NOW(), '001', ?p)",
+                "?p", PersonalId(card));
+            using (Form f = Ui.Open("分红支取"))
+            {
+                Ui.Find<RadioButton>(f, "rd1").Checked = true;
+                Swipe(f, "btnPerson", card);
+                Cash(f, 100);
+                Assert.Contains("超过计提金额", Submit(f));
+            }
+            Assert.Equal(50m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 85 AND extend = ?p", "?p", PersonalId(card)));
         }
     }
 }
