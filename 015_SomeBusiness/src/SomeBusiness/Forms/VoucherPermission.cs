@@ -262,10 +262,12 @@ namespace SomeBusiness.Forms
         private void VoucherPermission_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Aborts a pending reader thread. If none was ever started, the exception is
-            // swallowed.
+            // swallowed. On Mono a swipe's DialogResult raises these events on the reader thread
+            // itself, which must not abort itself before the form is closed.
             try
             {
-                t.Abort();
+                if (t != Thread.CurrentThread)
+                    t.Abort();
             }
             catch { }
         }

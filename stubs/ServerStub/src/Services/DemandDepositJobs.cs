@@ -19,11 +19,13 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// Balance before the account's unprinted lines: the opening figure of a passbook reprint.
+        /// Opening figure of a passbook reprint: the balance before the account's first line (the
+        /// client adds every earlier line of the account itself).
         /// </summary>
         public double Get41RemainForReprint(string connCode, string accountNo)
         {
-            return Convert.ToDouble(Scalar("SELECT IFNULL(SUM(in_money - out_money), 0) FROM `41` WHERE account_no = ?a AND isPrint = 1", "?a", accountNo));
+            return Convert.ToDouble(Scalar("SELECT IFNULL(SUM(in_money - out_money), 0) FROM `41` WHERE account_no = ?a "
+                + "AND create_time < (SELECT MIN(create_time) FROM `41` WHERE account_no = ?a)", "?a", accountNo));
         }
 
         public string GetDeposit41Seq(string connCode)
