@@ -118,11 +118,13 @@ namespace Tests
         /// Runs an action answering every question with OK/Yes (the passbook printer prompt
         /// included) and closing the printouts, whose viewer text is recorded.
         /// </summary>
-        private static string Answer(Action act)
+        private static string Answer(Action act, string cancelOn = null)
         {
-            using (Modals m = new Modals(d =>
+            Modals m = null;
+            using (m = new Modals(d =>
             {
-                Button ok = Modals.All(d).OfType<Button>().FirstOrDefault(b => new[] { "OK", "确定", "Yes", "是" }.Contains(b.Text));
+                string[] answers = cancelOn != null && m.Texts.Last().Contains(cancelOn) ? new[] { "Cancel", "取消" } : new[] { "OK", "确定", "Yes", "是" };
+                Button ok = Modals.All(d).OfType<Button>().FirstOrDefault(b => answers.Contains(b.Text));
                 if (ok == null || !d.GetType().Name.Contains("MessageBox"))
                     return false;
                 ok.PerformClick();
@@ -346,6 +348,102 @@ namespace Tests
                 Assert.Equal(0m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 15 AND extend = ?a", "?a", card));
                 Assert.Equal(0m, Dec("SELECT COUNT(*) FROM journal_account WHERE second_subject_id = 15 AND extend = ?a AND isSettled = 0", "?a", card));
             }
+        }
+
+        [Fact]
+        public void D2_BalanceChangedSinceTheSwipeIsRefusedByTheServer()
+        {
+            string card = Member(18, 500);
+            Till(5);
+            using (Form f = Ui.Open("活期支取"))
+            {
+                Swipe(f, card);
+                Exec("INSERT INTO `41` (account_no, abstract, out_money, create_time, create_oper_code, isPrint) VALUES (?a, '支取', 400, NOW(), '002', 1)", "?a", card);
+                Ui.Find<CashBoxControl>(f, "cashBox").Value = 300;
+                Ui.Find<ComboBox>(f, "cbIntroductor").SelectedIndex = 0;
+                Assert.Contains("保存失败", Submit(f));
+                Assert.Equal(DialogResult.None, f.DialogResult);
+            }
+            Assert.Equal(100m, Remain(card));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM journal_account WHERE extend = ?a", "?a", card));
+        }
+
+        [Fact]
+        public void Passbook_FullPageAndReprintRules()
+        {
+            string card = Member(18, 200);
+            Exec("UPDATE voucher SET print_num = 19 WHERE code = ?c", "?c", card);
+            Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code) VALUES (?a, '存入', 50, NOW() - INTERVAL 1 DAY, '001')", "?a", card);
+            using (Form f = Ui.Open("活期存入"))
+            {
+                Swipe(f, card);
+                Ui.Find<CashBoxControl>(f, "cashBox").Value = 100;
+                Ui.Find<ComboBox>(f, "cbIntroductor").SelectedIndex = 0;
+                Assert.Contains("打印已超本页", Submit(f));
+            }
+            // the position moves past every unprinted line, the one left off the page included
+            Assert.Equal(21, Convert.ToInt32(One("SELECT print_num FROM voucher WHERE code = ?c", "?c", card)));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM `41` WHERE account_no = ?a AND isPrint = 0", "?a", card));
+            using (Form f = Ui.Open("活期账户"))
+            {
+                Swipe(() => Tool(f, "btnCard"), card);
+                XDataGrid grid = Ui.Find<XDataGrid>(f, "xDataGrid1");
+                grid.ClearSelection();
+                Assert.Contains("系统异常", Answer(() => Tool(f, "toolStripButton1")));
+                grid.Rows[2].Selected = true;
+                Assert.Contains("350.00", Answer(() => Tool(f, "toolStripButton1")));
+            }
+            Assert.Equal(21, Convert.ToInt32(One("SELECT print_num FROM voucher WHERE code = ?c", "?c", card)));
+        }
+
+        [Fact]
+        public void D4_AccrualsAboveInterestAreReversedAndClearedAccountTakesNoDeposit()
+        {
+            string card = Member(18, 36500);
+            Accrued(card, 500);
+            using (Form f = Ui.Open("活期账户"))
+            {
+                Swipe(() => Tool(f, "btnCard"), card);
+                Answer(() => Tool(f, "btnClear"), "确认结清");
+                Assert.Equal(1, Rows41(card));
+                Answer(() => Tool(f, "btnClear"));
+            }
+            decimal interest = Dec("SELECT in_money FROM `41` WHERE account_no = ?a AND abstract = '结息'", "?a", card);
+            Assert.True(interest > 0 && interest < 500);
+            Assert.Equal(0m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 15 AND extend = ?a", "?a", card));
+            Assert.Equal(interest - 500, Dec("SELECT SUM(borrow - lend) FROM journal_account WHERE second_subject_id = 16 AND extend = ?a", "?a", card));
+            using (Form f = Ui.Open("活期存入"))
+            {
+                Swipe(f, card);
+                Ui.Find<CashBoxControl>(f, "cashBox").Value = 100;
+                Ui.Find<ComboBox>(f, "cbIntroductor").SelectedIndex = 0;
+                Assert.Contains("保存失败", Submit(f));
+            }
+            Assert.Equal(36500 + interest, Remain(card));
+        }
+
+        [Fact]
+        public void D5_D6_WrongPeriodIsRefusedAndAccountsWithoutInterestAreLeftOut()
+        {
+            string card = Member(18, 100);
+            Exec("INSERT INTO `41` (account_no, abstract, out_money, create_time, create_oper_code, isPrint) VALUES (?a, '支取', 100, NOW() - INTERVAL 100 DAY, '001', 1)", "?a", card);
+            decimal lines = Dec("SELECT COUNT(*) FROM journal_account");
+            using (Form f = Ui.Open("活期月末计提"))
+            {
+                Ui.Find<XDateTimePicker>(f, "xDateTimePicker1").Value = Ui.Find<XDateTimePicker>(f, "xDateTimePicker2").Value.AddDays(1);
+                Assert.Contains("开始时间不能晚于截止时间", Submit(f));
+                Assert.Equal(lines, Dec("SELECT COUNT(*) FROM journal_account"));
+                Ui.Find<XDateTimePicker>(f, "xDateTimePicker1").Value = Ui.Find<XDateTimePicker>(f, "xDateTimePicker2").Value.AddDays(-5);
+                Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            using (Form f = Ui.Open("活期季末结算"))
+            {
+                Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(2, Rows41(card));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM journal_account WHERE extend = ?a", "?a", card));
         }
     }
 }

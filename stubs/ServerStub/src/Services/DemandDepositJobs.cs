@@ -82,7 +82,8 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// Refused (-1) when the balance or the holder's cash is short of the amount.
+        /// Refused (-1) when the balance or the holder's cash is short of the amount. Like a
+        /// deposit, refused on a blocked account or one whose interest was cleared (SetIsClear).
         /// </summary>
         public int Out41(string connCode, string accountNo, string abstractMemo, double money, string introductionId, string operCode, CashParam cashParam, string paperNo, int businessNum, string businessNo)
         {
@@ -95,7 +96,7 @@ namespace ServerStub.Services
             {
                 return InTransaction(() =>
                 {
-                    if (money <= 0 || Scalar("SELECT Id FROM account WHERE account_no = ?a AND type = 18 AND is_block = 0 FOR UPDATE", "?a", accountNo) == null)
+                    if (money <= 0 || Scalar("SELECT Id FROM account WHERE account_no = ?a AND type = 18 AND is_block = 0 AND is_clear = 0 FOR UPDATE", "?a", accountNo) == null)
                         throw new LendingRefused("账户不可用");
                     if (!inward && Get41Remain(null, accountNo) < money)
                         throw new LendingRefused("账户余额不足");
