@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Core.Controls;
 using Core.Framework;
@@ -49,21 +48,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// A member with a passbook (18) or slip (91) account on his own card, PIN 123456, and
-        /// optionally an opening demand balance. Returns the card (= account) number.
+        /// A member with a demand passbook account on his own card, PIN 123456, and optionally an
+        /// opening balance (printed, 200 days old). Returns the card (= account) number.
         /// </summary>
-        private static string Member(int kind = 18, decimal balance = 0, string personalId = null)
+        private static string Member(decimal balance = 0)
         {
-            string card = (kind == 18 ? "8" : "9") + DateTime.Now.Ticks.ToString().Substring(6, 12);
-            personalId = personalId ?? "4101" + card;
-            Exec("INSERT IGNORE INTO associator (personal_id, code, name, sex_code, oper_code, oper_date) VALUES (?p, ?p, ?n, 1, '001', NOW())",
+            string card = "8" + DateTime.Now.Ticks.ToString().Substring(6, 12);
+            string personalId = "4101" + card;
+            Exec("INSERT INTO associator (personal_id, code, name, sex_code, oper_code, oper_date) VALUES (?p, ?p, ?n, 1, '001', NOW())",
                 "?p", personalId, "?n", "存户" + card.Substring(9));
-            Exec("INSERT INTO voucher (code, kind, state, get_oper_code, use_time, use_personal_id, use_oper_code, use_password, print_num) VALUES (?c, ?k, 27, '001', NOW(), ?p, '001', ?w, ?n)",
-                "?c", card, "?k", kind, "?p", personalId, "?w", Encrypt.DesEncrypt(Pin, KeyUtil.GetOneKey()), "?n", balance > 0 ? 1 : 0);
-            Exec("INSERT INTO account_base (account_no, personal_id, card_no, type, create_time, create_oper_code) VALUES (?c, ?p, ?c, ?k, NOW() - INTERVAL 1 YEAR, '001')",
-                "?c", card, "?p", personalId, "?k", kind);
+            Exec("INSERT INTO voucher (code, kind, state, get_oper_code, use_time, use_personal_id, use_oper_code, use_password, print_num) VALUES (?c, 18, 27, '001', NOW(), ?p, '001', ?w, ?n)",
+                "?c", card, "?p", personalId, "?w", Encrypt.DesEncrypt(Pin, KeyUtil.GetOneKey()), "?n", balance > 0 ? 1 : 0);
+            Exec("INSERT INTO account_base (account_no, personal_id, card_no, type, create_time, create_oper_code) VALUES (?c, ?p, ?c, 18, NOW() - INTERVAL 1 YEAR, '001')",
+                "?c", card, "?p", personalId);
             if (balance > 0)
-                Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code, isPrint) VALUES (?a, '存入', ?m, NOW() - INTERVAL 100 DAY, '001', 1)",
+                Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code, isPrint) VALUES (?a, '存入', ?m, NOW() - INTERVAL 200 DAY, '001', 1)",
                     "?a", card, "?m", balance);
             return card;
         }
@@ -188,7 +187,7 @@ namespace Tests
         [Fact]
         public void D1_DepositCash()
         {
-            string card = Member(18, 200);
+            string card = Member(200);
             using (Form f = Ui.Open("活期存入"))
             {
                 Swipe(f, card);
@@ -213,7 +212,7 @@ namespace Tests
         [Fact]
         public void D2_WithdrawCash()
         {
-            string card = Member(18, 1000);
+            string card = Member(1000);
             Till(10);
             using (Form f = Ui.Open("活期支取"))
             {
@@ -233,7 +232,7 @@ namespace Tests
         [Fact]
         public void D1_D2_MistakesAreRefusedAndNothingIsStored()
         {
-            string card = Member(18, 100);
+            string card = Member(100);
             // notes in the box, but the teller's cash on the ledger short of this amount
             decimal money = Math.Max(0, Math.Ceiling(Session.Money / 100)) * 100 + 100;
             Exec("INSERT INTO cash_box (holder, species_type, num, isNew) VALUES ('001', 71, ?n, 0) ON DUPLICATE KEY UPDATE num = num + ?n", "?n", (int)money / 100);
@@ -269,7 +268,7 @@ namespace Tests
         [Fact]
         public void D3_ViewAccountAndReprintPassbookLine()
         {
-            string card = Member(18, 200);
+            string card = Member(200);
             Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code, business_no) VALUES (?a, '存入', 50, NOW(), '001', 'GHQ-D3')", "?a", card);
             using (Form f = Ui.Open("活期账户"))
             {
@@ -290,7 +289,7 @@ namespace Tests
         [Fact]
         public void D4_SettleInterestBeforeClosing()
         {
-            string card = Member(18, 36500);
+            string card = Member(36500);
             Accrued(card, 2);
             DateTime end = DateTime.Today.AddDays(-1);
             DateTime start = new DateTime(end.Year - 1, 12, 21);
@@ -317,7 +316,7 @@ namespace Tests
         [Fact]
         public void D5_AccrueDemandInterestAtMonthEnd()
         {
-            string card = Member(18, 36500);
+            string card = Member(36500);
             using (Form f = Ui.Open("活期月末计提"))
             {
                 DateTime start = Ui.Find<XDateTimePicker>(f, "xDateTimePicker1").Value, end = Ui.Find<XDateTimePicker>(f, "xDateTimePicker2").Value;
@@ -332,7 +331,7 @@ namespace Tests
         [Fact]
         public void D6_SettleDemandInterestAtQuarterEnd()
         {
-            string card = Member(18, 36500);
+            string card = Member(36500);
             Accrued(card, 1);
             using (Form f = Ui.Open("活期季末结算"))
             {
@@ -353,7 +352,7 @@ namespace Tests
         [Fact]
         public void D2_BalanceChangedSinceTheSwipeIsRefusedByTheServer()
         {
-            string card = Member(18, 500);
+            string card = Member(500);
             Till(5);
             using (Form f = Ui.Open("活期支取"))
             {
@@ -371,7 +370,7 @@ namespace Tests
         [Fact]
         public void Passbook_FullPageAndReprintRules()
         {
-            string card = Member(18, 200);
+            string card = Member(200);
             Exec("UPDATE voucher SET print_num = 19 WHERE code = ?c", "?c", card);
             Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code) VALUES (?a, '存入', 50, NOW() - INTERVAL 1 DAY, '001')", "?a", card);
             using (Form f = Ui.Open("活期存入"))
@@ -399,7 +398,7 @@ namespace Tests
         [Fact]
         public void D4_AccrualsAboveInterestAreReversedAndClearedAccountTakesNoDeposit()
         {
-            string card = Member(18, 36500);
+            string card = Member(36500);
             Accrued(card, 500);
             using (Form f = Ui.Open("活期账户"))
             {
@@ -425,8 +424,8 @@ namespace Tests
         [Fact]
         public void D5_D6_WrongPeriodIsRefusedAndAccountsWithoutInterestAreLeftOut()
         {
-            string card = Member(18, 100);
-            Exec("INSERT INTO `41` (account_no, abstract, out_money, create_time, create_oper_code, isPrint) VALUES (?a, '支取', 100, NOW() - INTERVAL 100 DAY, '001', 1)", "?a", card);
+            string card = Member(100);
+            Exec("INSERT INTO `41` (account_no, abstract, out_money, create_time, create_oper_code, isPrint) VALUES (?a, '支取', 100, NOW() - INTERVAL 200 DAY, '001', 1)", "?a", card);
             decimal lines = Dec("SELECT COUNT(*) FROM journal_account");
             using (Form f = Ui.Open("活期月末计提"))
             {
