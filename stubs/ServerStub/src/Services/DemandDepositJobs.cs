@@ -19,11 +19,13 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// Balance before the account's unprinted lines: the opening figure of a passbook reprint.
+        /// Opening figure of a passbook reprint: the balance before the account's first line (the
+        /// client adds every earlier line of the account itself).
         /// </summary>
         public double Get41RemainForReprint(string connCode, string accountNo)
         {
-            return Convert.ToDouble(Scalar("SELECT IFNULL(SUM(in_money - out_money), 0) FROM `41` WHERE account_no = ?a AND isPrint = 1", "?a", accountNo));
+            return Convert.ToDouble(Scalar("SELECT IFNULL(SUM(in_money - out_money), 0) FROM `41` WHERE account_no = ?a "
+                + "AND create_time < (SELECT MIN(create_time) FROM `41` WHERE account_no = ?a)", "?a", accountNo));
         }
 
         public string GetDeposit41Seq(string connCode)
@@ -80,7 +82,8 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// Refused (-1) when the balance or the holder's cash is short of the amount.
+        /// Refused (-1) when the balance or the holder's cash is short of the amount. Like a
+        /// deposit, refused on a blocked account or one whose interest was cleared (SetIsClear).
         /// </summary>
         public int Out41(string connCode, string accountNo, string abstractMemo, double money, string introductionId, string operCode, CashParam cashParam, string paperNo, int businessNum, string businessNo)
         {
@@ -93,7 +96,7 @@ namespace ServerStub.Services
             {
                 return InTransaction(() =>
                 {
-                    if (money <= 0 || Scalar("SELECT Id FROM account WHERE account_no = ?a AND type = 18 AND is_block = 0 FOR UPDATE", "?a", accountNo) == null)
+                    if (money <= 0 || Scalar("SELECT Id FROM account WHERE account_no = ?a AND type = 18 AND is_block = 0 AND is_clear = 0 FOR UPDATE", "?a", accountNo) == null)
                         throw new LendingRefused("账户不可用");
                     if (!inward && Get41Remain(null, accountNo) < money)
                         throw new LendingRefused("账户余额不足");
