@@ -292,7 +292,8 @@ namespace Tests
             string card = Member(true);
             Share(card, 800, true);
             Till(20);
-            Exec("INSERT INTO `43` (account_no, personal_id, end_time, get_interest_type, loan_method, create_time, loan_state, discharge) VALUES (?a, ?p, NOW() + INTERVAL 1 YEAR, 53, 57, NOW(), 60, 500)",
+            Exec("INSERT INTO `43` (account_no, personal_id, loan_type, interest_year, punish_interest, start_time, end_time, get_interest_type, loan_method, create_time, loan_state, last_interest_day, discharge) "
+                + "VALUES (?a, ?p, 43, 3.6, 0.05, NOW(), NOW() + INTERVAL 1 YEAR, 53, 57, NOW(), 60, CURDATE() - INTERVAL 1 DAY, 500)",
                 "?a", "L" + card, "?p", PersonalId(card));
             using (Form f = Ui.Open("退股支取"))
             {
