@@ -61,12 +61,12 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// The open account whose current card (in use, state 27) is this one.
+        /// The open account whose current card is this one.
         /// </summary>
         public AccountMdl GetAccountMdlByCardNo(string connCode, string cardNo)
         {
-            return Row<AccountMdl>("SELECT ab.Id AS iId, ab.account_no, ab.card_no, DATE_FORMAT(ab.create_time, '%Y-%m-%d %H:%i:%s') AS create_time, ab.personal_id, ab.type "
-                + "FROM account ab JOIN voucher v ON v.code = ab.card_no AND v.state = 27 WHERE ab.card_no = ?c ORDER BY ab.Id DESC LIMIT 1", "?c", cardNo);
+            return Row<AccountMdl>("SELECT Id AS iId, account_no, card_no, DATE_FORMAT(create_time, '%Y-%m-%d %H:%i:%s') AS create_time, personal_id, type "
+                + "FROM account WHERE card_no = ?c ORDER BY Id DESC LIMIT 1", "?c", cardNo);
         }
     }
 
