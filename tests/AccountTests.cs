@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Timer = System.Windows.Forms.Timer;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -109,19 +108,6 @@ namespace Tests
                 if (fill == null && name.EndsWith("Permission"))
                 {
                     Swipe(w);
-                    // VoucherPermission's reader thread sets DialogResult off the UI thread, which
-                    // Mono's modal loop misses: close it once set (or after 10 s if stuck)
-                    DateTime until = DateTime.Now.AddSeconds(10);
-                    Timer poll = new Timer { Interval = 200 };
-                    poll.Tick += (o, e) =>
-                    {
-                        if (w.Visible && w.DialogResult != DialogResult.OK && DateTime.Now < until)
-                            return;
-                        poll.Dispose();
-                        if (w.Visible)
-                            w.Close();
-                    };
-                    poll.Start();
                     return true;
                 }
                 if (fill != null)
@@ -298,8 +284,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// 划卡 with the old PIN on the pad, then the new PIN twice, then 确定 (raised on the button:
-        /// under Mono the editor stays disabled after the reader thread closed the card dialog).
+        /// 划卡 with the old PIN on the pad, then the new PIN twice, then 确定.
         /// </summary>
         private static string ChangePin(Form master, string button, string dialog, string card, string oldPin, string newPin)
         {
@@ -309,7 +294,7 @@ namespace Tests
                 Raise(Ui.Find<Control>(f, "xLabel2"), "Click");
                 Devices(null, newPin);
                 Raise(Ui.Find<Control>(f, "xTextBox1"), "Enter");
-                Raise(Ui.Find<Control>(f, "xButton1"), "Click");
+                Ui.Click(f, "xButton1");
             }));
         }
 

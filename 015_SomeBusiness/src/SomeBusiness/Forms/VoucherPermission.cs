@@ -261,11 +261,12 @@ namespace SomeBusiness.Forms
 
         private void VoucherPermission_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Aborts a pending reader thread. If none was ever started, the exception is
-            // swallowed.
+            // Aborts a pending reader thread, unless the reader itself is closing the dialog after
+            // a good password. If none was ever started, the exception is swallowed.
             try
             {
-                t.Abort();
+                if (t != Thread.CurrentThread)
+                    t.Abort();
             }
             catch { }
         }
