@@ -261,9 +261,8 @@ namespace SomeBusiness.Forms
 
         private void VoucherPermission_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Aborts a pending reader thread. If none was ever started, the exception is
-            // swallowed. On Mono a swipe's DialogResult raises these events on the reader thread
-            // itself, which must not abort itself before the form is closed.
+            // Aborts a pending reader thread, unless the reader itself is closing the dialog after
+            // a good password. If none was ever started, the exception is swallowed.
             try
             {
                 if (t != Thread.CurrentThread)
