@@ -177,7 +177,7 @@ namespace SomeBusiness.Forms
 
         /// <summary>
         /// Runs on its own thread. The card number goes through SetText and is then read back from
-        /// the box.
+        /// the box; the controls are only touched on the form's own thread, which also runs GO.
         /// </summary>
         private void ReadCard()
         {
@@ -186,15 +186,15 @@ namespace SomeBusiness.Forms
             SetVisible(pnlEditor, true);
             if (!String.IsNullOrEmpty(this.txtCardNo.Text))
             {
-                txtPassword.Focus();
+                Invoke((MethodInvoker)(() => txtPassword.Focus()));
                 SetText(lblInfo, "等待密码输入。。。。。。");
                 Application.DoEvents();
                 // The PIN pad is read only after a non-empty card number. If either value comes
                 // back empty, GO is not called.
-                this.txtPassword.Text = PasswordBoardUtil.GetPassword();
+                SetText(txtPassword, PasswordBoardUtil.GetPassword());
                 if (!String.IsNullOrEmpty(this.txtPassword.Text))
                 {
-                    GO();
+                    BeginInvoke((MethodInvoker)GO);
                 }
             }
             else
@@ -204,11 +204,11 @@ namespace SomeBusiness.Forms
         }
         private void ReadPassword()
         {
-            txtPassword.Text = PasswordBoardUtil.GetPassword();
+            SetText(txtPassword, PasswordBoardUtil.GetPassword());
             SetVisible(pnlEditor, true);
             if (!String.IsNullOrEmpty(this.txtPassword.Text))
             {
-                GO();
+                BeginInvoke((MethodInvoker)GO);
             }
             else
             {
@@ -261,12 +261,11 @@ namespace SomeBusiness.Forms
 
         private void VoucherPermission_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Aborts a pending reader thread, unless the reader itself is closing the dialog after
-            // a good password. If none was ever started, the exception is swallowed.
+            // Aborts a pending reader thread. If none was ever started, the exception is
+            // swallowed.
             try
             {
-                if (t != Thread.CurrentThread)
-                    t.Abort();
+                t.Abort();
             }
             catch { }
         }
