@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
@@ -483,10 +484,10 @@ namespace ShareCapital.Forms
                         outForPage.Add(new RowsForPage());
                     }
                     List<SharcapitalForPrintMdl> shareCapitalTransLogs = ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").QueryNotPrintRows(Session.ConnCode, accountNo.Text);
-                    // The balance starts from the stored remainder and moves row by row. For
+                    // The balance starts from the remainder before the unprinted rows and moves row by row. For
                     // example, 100 + 50 − 0 = 150, then 150 + 0 − 20 = 130, each rounded to 2
                     // places.
-                    double latestRemain=ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").GetRemainMoneyByAccountNo(Session.ConnCode, accountNo.Text);
+                    double latestRemain=ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").GetRemainMoneyByAccountNo(Session.ConnCode, accountNo.Text) - shareCapitalTransLogs.Sum(l => l.InMoney - l.OutMoney);
                     
                     int modIndex = 0;
                     int startGiveNotice = rowPerPage;

@@ -512,7 +512,7 @@ namespace Deposit.Forms
                         }
 
                         var query = ServiceUtil.GetService<I41Servlet>("Deposit41").QueryByAccountNoNotPrint(Session.ConnCode, accountNo.Text);
-                        double last = ServiceUtil.GetService<I41Servlet>("Deposit41").Get41Remain(Session.ConnCode, accountNo.Text);
+                        double last = ServiceUtil.GetService<I41Servlet>("Deposit41").Get41RemainForReprint(Session.ConnCode, accountNo.Text);
                         int j = 0;
                         int num = itemnum;
                         // At most print_num pending lines are laid out on one page.

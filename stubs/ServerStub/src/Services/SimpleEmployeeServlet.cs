@@ -7,8 +7,9 @@ namespace ServerStub.Services
     [Service("SimpleEmployee")]
     public partial class SimpleEmployeeServlet : Servlet
     {
+        // for a demand account (18) IsInitAccount tells whether its interest is settled (is_clear)
         private const string Member = "SELECT a.personal_id, a.name, s.name AS sex_name, a.is_initiator, a.address, ab.card_no, a.introducer_code, "
-            + "ab.account_no, ab.create_time, ab.create_oper_code, ab.is_init_account, a.code AS associator_code ";
+            + "ab.account_no, ab.create_time, ab.create_oper_code, IF(ab.type = 18, ab.is_clear, ab.is_init_account) AS is_init_account, a.code AS associator_code ";
 
         /// <summary>
         /// The card's holder and account of kind 17/18/91, when the password (DES text) matches;
