@@ -322,12 +322,15 @@ namespace Tests
         /// <summary>
         /// Opens 还贷 and loads the contract by its number (typed without "DK").
         /// </summary>
-        private static Form Return(string loan)
+        private static Form Return(string loan, List<string> texts = null)
         {
             Form f = Ui.Open("还贷");
             Ui.Set(f, "accountNo", loan.Substring(2));
-            using (new Modals())
+            using (Modals m = new Modals())
+            {
                 Invoke(Ui.Find<Control>(f, "query"));
+                texts?.AddRange(m.Texts);
+            }
             return f;
         }
 
@@ -430,9 +433,9 @@ namespace Tests
                 Assert.Contains(Submit(stale), t => t.Contains("保存失败"));
             }
             Assert.Equal(1, Convert.ToInt32(One("SELECT COUNT(*) FROM `41` WHERE account_no = ?a AND abstract = '还贷'", "?a", m[2])));
-            using (Modals alert = new Modals())
-            using (Return(loan))
-                Assert.Contains(alert.Texts, t => t.Contains("合同未执行或已执行成功"));
+            List<string> alert = new List<string>();
+            using (Return(loan, alert))
+                Assert.Contains(alert, t => t.Contains("合同未执行或已执行成功"));
             using (Form f = Ui.Open("还贷"))
             using (Modals picker = new Modals(d =>
             {
