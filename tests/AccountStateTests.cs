@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -26,23 +27,10 @@ namespace Tests
 
         private static int seq;
 
-        private static MySqlParameter[] Ps(object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            return list.ToArray();
-        }
-
         private static object Value(string sql, params object[] ps)
         {
             DataTable t = Ui.Sql(sql, Ps(ps));
             return t.Rows.Count == 0 ? null : t.Rows[0][0];
-        }
-
-        private static void Exec(string sql, params object[] ps)
-        {
-            DBManager.Instance().ExecuteNonQuery(sql, Ps(ps));
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -21,19 +22,6 @@ namespace Tests
     {
         public AccountTests(SignedIn app)
         {
-        }
-
-        private static MySqlParameter[] Ps(object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            return list.ToArray();
-        }
-
-        private static void Exec(string sql, params object[] ps)
-        {
-            DBManager.Instance().ExecuteNonQuery(sql, Ps(ps));
         }
 
         private static DataRow Row(string sql, params object[] ps)

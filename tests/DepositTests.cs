@@ -9,6 +9,7 @@ using Core.Controls;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -23,28 +24,6 @@ namespace Tests
 
         public DepositTests(SignedIn app)
         {
-        }
-
-        private static object One(string sql, params object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            DataTable t = Ui.Sql(sql, list.ToArray());
-            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? null : t.Rows[0][0];
-        }
-
-        private static void Exec(string sql, params object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            DBManager.Instance().ExecuteNonQuery(sql, list.ToArray());
-        }
-
-        private static decimal Dec(string sql, params object[] ps)
-        {
-            return Convert.ToDecimal(One(sql, ps) ?? 0m);
         }
 
         /// <summary>
@@ -65,11 +44,6 @@ namespace Tests
                 Exec("INSERT INTO `41` (account_no, abstract, in_money, create_time, create_oper_code, isPrint) VALUES (?a, '存入', ?m, NOW() - INTERVAL 200 DAY, '001', 1)",
                     "?a", card, "?m", balance);
             return card;
-        }
-
-        private static void LabelClick(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

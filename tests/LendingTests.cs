@@ -9,6 +9,7 @@ using Core.Controls;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -26,15 +27,6 @@ namespace Tests
         private static string Unique()
         {
             return DateTime.Now.Ticks.ToString().Substring(5);
-        }
-
-        private static object One(string sql, params object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            DataTable t = Ui.Sql(sql, list.ToArray());
-            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? null : t.Rows[0][0];
         }
 
         private static string Row(string sql, string accountNo)

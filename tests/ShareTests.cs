@@ -9,6 +9,7 @@ using Core.Controls;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -23,25 +24,6 @@ namespace Tests
 
         public ShareTests(SignedIn app)
         {
-        }
-
-        private static MySqlParameter[] Ps(object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            return list.ToArray();
-        }
-
-        private static void Exec(string sql, params object[] ps)
-        {
-            DBManager.Instance().ExecuteNonQuery(sql, Ps(ps));
-        }
-
-        private static decimal Dec(string sql, params object[] ps)
-        {
-            DataTable t = Ui.Sql(sql, Ps(ps));
-            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(t.Rows[0][0]);
         }
 
         /// <summary>
@@ -80,11 +62,6 @@ namespace Tests
             Exec("INSERT INTO journal_account (name, abstract, first_subject_id, second_subject_id, borrow, create_time, create_oper_code, extend) VALUES ('备用金', '调入', 7, 301, ?m, NOW(), '001', '001')",
                 "?m", notes * 100);
             Exec("INSERT INTO cash_box (holder, species_type, num, isNew) VALUES ('001', 71, ?n, 0) ON DUPLICATE KEY UPDATE num = num + ?n", "?n", notes);
-        }
-
-        private static void LabelClick(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

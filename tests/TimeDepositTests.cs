@@ -8,6 +8,7 @@ using Core.Controls;
 using Core.Framework;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using Convert = System.Convert;
 
 namespace Tests
@@ -35,14 +36,6 @@ namespace Tests
             for (int i = 0; i + 1 < ps.Length; i += 2)
                 list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
             return Ui.Sql(sql, list.ToArray());
-        }
-
-        private static void Exec(string sql, params object[] ps)
-        {
-            List<MySqlParameter> list = new List<MySqlParameter>();
-            for (int i = 0; i + 1 < ps.Length; i += 2)
-                list.Add(new MySqlParameter((string)ps[i], ps[i + 1]));
-            DBManager.Instance().ExecuteNonQuery(sql, list.ToArray());
         }
 
         private static string Password(string pin)
@@ -73,11 +66,6 @@ namespace Tests
             for (int species = 71; species <= 83; species++)
                 Exec("INSERT INTO cash_box (holder, species_type, num, isNew) VALUES ('001', ?t, ?n, 0) ON DUPLICATE KEY UPDATE num = num + ?n", "?t", species, "?n", species == 71 ? 1000 : 100);
             return new[] { pid, card, account };
-        }
-
-        private static void LabelClick(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ClientHost;
 using Core.Framework;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -133,6 +134,44 @@ namespace Tests
         public static DataTable Sql(string sql, params MySql.Data.MySqlClient.MySqlParameter[] ps)
         {
             return DBManager.Instance().ExecuteDataSet(sql, ps).Tables[0];
+        }
+
+        /// <summary>
+        /// Parameters from name/value pairs.
+        /// </summary>
+        public static MySqlParameter[] Ps(object[] nv)
+        {
+            List<MySqlParameter> list = new List<MySqlParameter>();
+            for (int i = 0; i + 1 < nv.Length; i += 2)
+                list.Add(new MySqlParameter((string)nv[i], nv[i + 1] ?? DBNull.Value));
+            return list.ToArray();
+        }
+
+        public static void Exec(string sql, params object[] nv)
+        {
+            DBManager.Instance().ExecuteNonQuery(sql, Ps(nv));
+        }
+
+        /// <summary>
+        /// The first value of the first row, or null.
+        /// </summary>
+        public static object One(string sql, params object[] nv)
+        {
+            DataTable t = Sql(sql, Ps(nv));
+            return t.Rows.Count == 0 || t.Rows[0][0] == DBNull.Value ? null : t.Rows[0][0];
+        }
+
+        public static decimal Dec(string sql, params object[] nv)
+        {
+            return System.Convert.ToDecimal(One(sql, nv) ?? 0m);
+        }
+
+        /// <summary>
+        /// A click on a label, which has no PerformClick.
+        /// </summary>
+        public static void LabelClick(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
     }
 

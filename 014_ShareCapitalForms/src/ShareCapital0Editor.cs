@@ -11,10 +11,10 @@ using com.calvelia.common.model;
 using BaseBussiness.Forms;
 using Common.Util;
 using SomeBusiness.Forms;
+using Core.Model;
 using com.calvelia.core.model;
 using com.calvelia.core.contract;
 using Convert = System.Convert;
-using Core.Model;
 
 namespace ShareCapital.Forms
 {
