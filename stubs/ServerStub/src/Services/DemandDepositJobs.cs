@@ -145,7 +145,7 @@ namespace ServerStub.Services
                 book.Line(16, shouldPay > 0 ? shouldPay : 0, shouldPay < 0 ? -shouldPay : 0, accountNo);
                 Execute("INSERT INTO `41` (account_no, abstract, in_money, out_money, introduction_id, create_time, create_oper_code, business_no, paper_no, event_id) "
                     + "VALUES (?a, '结息', ?i, 0, '', ?t, ?op, ?bn, ?p, ?ev)",
-                    "?a", accountNo, "?i", pay, "?t", SettleLedger.Time(creatTime), "?op", createOperCode, "?bn", businessNo, "?p", paperNo, "?ev", eventId);
+                    "?a", accountNo, "?i", pay, "?t", LendingBook.ParseDate(creatTime), "?op", createOperCode, "?bn", businessNo, "?p", paperNo, "?ev", eventId);
                 long id = LastInsertId();
                 Execute("UPDATE `41` SET business_id = ?b WHERE Id = ?id", "?b", "GHQ" + id.ToString().PadLeft(8, '0'), "?id", id);
                 book.Line(13, 0, pay, accountNo);

@@ -17,13 +17,13 @@ namespace ServerStub.Services
         public List<DetailJournalMdl> QueryByFirstSubjectAndTimeRand(string connCode, int firstSubjectId, string endTime)
         {
             return Running(Rows<DetailJournalMdl>(DetailLines + "WHERE first_subject_id = ?f AND create_time < ?e ORDER BY create_time, Id",
-                "?f", firstSubjectId, "?e", SettleLedger.Time(endTime)));
+                "?f", firstSubjectId, "?e", LendingBook.ParseDate(endTime)));
         }
 
         public List<DetailJournalMdl> QueryBySecondSubjectAndTimeRand(string connCode, int secondSubjectId, string endTime)
         {
             return Running(Rows<DetailJournalMdl>(DetailLines + "WHERE second_subject_id = ?s AND create_time < ?e ORDER BY create_time, Id",
-                "?s", secondSubjectId, "?e", SettleLedger.Time(endTime)));
+                "?s", secondSubjectId, "?e", LendingBook.ParseDate(endTime)));
         }
 
         /// <summary>
@@ -53,13 +53,13 @@ namespace ServerStub.Services
         public List<SummaryJournalMdl> QuerySummaryByFirstSubject(string connCode, int firstSubjectId, string startTime, string endTime)
         {
             return Rows<SummaryJournalMdl>(Summary + "AND first_subject_id = ?f GROUP BY first_subject_id",
-                "?s", SettleLedger.Time(startTime), "?e", SettleLedger.Time(endTime), "?f", firstSubjectId);
+                "?s", LendingBook.ParseDate(startTime), "?e", LendingBook.ParseDate(endTime), "?f", firstSubjectId);
         }
 
         public List<SummaryJournalMdl> QuerySummaryByTimeRand(string connCode, string startTime, string endTime)
         {
             return Rows<SummaryJournalMdl>(Summary + "GROUP BY first_subject_id ORDER BY first_subject_id",
-                "?s", SettleLedger.Time(startTime), "?e", SettleLedger.Time(endTime));
+                "?s", LendingBook.ParseDate(startTime), "?e", LendingBook.ParseDate(endTime));
         }
     }
 
@@ -69,7 +69,7 @@ namespace ServerStub.Services
         public List<EventMdl> QueryForDisplay(string connCode, string start, string end)
         {
             return Rows<EventMdl>("SELECT Id AS Id1, name, abstract_memo AS absstract_memo, oper_code, oper_time, paper_no, relative_money, relative_table, isValid AS is_valid "
-                + "FROM event WHERE oper_time BETWEEN ?s AND ?e ORDER BY oper_time, Id", "?s", SettleLedger.Time(start), "?e", SettleLedger.Time(end));
+                + "FROM event WHERE oper_time BETWEEN ?s AND ?e ORDER BY oper_time, Id", "?s", LendingBook.ParseDate(start), "?e", LendingBook.ParseDate(end));
         }
     }
 
@@ -85,26 +85,26 @@ namespace ServerStub.Services
             if (secondSubjectIds == null || secondSubjectIds.Length == 0 || borrows.Length != secondSubjectIds.Length || lends.Length != secondSubjectIds.Length
                 || Math.Round(borrows.Sum() - lends.Sum(), 2) != 0)
                 return -1;
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo, DateTime.Now, true);
+                book.Begin("科目间转账", abstractMem, borrows.Sum(), "journal_account", businessNum);
+                int bank = 0;
+                for (int i = 0; i < secondSubjectIds.Length; i++)
                 {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("科目间转账", abstractMem, operCode, now, paperNo, businessNum, borrows.Sum(), "journal_account");
-                    int bank = 0;
-                    for (int i = 0; i < secondSubjectIds.Length; i++)
-                    {
-                        int first = Convert.ToInt32(db.S("SELECT first_subject_id FROM second_subject WHERE Id = ?s", "?s", secondSubjectIds[i]));
-                        string extend = null;
-                        if (first == 7)
-                            extend = cashParam != null && cashParam.Holder != null ? cashParam.Holder : operCode;
-                        else if (first == 8 && cashParam != null && cashParam.BankCardNo != null && bank < cashParam.BankCardNo.Length)
-                            extend = cashParam.BankCardNo[bank++];
-                        db.Line(eventId, "科目间转账", abstractMem, secondSubjectIds[i], borrows[i], lends[i], extend, operCode, now, paperNo);
-                    }
-                    db.CashBox(cashParam);
-                    db.BusinessNum(operCode, businessNum);
-                    return 1;
-                });
+                    int first = Convert.ToInt32(Scalar("SELECT first_subject_id FROM second_subject WHERE Id = ?s", "?s", secondSubjectIds[i]));
+                    string extend = null;
+                    if (first == 7)
+                        extend = cashParam != null && cashParam.Holder != null ? cashParam.Holder : operCode;
+                    else if (first == 8 && cashParam != null && cashParam.BankCardNo != null && bank < cashParam.BankCardNo.Length)
+                        extend = cashParam.BankCardNo[bank++];
+                    book.Line(secondSubjectIds[i], borrows[i], lends[i], extend);
+                }
+                if (cashParam != null && cashParam.IsCash)
+                    book.CashBox(cashParam, cashParam.Holder, true);
+                book.Done(businessNum);
+                return 1;
+            });
         }
     }
 
@@ -113,7 +113,7 @@ namespace ServerStub.Services
         public List<JournalAccountMdl> QueryForAllBettewn(string connCode, string startTime, string endTime)
         {
             return Rows<JournalAccountMdl>(SomeBusinessSql.JournalLines + "WHERE j.create_time BETWEEN ?s AND ?e ORDER BY j.create_time, j.Id",
-                "?s", SettleLedger.Time(startTime), "?e", SettleLedger.Time(endTime));
+                "?s", LendingBook.ParseDate(startTime), "?e", LendingBook.ParseDate(endTime));
         }
 
         public double GetBorrowSumBySecondSubjectId(string connCode, int secondSubjectId)
@@ -132,7 +132,7 @@ namespace ServerStub.Services
         public List<OperBusinessNumMdl> QueryOperBusinessNumsByTime(string connCode, string startTime, string endTime)
         {
             return Rows<OperBusinessNumMdl>("SELECT oper_code, SUM(business_num) AS business_num FROM oper_business_num WHERE business_date >= ?s AND business_date < ?e GROUP BY oper_code ORDER BY oper_code",
-                "?s", SettleLedger.Time(startTime).Date, "?e", SettleLedger.Time(endTime).Date);
+                "?s", LendingBook.ParseDate(startTime).Date, "?e", LendingBook.ParseDate(endTime).Date);
         }
     }
 
@@ -224,23 +224,22 @@ namespace ServerStub.Services
         {
             if (Math.Round(borrows.Sum() - lend, 2) != 0 || Math.Round(lends.Sum() - borrow, 2) != 0)
                 return -1;
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
-                {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("损益结转", "损益结转", operCode, now, "", 0, lend + borrow, "journal_account");
-                    for (int i = 0; i < borrowSSIds.Length; i++)
-                        if (borrows[i] != 0)
-                            db.Line(eventId, "损益结转", "损益结转", borrowSSIds[i], borrows[i], 0, null, operCode, now, "");
-                    if (lend != 0)
-                        db.Line(eventId, "损益结转", "损益结转", Profit, 0, lend, null, operCode, now, "");
-                    if (borrow != 0)
-                        db.Line(eventId, "损益结转", "损益结转", Profit, borrow, 0, null, operCode, now, "");
-                    for (int i = 0; i < lendSSIds.Length; i++)
-                        if (lends[i] != 0)
-                            db.Line(eventId, "损益结转", "损益结转", lendSSIds[i], 0, lends[i], null, operCode, now, "");
-                    return 1;
-                });
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, "", DateTime.Now);
+                book.Begin("损益结转", "损益结转", lend + borrow, "journal_account", 0);
+                for (int i = 0; i < borrowSSIds.Length; i++)
+                    if (borrows[i] != 0)
+                        book.Line(borrowSSIds[i], borrows[i], 0, null);
+                if (lend != 0)
+                    book.Line(Profit, 0, lend, null);
+                if (borrow != 0)
+                    book.Line(Profit, borrow, 0, null);
+                for (int i = 0; i < lendSSIds.Length; i++)
+                    if (lends[i] != 0)
+                        book.Line(lendSSIds[i], 0, lends[i], null);
+                return 1;
+            });
         }
     }
 
@@ -266,18 +265,17 @@ namespace ServerStub.Services
             int[] s;
             if (!Species.TryGetValue(species, out s) || money <= 0)
                 return -1;
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
-                {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("利润分配", abstractMemo, operCode, now, paperNo, businessNum, money, "journal_account");
-                    db.Line(eventId, "利润分配", abstractMemo, s[0], money, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "利润分配", abstractMemo, s[1], 0, money, string.IsNullOrEmpty(personalId) ? null : personalId, operCode, now, paperNo);
-                    db.Line(eventId, "利润分配", abstractMemo, Undistributed, money, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "利润分配", abstractMemo, s[0], 0, money, null, operCode, now, paperNo);
-                    db.BusinessNum(operCode, businessNum);
-                    return 1;
-                });
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo, DateTime.Now);
+                book.Begin("利润分配", abstractMemo, money, "journal_account", businessNum);
+                book.Line(s[0], money, 0, null);
+                book.Line(s[1], 0, money, string.IsNullOrEmpty(personalId) ? null : personalId);
+                book.Line(Undistributed, money, 0, null);
+                book.Line(s[0], 0, money, null);
+                book.Done(businessNum);
+                return 1;
+            });
         }
 
         /// <summary>
@@ -288,20 +286,19 @@ namespace ServerStub.Services
             if (personalIds == null || personalIds.Length == 0 || bones == null || bones.Length != personalIds.Length)
                 return -1;
             double total = Math.Round(bones.Sum(), 2);
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
-                {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("社员股金分红", "社员股金分红", operCode, now, paperNo, businessNum, total, "journal_account");
-                    db.Line(eventId, "社员股金分红", "社员股金分红", 84, total, 0, null, operCode, now, paperNo);
-                    for (int i = 0; i < personalIds.Length; i++)
-                        if (bones[i] != 0)
-                            db.Line(eventId, "社员股金分红", "社员股金分红", 215, 0, bones[i], personalIds[i], operCode, now, paperNo);
-                    db.Line(eventId, "社员股金分红", "社员股金分红", Undistributed, total, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "社员股金分红", "社员股金分红", 84, 0, total, null, operCode, now, paperNo);
-                    db.BusinessNum(operCode, businessNum);
-                    return 1;
-                });
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo, DateTime.Now, true);
+                book.Begin("社员股金分红", "社员股金分红", total, "journal_account", businessNum);
+                book.Line(84, total, 0, null);
+                for (int i = 0; i < personalIds.Length; i++)
+                    if (bones[i] != 0)
+                        book.Line(215, 0, bones[i], personalIds[i]);
+                book.Line(Undistributed, total, 0, null);
+                book.Line(84, 0, total, null);
+                book.Done(businessNum);
+                return 1;
+            });
         }
 
         /// <summary>
@@ -312,24 +309,23 @@ namespace ServerStub.Services
         {
             if (personalIds == null || personalIds.Length == 0 || bones == null || bones.Length != personalIds.Length || allMoney <= 0)
                 return -1;
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
-                {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("盈余返还", "盈余返还", operCode, now, paperNo, businessNum, allMoney, "journal_account");
-                    db.Line(eventId, "盈余返还", "盈余返还", Undistributed, allMoney, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "盈余返还", "盈余返还", 221, 0, allMoney, null, operCode, now, paperNo);
-                    db.Line(eventId, "盈余返还", "盈余返还", 221, allMoney, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "盈余返还", "盈余返还", 219, 0, allMoney, null, operCode, now, paperNo);
-                    for (int i = 0; i < personalIds.Length; i++)
-                        if (bones[i] != 0)
-                        {
-                            db.Line(eventId, "盈余返还", "盈余返还", 219, bones[i], 0, personalIds[i], operCode, now, paperNo);
-                            db.Line(eventId, "盈余返还", "盈余返还", 220, 0, bones[i], personalIds[i], operCode, now, paperNo);
-                        }
-                    db.BusinessNum(operCode, businessNum);
-                    return 1;
-                });
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo, DateTime.Now);
+                book.Begin("盈余返还", "盈余返还", allMoney, "journal_account", businessNum);
+                book.Line(Undistributed, allMoney, 0, null);
+                book.Line(221, 0, allMoney, null);
+                book.Line(221, allMoney, 0, null);
+                book.Line(219, 0, allMoney, null);
+                for (int i = 0; i < personalIds.Length; i++)
+                    if (bones[i] != 0)
+                    {
+                        book.Line(219, bones[i], 0, personalIds[i]);
+                        book.Line(220, 0, bones[i], personalIds[i]);
+                    }
+                book.Done(businessNum);
+                return 1;
+            });
         }
 
         /// <summary>
@@ -339,16 +335,15 @@ namespace ServerStub.Services
         {
             if (money <= 0)
                 return -1;
-            using (SettleLedger db = new SettleLedger())
-                return db.Tx(() =>
-                {
-                    DateTime now = DateTime.Now;
-                    int eventId = db.Event("补亏", abstractMemo, operCode, now, paperNo, businessNum, money, "journal_account");
-                    db.Line(eventId, "补亏", abstractMemo, secondSubjectId, money, 0, null, operCode, now, paperNo);
-                    db.Line(eventId, "补亏", abstractMemo, 75, 0, money, null, operCode, now, paperNo);
-                    db.BusinessNum(operCode, businessNum);
-                    return 1;
-                });
+            return InTransaction(() =>
+            {
+                LendingBook book = new LendingBook(Connection, operCode, paperNo, DateTime.Now);
+                book.Begin("补亏", abstractMemo, money, "journal_account", businessNum);
+                book.Line(secondSubjectId, money, 0, null);
+                book.Line(75, 0, money, null);
+                book.Done(businessNum);
+                return 1;
+            });
         }
     }
 
@@ -362,7 +357,7 @@ namespace ServerStub.Services
             return Rows<ShareCapitalDayRemainByPersonMdl>("SELECT sc.create_time AS oper_date, sc.in_money, sc.out_money, COALESCE(sc.use_personal_id, ac.personal_id) AS use_personal_id, a.name AS person_name "
                 + "FROM share_capital sc LEFT JOIN account_base ac ON ac.account_no = sc.account_no LEFT JOIN associator a ON a.personal_id = COALESCE(sc.use_personal_id, ac.personal_id) "
                 + "WHERE sc.create_time <= ?e AND sc.is_init = ?i AND sc.is_deposit = ?d ORDER BY use_personal_id, sc.create_time, sc.Id",
-                "?e", SettleLedger.Time(endTime), "?i", isInit, "?d", isDeposit);
+                "?e", LendingBook.ParseDate(endTime), "?i", isInit, "?d", isDeposit);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
-// Stands in for the application server: the ledger work shared by the bank deposit, bank lending
-// and inner lending services. One slip is one event row with its journal lines; the money leg is
-// posted on the bank cards a CashParam names and the rest on the holder's cash, whose note counts
-// go to cash_box.
+// Stands in for the application server: the ledger work shared by the deposit, lending, other
+// business, settlement and accounting services. One slip is one event row with its journal lines;
+// the money leg is posted on the bank cards a CashParam names and the rest on the holder's cash,
+// whose note counts go to cash_box.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -27,16 +27,25 @@ namespace ServerStub.Services
     {
         private readonly MySqlConnection connection;
         private readonly string operCode;
-        private readonly string paperNo;
-        private int eventId;
-        private string name;
-        private string abstractMemo;
+        private readonly DateTime? time;
+        private readonly bool keepEmpty;
+        public int EventId;
 
-        public LendingBook(MySqlConnection connection, string operCode, string paperNo)
+        /// <summary>
+        /// Name, abstract and paper number written on the lines that follow; a slip may change them.
+        /// </summary>
+        public string Name, Abstract, PaperNo;
+
+        /// <summary>
+        /// time: when the slip is dated (null: now); keepEmpty: lines without money are posted too.
+        /// </summary>
+        public LendingBook(MySqlConnection connection, string operCode, string paperNo, DateTime? time = null, bool keepEmpty = false)
         {
             this.connection = connection;
             this.operCode = operCode;
-            this.paperNo = paperNo;
+            PaperNo = paperNo;
+            this.time = time;
+            this.keepEmpty = keepEmpty;
         }
 
         private MySqlCommand Command(string sql, object[] ps)
@@ -82,30 +91,105 @@ namespace ServerStub.Services
         /// <summary>
         /// Opens the slip: its event row, which every following line refers to.
         /// </summary>
-        public int Begin(string businessName, string memo, double money, string table)
+        public int Begin(string businessName, string memo, double money, string table, int? businessNum = null)
         {
-            name = businessName;
-            abstractMemo = memo;
-            Execute("INSERT INTO event (name, abstract_memo, oper_code, oper_time, paper_no, relative_money, relative_table) VALUES (?n, ?a, ?o, NOW(), ?p, ?m, ?t)",
-                "?n", name, "?a", memo, "?o", operCode, "?p", paperNo, "?m", money, "?t", table);
-            using (MySqlCommand cmd = Command("SELECT LAST_INSERT_ID()", new object[0]))
-                eventId = Convert.ToInt32(cmd.ExecuteScalar());
-            return eventId;
+            Name = businessName;
+            Abstract = memo;
+            Execute("INSERT INTO event (name, abstract_memo, oper_code, oper_time, paper_no, business_num, relative_money, relative_table) VALUES (?n, ?a, ?o, IFNULL(?tm, NOW()), ?p, ?b, ?m, ?t)",
+                "?n", Name, "?a", memo, "?o", operCode, "?tm", time, "?p", PaperNo, "?b", businessNum, "?m", money, "?t", table);
+            EventId = Convert.ToInt32(Scalar("SELECT LAST_INSERT_ID()"));
+            return EventId;
+        }
+
+        /// <summary>
+        /// Opens a slip whose business number is stored with it (and as the operator's, if any).
+        /// </summary>
+        public static LendingBook Open(MySqlConnection conn, string name, string abstractMemo, string operCode, string paperNo, int businessNum, double money, string table)
+        {
+            LendingBook book = new LendingBook(conn, operCode, paperNo, null, true);
+            book.Begin(name, abstractMemo, money, table, businessNum);
+            if (businessNum > 0)
+                book.Done(businessNum);
+            return book;
+        }
+
+        /// <summary>
+        /// Posts one slip in its own transaction and returns the event id.
+        /// </summary>
+        public static int Post(MySqlConnection conn, string name, string abstractMemo, string operCode, string paperNo, int businessNum, double money, Action<LendingBook> lines)
+        {
+            new MySqlCommand("START TRANSACTION", conn).ExecuteNonQuery();
+            try
+            {
+                LendingBook book = Open(conn, name, abstractMemo, operCode, paperNo, businessNum, money, "journal_account");
+                lines(book);
+                new MySqlCommand("COMMIT", conn).ExecuteNonQuery();
+                return book.EventId;
+            }
+            catch
+            {
+                new MySqlCommand("ROLLBACK", conn).ExecuteNonQuery();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Money paid out against a debit subject: Dr secondSubjectId / Cr cash or bank.
+        /// </summary>
+        public static int Out(MySqlConnection conn, string name, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
+        {
+            return Post(conn, name, abstractMemo, operCode, paperNo, businessNum, money, l =>
+            {
+                l.Line(secondSubjectId, money, 0, null);
+                l.Money(cashParam, money, false);
+            });
+        }
+
+        /// <summary>
+        /// Money received against a credit subject: Dr cash or bank / Cr secondSubjectId.
+        /// </summary>
+        public static int In(MySqlConnection conn, string name, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
+        {
+            return Post(conn, name, abstractMemo, operCode, paperNo, businessNum, money, l =>
+            {
+                l.Money(cashParam, money, true);
+                l.Line(secondSubjectId, 0, money, null);
+            });
         }
 
         /// <summary>
         /// One journal line; a line with neither debit nor credit is left out.
         /// </summary>
-        public void Line(int secondSubjectId, double borrow, double lend, string extend)
+        public void Line(int secondSubjectId, double borrow, double lend, string extend, object businessId = null)
         {
-            if (borrow == 0 && lend == 0)
+            if (borrow == 0 && lend == 0 && !keepEmpty)
                 return;
             int n = Execute("INSERT INTO journal_account (name, abstract, first_subject_id, first_subject_name, second_subject_id, second_subject_name, "
-                + "borrow, lend, create_time, create_oper_code, extend, event_id, paper_no) "
-                + "SELECT ?n, ?a, f.Id, f.name, s.Id, s.name, ?b, ?l, NOW(), ?o, ?e, ?ev, ?p FROM second_subject s JOIN first_subject f ON f.Id = s.first_subject_id WHERE s.Id = ?s",
-                "?n", name, "?a", abstractMemo, "?b", borrow, "?l", lend, "?o", operCode, "?e", extend, "?ev", eventId, "?p", paperNo, "?s", secondSubjectId);
+                + "borrow, lend, create_time, create_oper_code, extend, business_id, event_id, paper_no) "
+                + "SELECT ?n, ?a, f.Id, f.name, s.Id, s.name, ?b, ?l, IFNULL(?tm, NOW()), ?o, ?e, ?bi, ?ev, ?p FROM second_subject s JOIN first_subject f ON f.Id = s.first_subject_id WHERE s.Id = ?s",
+                "?n", Name, "?a", Abstract, "?b", borrow, "?l", lend, "?tm", time, "?o", operCode, "?e", extend, "?bi", businessId, "?ev", EventId, "?p", PaperNo, "?s", secondSubjectId);
             if (n == 0)
                 throw new LendingRefused("科目不存在");
+        }
+
+        public void Borrow(int secondSubjectId, double money, string extend = null)
+        {
+            Line(secondSubjectId, money, 0, extend);
+        }
+
+        public void Lend(int secondSubjectId, double money, string extend = null)
+        {
+            Line(secondSubjectId, 0, money, extend);
+        }
+
+        private string Holder(CashParam cash)
+        {
+            return cash == null || string.IsNullOrEmpty(cash.Holder) ? operCode : cash.Holder;
+        }
+
+        private void CashLine(string holder, bool inward, double money)
+        {
+            Line((int)Sum("SELECT MIN(Id) FROM second_subject WHERE first_subject_id = 7"), inward ? money : 0, inward ? 0 : money, holder);
         }
 
         /// <summary>
@@ -129,23 +213,49 @@ namespace ServerStub.Services
             double rest = Math.Round(money - bank, 2);
             if (rest < 0)
                 throw new LendingRefused("转账金额与业务金额不符");
-            string holder = cash == null || string.IsNullOrEmpty(cash.Holder) ? operCode : cash.Holder;
+            string holder = Holder(cash);
             if (rest > 0)
             {
                 if (!inward && Sum("SELECT SUM(borrow - lend) FROM journal_account WHERE first_subject_id = 7 AND extend = ?h", "?h", holder) < rest)
                     throw new LendingRefused("现金不足");
-                int cashSubject = (int)Sum("SELECT MIN(Id) FROM second_subject WHERE first_subject_id = 7");
-                Line(cashSubject, inward ? rest : 0, inward ? 0 : rest, holder);
+                CashLine(holder, inward, rest);
             }
-            if (cash != null && cash.SpeciesType != null)
+            CashBox(cash, holder);
+        }
+
+        /// <summary>
+        /// The cash or bank leg of money (negative for a reversal): a debit when the money comes
+        /// in, a credit when it goes out. Each bank line carries its own amount, signed like money.
+        /// </summary>
+        public void Money(CashParam p, double money, bool inward)
+        {
+            if (money == 0)
+                return;
+            if (p == null || p.IsCash)
             {
-                for (int i = 0; i < cash.SpeciesType.Length; i++)
-                {
-                    if (cash.Num[i] < 0)
-                        throw new LendingRefused("钱箱张数不足");
-                    Execute("INSERT INTO cash_box (holder, species_type, num, isNew) VALUES (?h, ?t, ?n, 0) ON DUPLICATE KEY UPDATE num = VALUES(num)",
-                        "?h", holder, "?t", cash.SpeciesType[i], "?n", cash.Num[i]);
-                }
+                CashLine(Holder(p), inward, money);
+                CashBox(p, Holder(p));
+                return;
+            }
+            for (int i = 0; i < p.BankSecondSubjectId.Length; i++)
+            {
+                double amount = Math.Sign(money) * Math.Abs(p.Borrows[i] + p.Lends[i]);
+                Line(p.BankSecondSubjectId[i], inward ? amount : 0, inward ? 0 : amount, p.BankCardNo[i]);
+            }
+        }
+
+        /// <summary>
+        /// Num holds the holder's new count of each species; isNew keeps the CashParam's IsNew.
+        /// </summary>
+        public void CashBox(CashParam cash, string holder, bool isNew = false)
+        {
+            for (int i = 0; cash != null && cash.SpeciesType != null && i < cash.SpeciesType.Length; i++)
+            {
+                if (cash.Num[i] < 0)
+                    throw new LendingRefused("钱箱张数不足");
+                Execute("DELETE FROM cash_box WHERE holder = ?h AND species_type = ?t", "?h", holder, "?t", cash.SpeciesType[i]);
+                Execute("INSERT INTO cash_box (holder, species_type, num, isNew) VALUES (?h, ?t, ?n, ?new)", "?h", holder, "?t", cash.SpeciesType[i], "?n", cash.Num[i],
+                    "?new", isNew && cash.IsNew != null && i < cash.IsNew.Length && cash.IsNew[i]);
             }
         }
 
@@ -154,7 +264,7 @@ namespace ServerStub.Services
         /// </summary>
         public void Done(int businessNum)
         {
-            Execute("UPDATE event SET business_num = ?b WHERE Id = ?id", "?b", businessNum, "?id", eventId);
+            Execute("UPDATE event SET business_num = ?b WHERE Id = ?id", "?b", businessNum, "?id", EventId);
             Execute("UPDATE oper_business_num SET business_num = ?businessNum WHERE oper_code = ?o AND business_date = CURDATE()",
                 "?businessNum", businessNum, "?o", operCode);
         }
@@ -168,7 +278,7 @@ namespace ServerStub.Services
         }
 
         /// <summary>
-        /// Dates arrive as DateTime.ToString() of the client's culture.
+        /// Dates arrive as 'yyyy-M-d HH:mm:ss' or as DateTime.ToString() of the client's culture.
         /// </summary>
         public static DateTime ParseDate(string text)
         {
@@ -179,6 +289,11 @@ namespace ServerStub.Services
                     return d;
             }
             throw new LendingRefused("日期格式不正确：" + text);
+        }
+
+        public static string Day(DateTime t)
+        {
+            return t.Year + "-" + t.Month + "-" + t.Day;
         }
 
         /// <summary>

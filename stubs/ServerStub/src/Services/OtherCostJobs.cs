@@ -12,7 +12,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddCostManageWithCashBox(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "管理费", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "管理费", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace ServerStub.Services
         /// </summary>
         public int WriteOffCost(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "冲销管理费", abstractMemo, operCode, -money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "冲销管理费", abstractMemo, operCode, -money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -29,7 +29,7 @@ namespace ServerStub.Services
     {
         public int AddFinancialCostWithCashBox(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "财务费", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "财务费", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -41,7 +41,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddBrokerage(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.In(Connection, "手续费及佣金收入", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.In(Connection, "手续费及佣金收入", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -50,7 +50,7 @@ namespace ServerStub.Services
     {
         public int AddOtherPay(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "其他应付款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "其他应付款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -59,7 +59,7 @@ namespace ServerStub.Services
     {
         public int AddOtherReceive(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.In(Connection, "其他应收款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.In(Connection, "其他应收款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -68,7 +68,7 @@ namespace ServerStub.Services
     {
         public int AddPrepayments(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "预付账款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "预付账款", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -80,7 +80,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddIn(string connCode, string abstractMemo, string operCode, double money, int borrowSecondId, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "长期待摊费用录入", abstractMemo, operCode, money, borrowSecondId, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "长期待摊费用录入", abstractMemo, operCode, money, borrowSecondId, cashParam, paperNo, businessNum);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddOut(string connCode, string abstractMemo, string operCode, double money, int borrowSecondId, int lendSecondId, string paperNo, int businessNum)
         {
-            return OtherLedger.Post(Connection, "长期待摊费用摊销", abstractMemo, operCode, paperNo, businessNum, money, l =>
+            return LendingBook.Post(Connection, "长期待摊费用摊销", abstractMemo, operCode, paperNo, businessNum, money, l =>
             {
                 l.Borrow(borrowSecondId, money);
                 l.Lend(lendSecondId, money);

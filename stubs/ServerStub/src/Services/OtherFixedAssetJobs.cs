@@ -27,7 +27,7 @@ namespace ServerStub.Services
                 return -1;
             return InTransaction(() =>
             {
-                OtherLedger l = new OtherLedger(Connection, "购入固定资产", abstractMemo, operCode, paperNo, businessNum, money, "fixed_accet");
+                LendingBook l = LendingBook.Open(Connection, "购入固定资产", abstractMemo, operCode, paperNo, businessNum, money, "fixed_accet");
                 Execute("INSERT INTO fixed_accet (code, name, abstract_memo, money, age_limit, second_subject_id, memo, creat_time, creat_oper_code, paper_no, event_id) "
                     + "SELECT ?c, name, ?a, ?m, ?age, Id, ?memo, NOW(), ?o, ?p, ?e FROM second_subject WHERE Id = ?s",
                     "?c", fixedNo, "?a", abstractMemo, "?m", money, "?age", ageLimit, "?memo", memo, "?o", operCode, "?p", paperNo, "?e", l.EventId, "?s", secondSubjectId);
@@ -47,7 +47,7 @@ namespace ServerStub.Services
             {
                 if (Execute("UPDATE fixed_accet SET deal_money = deal_money + ?m WHERE code = ?c AND is_clean = 0 AND deal_money + ?m <= money", "?m", money, "?c", fixedNo) != 1)
                     return -1;
-                OtherLedger l = new OtherLedger(Connection, "固定资产折旧", abstractMemo, operCode, paperNum, businessNum, money, "fixed_accet");
+                LendingBook l = LendingBook.Open(Connection, "固定资产折旧", abstractMemo, operCode, paperNum, businessNum, money, "fixed_accet");
                 l.Borrow(41, money, fixedNo);
                 l.Lend(39, money, fixedNo);
                 return l.EventId;
@@ -66,7 +66,7 @@ namespace ServerStub.Services
                 if (Execute("UPDATE fixed_accet SET is_clean = 1, sale_money = ?s, drop_time = NOW(), drop_oper_code = ?o WHERE code = ?c AND is_clean = 0",
                     "?s", sale, "?o", operCode, "?c", FixedNo) != 1)
                     return -1;
-                OtherLedger l = new OtherLedger(Connection, "固定资产清理", abstractMemo, operCode, paperNo, 0, sale, "fixed_accet");
+                LendingBook l = LendingBook.Open(Connection, "固定资产清理", abstractMemo, operCode, paperNo, 0, sale, "fixed_accet");
                 if (old != 0)
                     l.Borrow(39, old, FixedNo);
                 l.Money(cashParam, sale, true);

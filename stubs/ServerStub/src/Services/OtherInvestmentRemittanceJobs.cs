@@ -11,7 +11,7 @@ namespace ServerStub.Services
         /// </summary>
         public int Insert(string connCode, string abstractMemo, string operCode, double money, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "长期股权投资购入", abstractMemo, operCode, money, 180, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "长期股权投资购入", abstractMemo, operCode, money, 180, cashParam, paperNo, businessNum);
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace ServerStub.Services
         /// </summary>
         public int Recive(string connCode, string abstractMemo, string operCode, double money, string paperNo, int businessNum)
         {
-            return OtherLedger.Post(Connection, "长期股权投资分红", abstractMemo, operCode, paperNo, businessNum, money, l =>
+            return LendingBook.Post(Connection, "长期股权投资分红", abstractMemo, operCode, paperNo, businessNum, money, l =>
             {
                 l.Borrow(180, money);
                 l.Lend(182, money);
@@ -31,7 +31,7 @@ namespace ServerStub.Services
         /// </summary>
         public int Retire(string connCode, string abstractMemo, string operCode, double money, CashParam cashParam, string paperNo, int businessNum)
         {
-            return OtherLedger.In(Connection, "长期股权投资退股", abstractMemo, operCode, money, 180, cashParam, paperNo, businessNum);
+            return LendingBook.In(Connection, "长期股权投资退股", abstractMemo, operCode, money, 180, cashParam, paperNo, businessNum);
         }
     }
 
@@ -43,7 +43,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddOutOfTableInBusiness(string connCode, string abstractMemo, string operCode, double money, int secondSubjectId, string paperNo, CashParam cashParam, int businessNum)
         {
-            return OtherLedger.In(Connection, "营业外收入", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
+            return LendingBook.In(Connection, "营业外收入", abstractMemo, operCode, money, secondSubjectId, cashParam, paperNo, businessNum);
         }
     }
 
@@ -55,7 +55,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddIn(string connCode, string abstractMemo, double interest, string operCode, string cardNo, int secondSubjectId, string paperNo, int businessNum)
         {
-            return OtherLedger.Post(Connection, "汇款到账", abstractMemo, operCode, paperNo, businessNum, interest, l =>
+            return LendingBook.Post(Connection, "汇款到账", abstractMemo, operCode, paperNo, businessNum, interest, l =>
             {
                 l.Borrow(secondSubjectId, interest, cardNo);
                 l.Lend(217, interest);

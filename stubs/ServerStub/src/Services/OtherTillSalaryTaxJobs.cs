@@ -11,12 +11,12 @@ namespace ServerStub.Services
         /// </summary>
         public int CashIn(string connCode, double money, string operCode, CashParam cashParam, string paperNo, string abstractMemo, int businessNum)
         {
-            return OtherLedger.In(Connection, "现金调入", abstractMemo, operCode, money, 2, cashParam, paperNo, businessNum);
+            return LendingBook.In(Connection, "现金调入", abstractMemo, operCode, money, 2, cashParam, paperNo, businessNum);
         }
 
         public int CashOut(string connCode, double money, string operCode, CashParam cashParam, string paperNo, string abstractMemo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "现金调出", abstractMemo, operCode, money, 2, cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "现金调出", abstractMemo, operCode, money, 2, cashParam, paperNo, businessNum);
         }
     }
 
@@ -27,7 +27,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddSalaryPlan(string connCode, double money, string operCode, string abstractMemo, string paperNo, int businessNum)
         {
-            return OtherLedger.Post(Connection, "计提职工薪酬", abstractMemo, operCode, paperNo, businessNum, money, l =>
+            return LendingBook.Post(Connection, "计提职工薪酬", abstractMemo, operCode, paperNo, businessNum, money, l =>
             {
                 l.Borrow(33, money, operCode);
                 l.Lend(34, money, operCode);
@@ -41,7 +41,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddSalaryPay(string connCode, double money, double taxMoney, double planMoney, string operCode, CashParam cashParam, string abstractMemo, string[] paperNos, int businessNum)
         {
-            return OtherLedger.Post(Connection, "职工薪酬", abstractMemo, operCode, paperNos[0], businessNum, money + taxMoney, l =>
+            return LendingBook.Post(Connection, "职工薪酬", abstractMemo, operCode, paperNos[0], businessNum, money + taxMoney, l =>
             {
                 l.Borrow(34, money, operCode);
                 l.Money(cashParam, money, false);
@@ -71,7 +71,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddTaxPlan(string connCode, double money, string operCode, int[] secondSubjectIds, string abstractMemo, string paperNo, int businessNum)
         {
-            return OtherLedger.Post(Connection, "计提税费", abstractMemo, operCode, paperNo, businessNum, money, l =>
+            return LendingBook.Post(Connection, "计提税费", abstractMemo, operCode, paperNo, businessNum, money, l =>
             {
                 l.Borrow(secondSubjectIds[0], money);
                 l.Lend(secondSubjectIds[1], money);
@@ -84,7 +84,7 @@ namespace ServerStub.Services
         /// </summary>
         public int AddTaxPay(string connCode, double money, string operCode, int[] secondSubjectIds, CashParam cashParam, string abstractMemo, string paperNo, int businessNum)
         {
-            return OtherLedger.Out(Connection, "支付税费", abstractMemo, operCode, money, secondSubjectIds[0], cashParam, paperNo, businessNum);
+            return LendingBook.Out(Connection, "支付税费", abstractMemo, operCode, money, secondSubjectIds[0], cashParam, paperNo, businessNum);
         }
     }
 }

@@ -59,7 +59,7 @@ namespace ServerStub.Services
             string dup = Duplicates(codes);
             if (dup != null)
                 return Result(-1, dup);
-            OtherLedger.Post(Connection, name, abstractMemo, operCode, paperNo, businessNum, money, l =>
+            LendingBook.Post(Connection, name, abstractMemo, operCode, paperNo, businessNum, money, l =>
             {
                 Stock(codes, kind, operCode, price);
                 l.Borrow(borrowSecondSubjectId, money);

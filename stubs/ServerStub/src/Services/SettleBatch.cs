@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace ServerStub.Services
 {
-    internal class SettleBatch : SettleLedger
+    internal class SettleBatch : Servlet
     {
         private readonly string memo;
         private readonly DateTime date;
@@ -22,9 +22,12 @@ namespace ServerStub.Services
             this.operCode = operCode;
         }
 
-        private int NewEvent(double money)
+        private LendingBook NewEvent(string lineName)
         {
-            return Event(memo, memo, operCode, postTime, "", 0, money, "manual_run");
+            LendingBook book = new LendingBook(Connection, operCode, "", postTime);
+            book.Begin(memo, memo, 0, "manual_run", 0);
+            book.Name = lineName;
+            return book;
         }
 
         /// <summary>
@@ -32,10 +35,10 @@ namespace ServerStub.Services
         /// </summary>
         public string InnerBankLendingInOverdue()
         {
-            return Tx(() =>
+            return InTransaction(() =>
             {
-                int all = Convert.ToInt32(S("SELECT COUNT(*) FROM inner_bank_lending WHERE direction = 'IN' AND loan_state = 60"));
-                int overdue = X("UPDATE inner_bank_lending SET loan_state = 62 WHERE direction = 'IN' AND loan_state = 60 AND end_time < ?d", "?d", date);
+                int all = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM inner_bank_lending WHERE direction = 'IN' AND loan_state = 60"));
+                int overdue = Execute("UPDATE inner_bank_lending SET loan_state = 62 WHERE direction = 'IN' AND loan_state = 60 AND end_time < ?d", "?d", date);
                 return overdue + "~" + all;
             });
         }
@@ -46,12 +49,13 @@ namespace ServerStub.Services
         /// </summary>
         public string TimeDepositAgain()
         {
-            return Tx(() =>
+            return InTransaction(() =>
             {
-                DataTable due = Q("SELECT * FROM `42` WHERE isComplete = 0 AND isContinueAllowed = 1 AND in_money > 0 AND complete_time < ?d + INTERVAL 1 DAY ORDER BY Id", "?d", date);
+                DataTable due = Query("SELECT * FROM `42` WHERE isComplete = 0 AND isContinueAllowed = 1 AND in_money > 0 AND complete_time < ?d + INTERVAL 1 DAY ORDER BY Id", "?d", date);
                 if (due.Rows.Count == 0)
                     return "0";
-                int eventId = NewEvent(0);
+                LendingBook book = NewEvent("定期转存");
+                book.Abstract = "转存";
                 double total = 0;
                 foreach (DataRow r in due.Rows)
                 {
@@ -61,26 +65,26 @@ namespace ServerStub.Services
                     DateTime start = (DateTime)r["complete_time"];
                     int days = r["total_days"] == DBNull.Value ? (int)(start - (DateTime)r["start_time"]).TotalDays : Convert.ToInt32(r["total_days"]);
                     double money = Math.Round(principal + interest, 2);
-                    X("UPDATE `42` SET isComplete = 1, isContinue = 1, isInterest = 1 WHERE Id = ?i", "?i", r["Id"]);
-                    X("INSERT INTO `42` (account_no, abstract, in_money, introduction_id, create_time, create_oper_code, start_time, complete_time, interest, how_long_name, total_days, should_interest, isContinueAllowed, event_id) "
+                    Execute("UPDATE `42` SET isComplete = 1, isContinue = 1, isInterest = 1 WHERE Id = ?i", "?i", r["Id"]);
+                    Execute("INSERT INTO `42` (account_no, abstract, in_money, introduction_id, create_time, create_oper_code, start_time, complete_time, interest, how_long_name, total_days, should_interest, isContinueAllowed, event_id) "
                         + "VALUES (?a, '转存', ?m, ?intro, ?t, ?o, ?s, ?c, ?rate, ?h, ?days, ?si, 1, ?e)",
                         "?a", r["account_no"], "?m", money, "?intro", r["introduction_id"], "?t", postTime, "?o", operCode, "?s", start, "?c", start.AddDays(days),
-                        "?rate", rate, "?h", r["how_long_name"], "?days", days, "?si", Math.Round(money * rate / 100 / 360 * days, 2), "?e", eventId);
-                    long id = Convert.ToInt64(S("SELECT LAST_INSERT_ID()"));
+                        "?rate", rate, "?h", r["how_long_name"], "?days", days, "?si", Math.Round(money * rate / 100 / 360 * days, 2), "?e", book.EventId);
+                    long id = Convert.ToInt64(Scalar("SELECT LAST_INSERT_ID()"));
                     string newBusinessId = "GZQ" + id.ToString().PadLeft(8, '0');
-                    X("UPDATE `42` SET business_id = ?b WHERE Id = ?i", "?b", newBusinessId, "?i", id);
+                    Execute("UPDATE `42` SET business_id = ?b WHERE Id = ?i", "?b", newBusinessId, "?i", id);
                     string oldBusinessId = r["business_id"] == DBNull.Value ? null : r["business_id"].ToString();
-                    double accrued = Convert.ToDouble(S("SELECT IFNULL(SUM(lend - borrow), 0) FROM journal_account WHERE second_subject_id = 18 AND extend = ?x AND isSettled = 0", "?x", oldBusinessId));
-                    Line(eventId, "定期转存", "转存", 17, principal, 0, oldBusinessId, operCode, postTime, "");
+                    double accrued = Convert.ToDouble(Scalar("SELECT IFNULL(SUM(lend - borrow), 0) FROM journal_account WHERE second_subject_id = 18 AND extend = ?x AND isSettled = 0", "?x", oldBusinessId));
+                    book.Line(17, principal, 0, oldBusinessId);
                     if (accrued != 0)
-                        Line(eventId, "定期转存", "转存", 18, accrued, 0, oldBusinessId, operCode, postTime, "");
+                        book.Line(18, accrued, 0, oldBusinessId);
                     if (Math.Round(interest - accrued, 2) != 0)
-                        Line(eventId, "定期转存", "转存", 19, Math.Round(interest - accrued, 2), 0, oldBusinessId, operCode, postTime, "");
-                    Line(eventId, "定期转存", "转存", 17, 0, money, newBusinessId, operCode, postTime, "");
-                    X("UPDATE journal_account SET isSettled = 1 WHERE second_subject_id = 18 AND extend = ?x", "?x", oldBusinessId);
+                        book.Line(19, Math.Round(interest - accrued, 2), 0, oldBusinessId);
+                    book.Line(17, 0, money, newBusinessId);
+                    Execute("UPDATE journal_account SET isSettled = 1 WHERE second_subject_id = 18 AND extend = ?x", "?x", oldBusinessId);
                     total += money;
                 }
-                X("UPDATE event SET relative_money = ?m WHERE Id = ?e", "?m", total, "?e", eventId);
+                Execute("UPDATE event SET relative_money = ?m WHERE Id = ?e", "?m", total, "?e", book.EventId);
                 return due.Rows.Count.ToString();
             });
         }
@@ -92,18 +96,18 @@ namespace ServerStub.Services
         /// </summary>
         public string DemandDepositInterest()
         {
-            return Tx(() =>
+            return InTransaction(() =>
             {
-                object rateValue = S("SELECT year_interest FROM interest WHERE type_id = 41 AND create_time < ?d + INTERVAL 1 DAY AND (end_time IS NULL OR end_time > ?d) ORDER BY create_time DESC, Id DESC LIMIT 1", "?d", date);
+                object rateValue = Scalar("SELECT year_interest FROM interest WHERE type_id = 41 AND create_time < ?d + INTERVAL 1 DAY AND (end_time IS NULL OR end_time > ?d) ORDER BY create_time DESC, Id DESC LIMIT 1", "?d", date);
                 double rate = rateValue == null ? 0 : Convert.ToDouble(rateValue);
                 int mother = DateTime.IsLeapYear(date.Year) ? 366 : 365;
                 int settled = 0, accrued = 0;
                 double settledSum = 0, accruedSum = 0;
-                int eventId = 0;
-                foreach (DataRow a in Q("SELECT DISTINCT account_no FROM `41` WHERE create_time < ?d + INTERVAL 1 DAY ORDER BY account_no", "?d", date).Rows)
+                LendingBook book = null;
+                foreach (DataRow a in Query("SELECT DISTINCT account_no FROM `41` WHERE create_time < ?d + INTERVAL 1 DAY ORDER BY account_no", "?d", date).Rows)
                 {
                     string accountNo = a[0].ToString();
-                    DataTable moves = Q("SELECT create_time, in_money - out_money AS money, abstract FROM `41` WHERE account_no = ?a AND create_time < ?d + INTERVAL 1 DAY ORDER BY create_time, Id",
+                    DataTable moves = Query("SELECT create_time, in_money - out_money AS money, abstract FROM `41` WHERE account_no = ?a AND create_time < ?d + INTERVAL 1 DAY ORDER BY create_time, Id",
                         "?a", accountNo, "?d", date);
                     DateTime start = moves.Rows.Cast<DataRow>().Where(r => "结息".Equals(r["abstract"]))
                         .Select(r => ((DateTime)r["create_time"]).Date.AddDays(1)).DefaultIfEmpty(((DateTime)moves.Rows[0]["create_time"]).Date).Max();
@@ -113,29 +117,31 @@ namespace ServerStub.Services
                     double pay = (double)Math.Round(dayNumber * (decimal)rate / 100 / mother, 2);
                     if (pay <= 0)
                         continue;
-                    if (eventId == 0)
-                        eventId = NewEvent(0);
-                    double shouldPay = Convert.ToDouble(S("SELECT IFNULL(SUM(lend - borrow), 0) FROM journal_account WHERE second_subject_id = 15 AND extend = ?a AND isSettled = 0", "?a", accountNo));
+                    if (book == null)
+                        book = NewEvent("活期结息");
+                    double shouldPay = Convert.ToDouble(Scalar("SELECT IFNULL(SUM(lend - borrow), 0) FROM journal_account WHERE second_subject_id = 15 AND extend = ?a AND isSettled = 0", "?a", accountNo));
                     double diff = Math.Round(pay - shouldPay, 2);
                     if (diff != 0)
                     {
-                        Line(eventId, "活期结息", "计提", 16, diff, 0, accountNo, operCode, postTime, "");
-                        Line(eventId, "活期结息", "计提", 15, 0, diff, accountNo, operCode, postTime, "");
+                        book.Abstract = "计提";
+                        book.Line(16, diff, 0, accountNo);
+                        book.Line(15, 0, diff, accountNo);
                         accrued++;
                         accruedSum += diff;
                     }
-                    X("INSERT INTO `41` (account_no, abstract, in_money, out_money, create_time, create_oper_code, event_id) VALUES (?a, '结息', ?m, 0, ?t, ?o, ?e)",
-                        "?a", accountNo, "?m", pay, "?t", postTime, "?o", operCode, "?e", eventId);
-                    long id = Convert.ToInt64(S("SELECT LAST_INSERT_ID()"));
-                    X("UPDATE `41` SET business_id = ?b WHERE Id = ?i", "?b", "GHQ" + id.ToString().PadLeft(8, '0'), "?i", id);
-                    Line(eventId, "活期结息", "结息", 15, pay, 0, accountNo, operCode, postTime, "");
-                    Line(eventId, "活期结息", "结息", 13, 0, pay, accountNo, operCode, postTime, "", id);
-                    X("UPDATE journal_account SET isSettled = 1 WHERE second_subject_id = 15 AND extend = ?a", "?a", accountNo);
+                    Execute("INSERT INTO `41` (account_no, abstract, in_money, out_money, create_time, create_oper_code, event_id) VALUES (?a, '结息', ?m, 0, ?t, ?o, ?e)",
+                        "?a", accountNo, "?m", pay, "?t", postTime, "?o", operCode, "?e", book.EventId);
+                    long id = Convert.ToInt64(Scalar("SELECT LAST_INSERT_ID()"));
+                    Execute("UPDATE `41` SET business_id = ?b WHERE Id = ?i", "?b", "GHQ" + id.ToString().PadLeft(8, '0'), "?i", id);
+                    book.Abstract = "结息";
+                    book.Line(15, pay, 0, accountNo);
+                    book.Line(13, 0, pay, accountNo, id);
+                    Execute("UPDATE journal_account SET isSettled = 1 WHERE second_subject_id = 15 AND extend = ?a", "?a", accountNo);
                     settled++;
                     settledSum += pay;
                 }
-                if (eventId != 0)
-                    X("UPDATE event SET relative_money = ?m WHERE Id = ?e", "?m", settledSum, "?e", eventId);
+                if (book != null)
+                    Execute("UPDATE event SET relative_money = ?m WHERE Id = ?e", "?m", settledSum, "?e", book.EventId);
                 return settled + "~" + Math.Round(settledSum, 2) + "~" + accrued + "~" + Math.Round(accruedSum, 2);
             });
         }

@@ -39,19 +39,19 @@ namespace ServerStub.Services
         public List<string> QueryDateTimeForDaySettleNotCompleted(string connCode)
         {
             return Query("SELECT settle_date FROM day_settle WHERE result = 0 ORDER BY settle_date").Rows.Cast<DataRow>()
-                .Select(r => SettleLedger.Day((DateTime)r[0])).ToList();
+                .Select(r => LendingBook.Day((DateTime)r[0])).ToList();
         }
 
         public List<DaySettleForCheckMdl> QueryForSettle(string connCode, string startTime, string endTime)
         {
             return Rows<DaySettleForCheckMdl>("SELECT Id AS iId, first_subject_id, borrow, lend, event_id FROM journal_account WHERE create_time >= ?s AND create_time < ?e ORDER BY Id",
-                "?s", SettleLedger.Time(startTime), "?e", SettleLedger.Time(endTime));
+                "?s", LendingBook.ParseDate(startTime), "?e", LendingBook.ParseDate(endTime));
         }
 
         public List<DaySettleOutMdl> QueryOutForSettle(string connCode, string startTime, string endTime)
         {
             return Rows<DaySettleOutMdl>("SELECT second_subject_id AS subject_id, borrow, lend FROM out_table WHERE create_oper_date >= ?s AND create_oper_date < ?e ORDER BY Id",
-                "?s", SettleLedger.Time(startTime), "?e", SettleLedger.Time(endTime));
+                "?s", LendingBook.ParseDate(startTime), "?e", LendingBook.ParseDate(endTime));
         }
     }
 
@@ -91,7 +91,7 @@ namespace ServerStub.Services
         public List<string> QueryRunResultForTimeByResultFailure(string connCode)
         {
             return Query("SELECT run_date FROM auto_run_result WHERE result = 0 ORDER BY run_date").Rows.Cast<DataRow>()
-                .Select(r => SettleLedger.Day((DateTime)r[0])).ToList();
+                .Select(r => LendingBook.Day((DateTime)r[0])).ToList();
         }
 
         public int InsertAutoRunResult(string connCode, int year, int month, int day, bool result)
@@ -117,7 +117,7 @@ namespace ServerStub.Services
         /// </summary>
         public void Execute(int id, string time, string operCode, string connCode)
         {
-            DateTime date = SettleLedger.Time(time).Date;
+            DateTime date = LendingBook.ParseDate(time).Date;
             DataTable item = Query("SELECT memo, window FROM manual_run WHERE Id = ?i", "?i", id);
             if (item.Rows.Count == 0)
                 throw new ArgumentException("no batch item " + id);
