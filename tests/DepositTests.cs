@@ -171,7 +171,7 @@ namespace Tests
                 string shown = Submit(f);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Contains("300.00", shown);
-                Assert.Contains("500.00", shown);
+                Assert.Contains("remain=500.00", shown);
             }
             Assert.Equal(500m, Remain(card));
             DataRow row = Ui.Sql("SELECT abstract, in_money, isPrint, business_id, paper_no FROM `41` WHERE account_no = ?a ORDER BY Id DESC LIMIT 1", new MySqlParameter("?a", card)).Rows[0];

@@ -368,7 +368,7 @@ namespace BaseBussiness.Forms
             lsReportParameter.Add(new ReportParameter("time", Session.ServerTime.ToShortDateString()));
             lsReportParameter.Add(new ReportParameter("paperNo", paperNo));
             lsReportParameter.Add(new ReportParameter("money", Convert.FormatNum(money, true, false)));
-            lsReportParameter.Add(new ReportParameter("remain", Convert.FormatNum(money, false, false)));
+            lsReportParameter.Add(new ReportParameter("remain", Convert.FormatNum(remain, false, false)));
             lsReportParameter.Add(new ReportParameter("capital", Convert.ToCapital(money)));
             lsReportParameter.Add(new ReportParameter("personalName", personalName));
             lsReportParameter.Add(new ReportParameter("associatorCode", associatorCode));
