@@ -80,7 +80,7 @@ namespace SomeBusiness.Forms
             // here.
             string cardNo = CardNo.SelectedValue.ToString();
             int bankId = Convert.ToInt32(BankName.SelectedValue);
-            // The counter is increased before the call, so the first submission sends 1.
+            // The number drawn in PrintMethod is increased before the call, so the next one is stored.
             return ServiceUtil.GetService<IRemittanceServlet>("Remittance").AddIn(Session.ConnCode, abstrat, d_money, Session.OperCode, cardNo, bankId, paperNo, bussinessNum = bussinessNum + 1);
         }
 
@@ -131,6 +131,7 @@ namespace SomeBusiness.Forms
                 // A non-positive sequence means no voucher number was issued, so nothing is
                 // printed.
                 if (temp <= 0) return false;
+                bussinessNum = temp;
                 // The voucher number is the operator code plus the sequence padded to at least
                 // three digits: "A01" with sequence 7 gives "A01007", and sequence 1234 gives
                 // "A011234".
