@@ -66,7 +66,9 @@ namespace ServerStub.Services
                 if (Execute("UPDATE fixed_accet SET is_clean = 1, sale_money = ?s, drop_time = NOW(), drop_oper_code = ?o WHERE code = ?c AND is_clean = 0",
                     "?s", sale, "?o", operCode, "?c", FixedNo) != 1)
                     return -1;
-                LendingBook l = LendingBook.Open(Connection, "固定资产清理", abstractMemo, operCode, paperNo, 0, sale, "fixed_accet");
+                // The client sends no business number: the next one after the slip's is stored.
+                int businessNum = System.Convert.ToInt32(Scalar("SELECT IFNULL(MAX(business_num), 0) + 1 FROM oper_business_num WHERE oper_code = ?o AND business_date = CURDATE()", "?o", operCode));
+                LendingBook l = LendingBook.Open(Connection, "固定资产清理", abstractMemo, operCode, paperNo, businessNum, sale, "fixed_accet");
                 if (old != 0)
                     l.Borrow(39, old, FixedNo);
                 l.Money(cashParam, sale, true);
