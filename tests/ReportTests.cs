@@ -468,7 +468,7 @@ namespace Tests
             string l1 = Uid("D"), l2 = Uid("D");
             Action<string, decimal, decimal, decimal, decimal> loan = (no, discharge, payed, outRemain, back) =>
                 Exec("INSERT INTO `43` (account_no, personal_id, loan_type, interest_year, punish_interest, start_time, end_time, get_interest_type, how_long_month, loan_method, create_time, create_oper_code, loan_state, discharge, interest_payed, interest_out_remain, charge_for_discharge, loan_oper_code, last_interest_day) "
-                    + "VALUES (?a, ?p, 43, 6.5, 9, ?s, ?e, 53, 12, 57, ?s, '001', 60, ?d, ?ip, ?io, ?c, '001', ?l)",
+                    + "VALUES (?a, ?p, 43, 6.5, 9, ?s, ?e, 53, 12, 57, ?s, '001', 60, ?d, ?ip, ?io, ?c, '002', ?l)",
                     "?a", no, "?p", pid, "?l", new DateTime(2003, 1, 31), "?s", new DateTime(2003, 2, 1), "?e", new DateTime(2004, 2, 1), "?d", discharge, "?ip", payed, "?io", outRemain, "?c", back);
             loan(l1, 10000, 120, 0, 2000);
             loan(l2, 5000, 30, 15, 0);
@@ -482,8 +482,8 @@ namespace Tests
             var loans = Rows(byLoan).Where(r => r["PersonalId"] == pid).ToList();
             Assert.Equal(new[] { l1, l2 }, loans.Select(r => r["AccountNo"]).OrderBy(a => a));
             var first = loans.First(r => r["AccountNo"] == l1);
-            Assert.Equal("投放金报表社员|信用投放金|使用中|到期一次结息|6.5|12",
-                string.Join("|", first["PersonName"], first["LoanTypeName"], first["LoanStateName"], first["GetInterestTypeName"], D(first["InterestYear"]), first["HowLongMonth"]));
+            Assert.Equal("投放金报表社员|信用投放金|使用中|到期一次结息|6.5|12|王芳",
+                string.Join("|", first["PersonName"], first["LoanTypeName"], first["LoanStateName"], first["GetInterestTypeName"], D(first["InterestYear"]), first["HowLongMonth"], first["LoanOperName"]));
             var sum = Rows(byMember).Single(r => r["AssociatorPersonalId"] == pid);
             Assert.Equal("15000,2000,150,15", string.Join(",", new[] { "Discharge", "ChargeForDischarge", "InterestPayed", "OutInterestRemain" }.Select(k => D(sum[k]).ToString("0"))));
         }

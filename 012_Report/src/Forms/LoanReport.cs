@@ -58,6 +58,7 @@ namespace Report.Forms
                 model.InterestPayed = Convert.ToDecimal(item.InterestPayed);
                 model.InterestYear = Convert.ToDecimal(item.InterestYear);
                 model.LoanOperCode = item.LoanOperCode;
+                model.LoanOperName = introductors.Where(t => t.Code == item.LoanOperCode).Select(t => t.Name).FirstOrDefault();
                 model.LoanStateName = ConstCtrl.GetNameById(item.LoanState);
                 model.LoanTypeName = ConstCtrl.GetNameById(item.LoanType);
                 model.PersonalId = item.PersonalId;
