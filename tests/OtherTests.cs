@@ -128,6 +128,14 @@ namespace Tests
         }
 
         /// <summary>
+        /// The signed-in operator's business number now: the next slip is numbered with it.
+        /// </summary>
+        private static int Seq()
+        {
+            return Core.Framework.ServiceUtil.GetService<com.calvelia.core.contract.ICoreServlet>("Core").GetBusinessSeq(Core.Framework.Session.ConnCode, Core.Framework.Session.OperCode);
+        }
+
+        /// <summary>
         /// Presses OK on a question box.
         /// </summary>
         private static bool Ok(Form w)
@@ -295,6 +303,7 @@ namespace Tests
 
             Pick(list, "xDataGrid1", "Code", code);
             string gain = null;
+            int seq = Seq();
             slip = Press(list, "btnSale", Editor("SaleFixedEditor", w =>
             {
                 Ui.Set(w, "tax", "50");
@@ -305,6 +314,7 @@ namespace Tests
             Assert.Contains("Report: set0.rdlc", slip);
             Assert.Equal(new[] { "39 300.00 0.00 " + code, "301 800.00 0.00 001", "309 0.00 1000.00 " + code, "313 0.00 50.00", "323 0.00 50.00 " + code }, EventLines(code));
             Assert.Contains(code + "|True", Grid(list, "xDataGrid1", "Code", "IsClean"));
+            Assert.Equal(seq + 1, Seq());
         }
 
         [Fact]
@@ -445,16 +455,21 @@ namespace Tests
         [Fact]
         public void O18_a_remittance_arrives_on_the_bank_card()
         {
-            Form f = Ui.Open("汇款到账");
-            decimal before = decimal.Parse(Ui.Find<Label>(f, "hasPlan").Text, CultureInfo.InvariantCulture);
-            Ui.Find<ComboBox>(f, "BankName").SelectedValue = 302;
-            Ui.Find<ComboBox>(f, "CardNo").SelectedValue = "62284800017300";
-            string memo = Memo("汇款");
-            Ui.Set(f, "Abstract", memo);
-            Ui.Set(f, "money", "1200");
-            Assert.Contains("Report: In.rdlc", Press(f, "btnSubmit"));
-            Assert.Equal(new[] { "302 1200.00 0.00 62284800017300", "217 0.00 1200.00" }, Lines(memo));
-            Assert.Equal((before + 1200m).ToString(CultureInfo.InvariantCulture), Ui.Find<Label>(Ui.Open("汇款到账"), "hasPlan").Text);
+            decimal before = decimal.Parse(Ui.Find<Label>(Ui.Open("汇款到账"), "hasPlan").Text, CultureInfo.InvariantCulture);
+            int seq = Seq();
+            foreach (string money in new[] { "1200", "300" })
+            {
+                Form f = Ui.Open("汇款到账");
+                Ui.Find<ComboBox>(f, "BankName").SelectedValue = 302;
+                Ui.Find<ComboBox>(f, "CardNo").SelectedValue = "62284800017300";
+                string memo = Memo("汇款");
+                Ui.Set(f, "Abstract", memo);
+                Ui.Set(f, "money", money);
+                Assert.Contains("Report: In.rdlc", Press(f, "btnSubmit"));
+                Assert.Equal(new[] { "302 " + money + ".00 0.00 62284800017300", "217 0.00 " + money + ".00" }, Lines(memo));
+            }
+            Assert.Equal(seq + 2, Seq());
+            Assert.Equal((before + 1500m).ToString(CultureInfo.InvariantCulture), Ui.Find<Label>(Ui.Open("汇款到账"), "hasPlan").Text);
         }
 
         /// <summary>
