@@ -65,6 +65,22 @@ namespace Tests
         }
 
         /// <summary>
+        /// Chooses time shares (dtr) and, in the slip list that opens, the first slip.
+        /// </summary>
+        private static void TimeShares(Form f)
+        {
+            using (new Modals(d =>
+            {
+                if (d.GetType().Name != "ShareCapitalItemForm")
+                    return false;
+                Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
+                Ui.Click(d, "btnSubmit");
+                return true;
+            }))
+                Ui.Find<RadioButton>(f, "dtr").Checked = true;
+        }
+
+        /// <summary>
         /// 身份: the ID number and password dialog (PersonalPermission).
         /// </summary>
         private static List<string> ById(Form f, string card, string pin = Pin)
@@ -172,15 +188,7 @@ namespace Tests
             using (Form f = Ui.Open("退股支取"))
             {
                 ById(f, card);
-                using (new Modals(d =>
-                {
-                    if (d.GetType().Name != "ShareCapitalItemForm")
-                        return false;
-                    Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
-                    Ui.Click(d, "btnSubmit");
-                    return true;
-                }))
-                    Ui.Find<RadioButton>(f, "dtr").Checked = true;
+                TimeShares(f);
                 Assert.Equal(1000m, Ui.Find<CashBoxControl>(f, "cashBox").Value);
                 // 365 days of the term and 35 days since at the 3% rate in force, per year of the start
                 decimal bonus = Ui.Find<CashBoxControl>(f, "cashBoxInterest").Value;
@@ -291,15 +299,7 @@ namespace Tests
             {
                 Assert.Contains("身份证号或密码错误", string.Join("\n", ById(f, card, "111111")));
                 ById(f, card);
-                using (new Modals(d =>
-                {
-                    if (d.GetType().Name != "ShareCapitalItemForm")
-                        return false;
-                    Ui.Find<DataGridView>(d, "xDataGrid1").Rows[0].Selected = true;
-                    Ui.Click(d, "btnSubmit");
-                    return true;
-                }))
-                    Ui.Find<RadioButton>(f, "dtr").Checked = true;
+                TimeShares(f);
                 Assert.Equal(0m, Ui.Find<CashBoxControl>(f, "cashBoxInterest").Value);
                 LabelClick(Ui.Find<Control>(f, "xPart"));
                 Cash(f, 400);

@@ -109,6 +109,30 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// 开户 from the list: fills DepositInForm for member m (term, amount, password twice; no
+        /// term means the form is submitted as it opens) and returns the texts of the windows raised.
+        /// </summary>
+        private static string Open(Form f, string[] m, int howLong = 0, decimal money = 0, string password = null, string password1 = null)
+        {
+            using (Modals modals = Answer(m[1], "DepositInForm", d =>
+            {
+                if (howLong == 0)
+                    return;
+                Ui.Set(d, "txtPersonalId", m[0]);
+                LabelClick(Ui.Find<Control>(d, "lblQuery"));
+                Ui.Find<ComboBox>(d, "cbHowLong").SelectedValue = howLong;
+                Ui.Find<ComboBox>(d, "cbIntroductor").SelectedIndex = 0;
+                Ui.Find<CashBoxControl>(d, "cashBox").Value = money;
+                Ui.Set(d, "txtPassword", password);
+                Ui.Set(d, "txtPassword1", password1);
+            }))
+            {
+                Press(f, "btnIn");
+                return string.Join("\n", modals.Texts);
+            }
+        }
+
         private static void Press(Form f, string item)
         {
             ((ToolStripItem)Ui.Field(f, item)).PerformClick();
@@ -172,21 +196,7 @@ namespace Tests
         {
             string[] m = Deposit(1000, 400, -35, 15);
             Form f = List(m[1]);
-            string shown;
-            using (Modals modals = Answer(m[1], "DepositInForm", d =>
-            {
-                Ui.Set(d, "txtPersonalId", m[0]);
-                LabelClick(Ui.Find<Control>(d, "lblQuery"));
-                Ui.Find<ComboBox>(d, "cbHowLong").SelectedValue = 49;
-                Ui.Find<ComboBox>(d, "cbIntroductor").SelectedIndex = 0;
-                Ui.Find<CashBoxControl>(d, "cashBox").Value = 10000;
-                Ui.Set(d, "txtPassword", "246810");
-                Ui.Set(d, "txtPassword1", "246810");
-            }))
-            {
-                Press(f, "btnIn");
-                shown = string.Join("\n", modals.Texts);
-            }
+            string shown = Open(f, m, 49, 10000, "246810", "246810");
             DataRow acc = Sql("SELECT account_no, card_no FROM account WHERE personal_id = ?p AND type = 91 ORDER BY Id DESC LIMIT 1", "?p", m[0]).Rows[0];
             string account = (string)acc["account_no"];
             DataRow row = Sql("SELECT * FROM `42` WHERE account_no = ?a", "?a", account).Rows[0];
@@ -311,28 +321,10 @@ namespace Tests
         {
             string[] m = Deposit(1000, 400, -35, 15);
             Form f = List(m[1]);
-            string shown;
-            using (Modals modals = Answer(m[1], "DepositInForm", d => { }))
-            {
-                Press(f, "btnIn");
-                shown = string.Join("\n", modals.Texts);
-            }
+            string shown = Open(f, m);
             foreach (string message in new[] { "请选择介绍人", "请正确配钞", "请选择存期", "请输入密码" })
                 Assert.Contains(message, shown);
-            using (Modals modals = Answer(m[1], "DepositInForm", d =>
-            {
-                Ui.Set(d, "txtPersonalId", m[0]);
-                LabelClick(Ui.Find<Control>(d, "lblQuery"));
-                Ui.Find<ComboBox>(d, "cbHowLong").SelectedValue = 47;
-                Ui.Find<ComboBox>(d, "cbIntroductor").SelectedIndex = 0;
-                Ui.Find<CashBoxControl>(d, "cashBox").Value = 3000;
-                Ui.Set(d, "txtPassword", "111111");
-                Ui.Set(d, "txtPassword1", "222222");
-            }))
-            {
-                Press(f, "btnIn");
-                shown = string.Join("\n", modals.Texts);
-            }
+            shown = Open(f, m, 47, 3000, "111111", "222222");
             Assert.Contains("两次输入密码不一致", shown);
             Assert.Equal(1, Sql("SELECT * FROM account WHERE personal_id = ?p AND type = 91", "?p", m[0]).Rows.Count);
             f.Close();
