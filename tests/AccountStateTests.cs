@@ -362,11 +362,11 @@ namespace Tests
                 // interest not settled: refused, and the server refuses it too
                 Assert.Contains("尚未结清利息不可进行销户", Swipe(f, card));
                 Assert.Equal("?", Ui.Find<Control>(f, "accountNo").Text);
-                Run(() => Ui.Click(f, "xButton1"));
+                Assert.DoesNotContain("确认销户", Run(() => Ui.Click(f, "xButton1")));
                 Exec("UPDATE account_base SET is_clear = 1 WHERE account_no = ?a", "?a", card);
                 Assert.Contains("尚有余额100元", Swipe(f, card));
                 Assert.Equal("?", Ui.Find<Control>(f, "accountNo").Text);
-                Run(() => Ui.Click(f, "xButton1"));
+                Assert.DoesNotContain("确认销户", Run(() => Ui.Click(f, "xButton1")));
             }
             Assert.NotNull(Value("SELECT Id FROM account WHERE account_no = ?a", "?a", card));
             Assert.Equal(27, Convert.ToInt32(Value("SELECT state FROM voucher WHERE code = ?c", "?c", card)));

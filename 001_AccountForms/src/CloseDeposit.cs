@@ -32,6 +32,7 @@ namespace Account.Forms
                     if (!r.IsInitAccount)
                     {
                         MessageBox.Show("尚未结清利息不可进行销户 ", "不可销户", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        r = null;
                         return;
                     }
                     // Only a strictly positive remainder blocks closing; zero or a negative amount
@@ -40,6 +41,7 @@ namespace Account.Forms
                     if (amount > 0)
                     {
                         MessageBox.Show("尚有余额" + amount + "元， 不可进行销户 ", "不可销户", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        r = null;
                         return;
                     }
                     // The labels are filled only after both checks pass, so a refused account
