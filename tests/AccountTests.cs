@@ -364,7 +364,7 @@ namespace Tests
             }));
             master.Close();
             Assert.Contains("密码错误", texts);
-            Assert.Contains("更新失败", texts);
+            Assert.Contains(":划卡|OK", texts);
             Assert.Equal(Des("111111"), Pin(book));
 
             Form reset = Ui.Open("重置密码");

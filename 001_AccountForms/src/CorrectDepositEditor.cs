@@ -12,6 +12,7 @@ namespace Account.Forms
         public CorrectDepositEditor()
         {
             InitializeComponent();
+            cardNo.Text = string.Empty;
         }
         private void xLabel2_Click(object sender, EventArgs e)
         {
