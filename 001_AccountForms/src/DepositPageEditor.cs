@@ -46,6 +46,8 @@ namespace Account.Forms
         /// </summary>
         private void xButton1_Click(object sender, EventArgs e)
         {
+            if (this.associator == null)
+                return;
             using (PrintForm form = new PrintForm())
             {
                 form.Report.ReportPath = "Rdlc\\DepositPage.rdlc";
