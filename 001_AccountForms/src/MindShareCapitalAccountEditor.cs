@@ -9,6 +9,8 @@ namespace Account.Forms
 {
     public partial class MindShareCapitalAccountEditor : Form
     {
+        private string queriedCardNo;
+
         public MindShareCapitalAccountEditor()
         {
             InitializeComponent();
@@ -23,22 +25,27 @@ namespace Account.Forms
         {
             // "?" is the designer's placeholder, and it is replaced only when a lookup finds an
             // account.
-            if (personalId.Text.Equals("?"))
+            if (personalId.Text.Equals("?") || !txtCardNo.Text.Equals(queriedCardNo))
             {
                 MessageBox.Show("输入正确股金证号");
                 return;
             }
-            // Writes whatever is in the card-number box now, not the number that was looked up.
+            // Writes the card-number box, which must still match the number that was looked up.
             if (CardUtil.WriteCard(txtCardNo.Text))
             {
                 DialogResult dr = MessageBox.Show("是否进行读卡验证", "读卡验证", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
                     string cardNo = CardUtil.ReadCard();
-                    // On a mismatch the status text is left as it was and no message is shown.
+                    // On a mismatch the write is reported as unsuccessful.
                     if (cardNo.Equals(txtCardNo.Text))
                     {
                         txtStart.Text = "刷磁成功";
+                    }
+                    else
+                    {
+                        txtStart.Text = "刷磁未成功";
+                        MessageBox.Show("刷磁未成功");
                     }
                 }
                 else
@@ -58,11 +65,16 @@ namespace Account.Forms
 
             AccountMdl mdl = ServiceUtil.GetService<IAccountServlet>("Account").GetAccountMdlByCardNo(Core.Framework.Session.ConnCode, txtCardNo.Text);
 
-            // When no account is found, the previous ID stays on screen.
+            // When no account is found, the ID goes back to the placeholder.
             if (mdl != null)
             {
                 personalId.Text = mdl.Personal_id;
-
+                queriedCardNo = txtCardNo.Text;
+            }
+            else
+            {
+                personalId.Text = "?";
+                queriedCardNo = null;
             }
         }
 
