@@ -324,6 +324,21 @@ namespace Tests
             Assert.Contains("请检查股金证号是否选择", texts);
             Assert.Contains("请重新输入密码", texts);
 
+            // a member looked up, then another ID typed without a new lookup
+            string pid = Member();
+            Devices("=0=", "135790");
+            texts = Press(master, "btnNewShareCapital", Answer("NewShareCapitalEditor", f =>
+            {
+                Ui.Set(f, "txtPersonalId", pid);
+                Raise(Ui.Find<Control>(f, "query"), "Click");
+                Ui.Set(f, "txtPersonalId", "410300000000000000");
+                Ui.Set(f, "txtCapital", (string)Ui.Find<ComboBox>(f, "cbCapital").SelectedValue);
+                Raise(Ui.Find<Control>(f, "xTextBox1"), "Enter");
+                Ui.Click(f, "btnWrite");
+            }));
+            Assert.Contains("请输入身份证号", texts);
+            Assert.Equal("=0=", Stripe());
+
             Devices(null, "123456");
             string name = null;
             texts = Press(master, "btn0", Answer("NewDepositAccountEditor", f =>

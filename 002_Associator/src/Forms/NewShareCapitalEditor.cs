@@ -13,6 +13,8 @@ namespace Associator.Forms
     {
         public AssociatorMdl associatorMdl = null;
 
+        private string queriedPersonalId = null;
+
         public NewShareCapitalEditor()
         {
             InitializeComponent();
@@ -35,7 +37,7 @@ namespace Associator.Forms
             string strMsg = string.Empty;
             bool bIsVlidate = true;
 
-            if (txtName.Text.Equals("?"))
+            if (txtName.Text.Equals("?") || associatorMdl == null || !txtPersonalId.Text.Equals(queriedPersonalId))
             {
                 bIsVlidate = false;
                 strMsg += "请输入身份证号，如不存在请录入社员信息\r\n";
@@ -134,6 +136,7 @@ namespace Associator.Forms
                 return;
             }
             associatorMdl = ServiceUtil.GetService<IAssociatorServlet>("Associator").GetAssociatorByPersonalId(Session.ConnCode,txtPersonalId.Text);
+            queriedPersonalId = txtPersonalId.Text;
             if (associatorMdl != null)
             {
                 txtName.Text = associatorMdl.Name;
