@@ -67,7 +67,7 @@ namespace BaseBussiness.Forms
                 l.FirstSubjectId = row.Field<int>("first_subject_id");
             });
 
-            // With no settle rows, the settlement tab keeps the panel from the previous query.
+            // With no settle rows, the settlement tab and daySattlels are cleared.
             if (data != null && data.Count > 0)
             {
                 daySattlels = GetDaySettleSource(data);
@@ -79,6 +79,12 @@ namespace BaseBussiness.Forms
                     tabPage3.Controls[0].Dispose();
 
                 tabPage3.Controls.Add(p);
+            }
+            else
+            {
+                daySattlels = null;
+                if (tabPage3.Controls.Count > 0)
+                    tabPage3.Controls[0].Dispose();
             }
         }
 
