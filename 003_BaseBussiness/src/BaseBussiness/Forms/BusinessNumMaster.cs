@@ -104,8 +104,12 @@ namespace BaseBussiness.Forms
 
                 }                
             }
-            catch
-            { return j; }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "打印", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // On failure the rest of the list is reported as used so the print loop ends.
+                return ls.Count - start;
+            }
             return j;
         }
 
