@@ -203,6 +203,7 @@ namespace BaseBussiness.Forms
             catch
             {
             }
+            this.Dispose();
         }
 
         #endregion
