@@ -33,8 +33,8 @@ namespace BaseBussiness.Forms
             InitializeComponent();
             mdlForDaySettleMdl = list;
             ShowDataForDaySettleMdl(mdlForDaySettleMdl);
-            // Only this constructor fills mdlForDaySettleMdl, which DoPrint reads, so printing
-            // depends on the tile having been built from settlement rows.
+            // Only this constructor fills mdlForDaySettleMdl, which DoPrint reads, so the printed
+            // figures depend on the tile having been built from settlement rows.
             RegistDoubleClick(this);
         }
 
@@ -173,6 +173,8 @@ namespace BaseBussiness.Forms
 
                 // Every figure comes from the first settlement row, so a list with no rows throws
                 // here.
+                if (mdlForDaySettleMdl != null)
+                {
                 BorrowCashNum = mdlForDaySettleMdl.First().BorrowCashNum;
                 BorrowCashSum = mdlForDaySettleMdl.First().BorrowCashSum;
 
@@ -184,6 +186,7 @@ namespace BaseBussiness.Forms
 
                 LendMoveNum = mdlForDaySettleMdl.First().LendMoveNum;
                 LendMoveSum = mdlForDaySettleMdl.First().LendMoveSum;
+                }
 
 
                 // Stays at DateTime.MinValue, and prints as that date, when no AutoRunMaster
