@@ -112,6 +112,7 @@ namespace BaseBussiness.Forms
             {
                 dataSource = null;
             }
+            normSettled = false;
             sumbusinessNum = 0;
             sumborrow = 0;
             sumlend = 0;
