@@ -108,6 +108,13 @@ namespace BaseBussiness.Forms
             {
                 xButton1.Visible = false;
                 printNorm.Visible = false;
+                normSettled = false;
+                cashSettled = false;
+                bankAccountSettled = false;
+                Ensure.Enabled = false;
+                Clear.Enabled = false;
+                CashSettle.Enabled = false;
+                BanckSettle.Enabled = false;
                 lblResult.Text = "";
                 Time.Enabled = true;
                 TimeSettle.Text = "选择";
@@ -1050,11 +1057,12 @@ namespace BaseBussiness.Forms
 
         private void CashSettle_Click(object sender, EventArgs e)
         {
-            // With zero total cash, only the flag is set. isComplete is not called here, so
-            // another step must complete the day.
+            // With zero total cash, no rows need marking; the flag is set and the day is
+            // completed if the other parts are already settled.
             if (CashMasterSum.Text.Equals("0"))
             {
                 cashSettled = true;
+                isComplete();
                 return;
             }
             if (xDataGrid4.SelectedRows == null || xDataGrid4.SelectedRows.Count == 0 || xDataGrid4.SelectedRows.Count > 1)
