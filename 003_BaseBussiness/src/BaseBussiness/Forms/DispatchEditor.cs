@@ -491,7 +491,11 @@ namespace BaseBussiness.Forms
             // Average daily balance: the sum of each day's closing balance divided by the number
             // of days listed. Example: a balance of 1000 for 10 days, then 3000 for 20 days, over
             // 30 days gives (10000 + 60000) / 30 = 2333.33, rounded to 2 places. An empty day list
-            // makes the divisor zero and throws.
+            // gives 0.
+            if (lsDay.Count == 0)
+            {
+                return 0m;
+            }
             return Core.Framework.Convert.RoundDecimal(da/lsDay.Count, 2);
 
         }
@@ -638,6 +642,13 @@ namespace BaseBussiness.Forms
             }
             Validator.ValidateTextBoxState(dDispatchMoney, state);
             state = true;
+            if (!isAllowNOIncome)
+            {
+                if (dMoney.Value > totalremain)
+                {
+                    sb.Append("利润不足\r\n");
+                }
+            }
             if (sb.Length > 0)
             {
                 MessageBox.Show(sb.ToString());
