@@ -223,7 +223,7 @@ namespace BaseBussiness.Forms
         {
             this.manualRunDetialPanel1.Clear();
             var item = obj as ManualRunItem;
-            if (item == null)
+            if (item == null || item.Data == null || source == null)
                 return;
             int itemId = item.Data.Id;
             int idx = 0;
