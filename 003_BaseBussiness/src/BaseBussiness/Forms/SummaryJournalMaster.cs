@@ -56,6 +56,7 @@ namespace BaseBussiness.Forms
                 source = Core.Framework.ServiceUtil.GetService<com.calvelia.basebusiness.contract.IJournalServlet>("Journal").QuerySummaryByFirstSubject(Session.ConnCode,
                     Convert.ToInt32(cbFirstSubject.SelectedValue), firstTime, secondTime);
 
+                if (source != null)
                 foreach (var item in source)
                 {
                     // The grid binds FirstSubjectName, so the name is filled in here from the id.
@@ -67,6 +68,7 @@ namespace BaseBussiness.Forms
                 
                 source = Core.Framework.ServiceUtil.GetService<com.calvelia.basebusiness.contract.IJournalServlet>("Journal").QuerySummaryByTimeRand(Session.ConnCode, firstTime, secondTime);
                
+                if (source != null)
                 foreach (var item in source)
                 {
                     item.FirstSubjectName = Ctrl.FirstSubjectCtrl.GetFirstSubjectNameById(item.FirstSubjectId);
