@@ -352,7 +352,7 @@ namespace Deposit.Forms {
         }
         /// <summary>
         /// Returns false when no sequence is issued or the cash is not positive. Any exception is
-        /// swallowed and true is returned.
+        /// swallowed and false is returned.
         /// </summary>
         protected override bool PrintMethod(params string[] strs) {
             try {
@@ -379,6 +379,7 @@ namespace Deposit.Forms {
                     printer.ShowDialog();
                 }
             } catch {
+                return false;
             }
             return true;
         }
