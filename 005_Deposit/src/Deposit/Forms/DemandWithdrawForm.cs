@@ -130,7 +130,7 @@ namespace Deposit.Forms
                     f.ShowDialog();
                 }
             }
-            catch { }
+            catch { return false; }
             return true;
         }
 
