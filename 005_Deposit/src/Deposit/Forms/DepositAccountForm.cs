@@ -47,8 +47,7 @@ namespace Deposit.Forms
                     toolStripButton1.Visible = true;
                     // The settle button is shown only for accounts whose IsInitAccount is false. A
                     // cancelled swipe hides both this button and the reprint button.
-                    if (!associator.IsInitAccount)
-                        btnClear.Visible = true;
+                    btnClear.Visible = !associator.IsInitAccount;
                 }
                 else
                 {
@@ -356,6 +355,11 @@ namespace Deposit.Forms
                 }
                 //结清利息
                 int result = DemandDepositCtrl.DealInterest(accNo,  inTransit, ghqInterest, curTime, businessNo, seq + 1, paperNo);
+                if (result < 0)
+                {
+                    MessageBox.Show("结息失败");
+                    return;
+                }
                 result = ServiceUtil.GetService<I41Servlet>("Deposit41").SetIsClear(Session.ConnCode, associator.AccountNo);
                 //存折补登
                 Print();
