@@ -156,6 +156,7 @@ namespace Deposit.Forms
             catch
             {
                 
+                return false;
             }
            return true;
         }
