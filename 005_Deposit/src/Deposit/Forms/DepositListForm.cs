@@ -309,9 +309,9 @@ namespace Deposit.Forms
                     if (list.Count == 4 && DateUtil.IsBefore(startTime, endTime))
                     {
                         // gain sums OutMoney - InMoney over all four rows, so an interest row's
-                        // payout is already inside it. interest then holds that payout again. For
-                        // example, (in 1000), (out 1000), (interest out 5), (0, 0) give gain 5,
-                        // interest 5 and a printed total of 10.
+                        // payout is inside it. interest holds that payout and is taken back out of
+                        // gain. For example, (in 1000), (out 1000), (interest out 5), (0, 0) give
+                        // gain 0, interest 5 and a printed total of 5.
                         double gain = 0;
                         double interest = 0;
                         foreach (var x in list)
@@ -321,6 +321,7 @@ namespace Deposit.Forms
                             if (x.IsInterest && x.OutMoney > 0)
                                 interest = x.OutMoney;
                         }
+                        gain -= interest;
                         form.Report.ReportPath = @"Rdlc\TimeDepositOutPagePre.rdlc";
                         form.SetNormalOutTimeDeposit0PreParam(startTime.ToShortDateString(), "提前支取",
                                                               Convert.ToDecimal(gain), Convert.ToDecimal(interest),
