@@ -525,13 +525,13 @@ namespace Deposit.Forms
                             last -= query[i].OutMoney;
 
                             rows[i + j].Date = System.Convert.ToDateTime(query[i].OperDate).ToString("yy/MM/dd");
-                            rows[i + j].Money = "0";
+                            rows[i + j].Money = Core.Framework.Convert.FormatNum(Math.Round(System.Convert.ToDecimal(query[i].InMoney - query[i].OutMoney), 2), true, false);
                             rows[i + j].Remain = Core.Framework.Convert.FormatNum(Math.Round(System.Convert.ToDecimal(last), 2), true, false);
                             rows[i + j].AbstractMemo = query[i].AbstractMemo;
                             rows[i + j].OperName = query[i].OperName;
                             rows[i + j].BusinessNo = query[i].BusinessNo;
                         }
-                        int ok = ServiceUtil.GetService<I41Servlet>("Deposit41").UpdatePrintStateTrueAndPrintNum(Session.ConnCode, accountNo.Text, card.Text, query.Count);
+                        int ok = ServiceUtil.GetService<I41Servlet>("Deposit41").UpdatePrintStateTrueAndPrintNum(Session.ConnCode, accountNo.Text, card.Text, c);
 
                         // A negative result aborts before the page is shown, and the catch below
                         // reports it.
