@@ -145,8 +145,13 @@ namespace Tests
             Assert.Equal(50000m, Row("SELECT limit_per FROM employee WHERE code = ?p", code)[0]);
 
             Select(list, "xDataGrid1", "colCode", code);
-            Press(list, "btnEdit", Editor("EmployeeEditor", f => Ui.Find<CheckBox>(f, "cbValid").Checked = false));
+            Press(list, "btnEdit", Editor("EmployeeEditor", f =>
+            {
+                Ui.Find<CheckBox>(f, "cbValid").Checked = false;
+                Ui.Find<NumericUpDown>(f, "numPer").Value = 60000;
+            }));
             Assert.False(SignInAs(code, "0"), "a disabled employee cannot sign in");
+            Assert.Equal(60000m, Row("SELECT limit_per FROM employee WHERE code = ?p", code)[0]);
             list.Dispose();
         }
 

@@ -98,7 +98,7 @@ namespace Common.Forms
                     {
                         result = EmployeeCtrl.UpdateEmployeeValid(txtCode.Text, cbValid.Checked);
                     }
-                    else
+                    if (result >= 0)
                     {
                         if (cbPasswordZero.Checked)
                         {
