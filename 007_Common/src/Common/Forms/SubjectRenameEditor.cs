@@ -114,7 +114,7 @@ namespace Common.Forms
             // Without detaching, binding would fire the handler and rebuild the second-level list
             // for whatever row was briefly selected.
             xComboBox2.SelectedIndexChanged -= xComboBox2_SelectedIndexChanged;
-            xComboBox2.DataSource = dtf;
+            xComboBox2.DataSource = new DataView(dtf);
             xComboBox2.DisplayMember = "name";
             xComboBox2.ValueMember = "Id";
             xComboBox2.SelectedIndex = -1;
