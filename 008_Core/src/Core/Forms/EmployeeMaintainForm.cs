@@ -282,7 +282,7 @@ namespace Core.Forms {
             this.lblName.Text = Session.Employee.name;
             this.txtPhone.Text = Session.Employee.phoneNo;
             this.txtPermissionPwd.Text = Session.Employee.permissionPwd;
-            this.txtOldPassword.Text = Encrypt.DesDecrypt(Session.Employee.password, Session.Key0);
+            this.txtOldPassword.Text = string.Empty;
         }
 
         /// <summary>
