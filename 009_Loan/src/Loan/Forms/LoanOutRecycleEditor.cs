@@ -114,8 +114,7 @@ namespace Loan.Forms
         {
             try
             {
-                // Any exception here is swallowed and printing still goes on, keeping the previous
-                // paperNo and businessNum. A sequence of zero or below stops printing.
+                // Any exception here stops printing. A sequence of zero or below stops printing.
                 businessNum = ServiceUtil.GetService<ICoreServlet>("Core").GetBusinessSeq(Session.ConnCode, Session.OperCode);
                 if (businessNum <= 0)
                 {
@@ -126,7 +125,9 @@ namespace Loan.Forms
                 paperNo = Session.OperCode + businessNum.ToString().PadLeft(3, '0');
             }
             catch
-            { }
+            {
+                return false;
+            }
             return base.PrintMethod(strs);
         }
     }
