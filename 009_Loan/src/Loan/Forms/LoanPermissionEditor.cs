@@ -123,6 +123,10 @@ namespace Loan.Forms
             // messages are joined, and an empty result means no rule failed.
             StringBuilder stringBuilder = new StringBuilder();
             bool state = true;
+            if (associator == null)
+                stringBuilder.Append("未选择会员\r\n");
+            if (isDeposit && shareCapitalBusiness == null)
+                stringBuilder.Append("未选择股金\r\n");
             if (allowMoney.Value <= 0)
             {
                 stringBuilder.Append("请输入合理授信额度.\r\n");
@@ -273,6 +277,7 @@ namespace Loan.Forms
                 if (Session.GetSwitchOpened(107) && System.Windows.Forms.MessageBox.Show("是否使用存款化股金贷款", "使用类型", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     isDeposit = true;
+                    shareCapitalBusiness = null;
                     using (ShareCapital.Forms.ShareCapitalItemForm form = new ShareCapital.Forms.ShareCapitalItemForm())
                     {
                         form.associator = associator;
@@ -289,6 +294,7 @@ namespace Loan.Forms
                                 if (Session.GetSwitchOpened(98) && shareCapitalBusiness.SumLoanMoney != 0)
                                 {
                                     MessageBox.Show("这笔股金有未完成投放金! 请先完成该投放金！\r\n");
+                                    shareCapitalBusiness = null;
                                     return;
                                 }
 
