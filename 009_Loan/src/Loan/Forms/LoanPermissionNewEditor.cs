@@ -357,6 +357,14 @@ namespace Loan.Forms
                , MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     isDeposit = true;
+                    shareCapitalBusiness = null;
+                    this.xGroupBox3.Visible = false;
+                    this.xGroupBox4.Visible = false;
+                    name.Text = string.Empty;
+                    personalId.Text = string.Empty;
+                    shareCapital.Text = string.Empty;
+                    ShareSumMoney = 0;
+                    LoanedMoney = 0;
 
                     using (ShareCapital.Forms.ShareCapitalItemForm form = new ShareCapital.Forms.ShareCapitalItemForm())
                     {
@@ -374,6 +382,7 @@ namespace Loan.Forms
                                 if (Session.GetSwitchOpened(98) && shareCapitalBusiness.SumLoanMoney != 0)
                                 {
                                     MessageBox.Show("这笔股金有未完成投放金! 请先完成该投放金！\r\n");
+                                    shareCapitalBusiness = null;
                                     return;
                                 }
 
