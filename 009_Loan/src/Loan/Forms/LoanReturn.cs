@@ -283,8 +283,8 @@ namespace Loan.Forms
                     // covers allMoney. Otherwise back stays 0.
                     back = ServiceUtil.GetService<ILoanServlet>("Loan").LoanReturnAll(Session.ConnCode,
                                                                              loan.AccountNo,
-                                                                             week.ToString("yyyy-MM-dd hh:mm:ss"),
-                                                                             daybefore.ToString("yyyy-MM-dd hh:mm:ss"),//还贷对应存取款账户
+                                                                             week.ToString("yyyy-MM-dd HH:mm:ss"),
+                                                                             daybefore.ToString("yyyy-MM-dd HH:mm:ss"),//还贷对应存取款账户
                                                                              loan.LoanMethodAccount,
                                                                              loan.InterestPayed,//已付利息
                                                                              System.Convert.ToDouble(current),//本次利息
@@ -317,8 +317,8 @@ namespace Loan.Forms
                 {
                     back = ServiceUtil.GetService<ILoanServlet>("Loan").LoanReturnDischarged(Session.ConnCode,
                                                                              loan.AccountNo,
-                                                                             week.ToString("yyyy-MM-dd hh:mm:ss"),
-                                                                             daybefore.ToString("yyyy-MM-dd hh:mm:ss"),//还贷对应存取款账户
+                                                                             week.ToString("yyyy-MM-dd HH:mm:ss"),
+                                                                             daybefore.ToString("yyyy-MM-dd HH:mm:ss"),//还贷对应存取款账户
                                                                              loan.LoanMethodAccount,
                                                                              System.Convert.ToDouble(target.Value),//还本金额
                                                                              loan.InterestPayed,//已付利息
@@ -345,8 +345,8 @@ namespace Loan.Forms
                     decimal m = loan.LoanMethod == 57 ? cashBoxControl1.Value : moneyMove.Value;
 
                     back = ServiceUtil.GetService<ILoanServlet>("Loan").LoanReturnInterest(Session.ConnCode, loan.AccountNo,
-                                                    week.ToString("yyyy-MM-dd hh:mm:ss"),
-                                                    daybefore.ToString("yyyy-MM-dd hh:mm:ss"),//还贷对应存取款账户
+                                                    week.ToString("yyyy-MM-dd HH:mm:ss"),
+                                                    daybefore.ToString("yyyy-MM-dd HH:mm:ss"),//还贷对应存取款账户
                                                     loan.LoanMethodAccount,
                                                     System.Convert.ToDouble(again),//逾期利息
                                                     System.Convert.ToDouble(target.Value),//本次逾期金额
@@ -478,7 +478,7 @@ namespace Loan.Forms
                         backChargeTable = 21; //偿还逾期利息(凭证)
                         selectValue8 = 24; //偿还逾期利息
                         prince = discharge + again - target.Value;
-                        all = moneyMove.Value;
+                        all = moneySum;
                     }
                     #endregion
                     form.Report.ReportPath = @"Rdlc\LoanReturn.rdlc";
@@ -514,9 +514,9 @@ namespace Loan.Forms
                     form.ShowDialog();
                 }
             }
-            catch { }
-            // Any exception in the block above is swallowed, so this method returns true even when
-            // printing threw.
+            catch { return false; }
+            // Any exception in the block above makes this method return false, as a non-positive
+            // sequence does.
             return true;
         }
         #endregion
