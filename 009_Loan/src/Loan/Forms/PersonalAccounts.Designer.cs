@@ -72,6 +72,7 @@ namespace Loan.Forms
             this.xButton2.Size = new System.Drawing.Size(75, 30);
             this.xButton2.TabIndex = 10;
             this.xButton2.Text = "取消";
+            this.xButton2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.xButton2.UseVisualStyleBackColor = true;
             // 
             // xButton1
