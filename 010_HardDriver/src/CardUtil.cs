@@ -17,7 +17,7 @@ namespace HardDriver
         public static extern bool CommClose();
 
         /// <summary>
-        /// Track buffers are passed with default capacity; the library fills them in place.
+        /// Track buffers are passed with room for a full track; the library fills them in place.
         /// </summary>
         [DllImport("Commpro.dll", CharSet = CharSet.Ansi)]
         public static extern int ReadCard(int ReadMode, StringBuilder Track2Data, StringBuilder Track3Data);
@@ -52,8 +52,8 @@ namespace HardDriver
                 // Port 1 at 9600 baud; if the open fails the result stays empty.
                 if (CommOpen(1, 9600, 8, 1))
                 {
-                    StringBuilder Track2 = new StringBuilder();
-                    StringBuilder Track3 = new StringBuilder();
+                    StringBuilder Track2 = new StringBuilder(256);
+                    StringBuilder Track3 = new StringBuilder(256);
                     // The return code is not checked; success is judged only from what lands in
                     // Track2.
                     int ret = ReadCard(1, Track2, Track3);
