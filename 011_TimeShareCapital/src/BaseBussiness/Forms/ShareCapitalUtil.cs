@@ -13,6 +13,7 @@ namespace BaseBussiness.Forms
         public ShareCapitalUtil()
         {
             InitializeComponent();
+            Start_ValueChanged(this, EventArgs.Empty);
         }
 
         private void xButton1_Click(object sender, EventArgs e)
