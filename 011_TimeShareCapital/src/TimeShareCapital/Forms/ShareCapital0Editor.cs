@@ -96,7 +96,8 @@ namespace TimeShareCapital.Forms
             // The principal paid out may not exceed the deposit's balance shown in txtMoney.
             if (cashBox.Value > 0)
             {
-                if (cashBox.Value > (Convert.ToDecimal(txtMoney.Text) ))
+                decimal balance;
+                if (!decimal.TryParse(txtMoney.Text, out balance) || cashBox.Value > balance)
                     msg.Append("账户余额不足\r\n");
             }
             // When the principal is paid in cash, principal plus dividend must fit in the teller's
@@ -273,7 +274,7 @@ namespace TimeShareCapital.Forms
                         //姓名
                         associator.Name,
                         //false取现true转账
-                        false,
+                        cashBox.Result != null && !cashBox.Result.IsCash,
                         //现金/转账账号金额
                         cashBox.Value,
                         //凭证单号
@@ -311,7 +312,7 @@ namespace TimeShareCapital.Forms
                             //姓名
                             associator.Name,
                             //false取现true转账
-                            false,
+                            cashBoxInterest.Result != null && !cashBoxInterest.Result.IsCash,
                             //现金/转账账号金额
                             cashBoxInterest.Value,
                             //凭证单号
@@ -407,17 +408,23 @@ namespace TimeShareCapital.Forms
                 using (ShareCapitalItemForm itemForm = new ShareCapitalItemForm())
                 {
                     itemForm.associator = associator;
-                    if (itemForm.ShowDialog() == DialogResult.OK)
                     {
-                        shareCapitalBusiness = itemForm.result;
+                        shareCapitalBusiness = itemForm.ShowDialog() == DialogResult.OK ? itemForm.result : null;
                         if (shareCapitalBusiness != null)
                         {
                             // A deposit with outstanding loan money cannot be withdrawn. The
-                            // method returns before any deposit fields or amounts are filled, so
-                            // the screen keeps its previous values.
+                            // selection, deposit fields and amounts are cleared before the
+                            // method returns.
                             if (shareCapitalBusiness.SumLoanMoney != 0)
                             {
                                 MessageBox.Show("这笔股金有未完成投放金! 请先完成该笔投放金！\r\n");
+                                shareCapitalBusiness = null;
+                                this.txtStartTime.Text = "?";
+                                this.txtEndTime.Text = "?";
+                                this.txtMoney.Text = "?";
+                                this.txtIntroductor.Text = "?";
+                                cashBox.Value = 0;
+                                cashBoxInterest.Value = 0;
                                 return;
                             }
                             this.txtStartTime.Text =shareCapitalBusiness.OperDate;
