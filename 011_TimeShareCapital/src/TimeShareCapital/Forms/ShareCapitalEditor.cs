@@ -227,6 +227,7 @@ namespace TimeShareCapital.Forms
             }
             catch
             {
+                return false;
             }
             return true;
         }
