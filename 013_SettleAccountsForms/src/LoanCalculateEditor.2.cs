@@ -154,6 +154,7 @@ namespace SettleAccounts.Forms
                             result = Deposit.Ctrl.DemandDepositCtrl.UpdateBussinessId(sn);
                             if (result <= 0)
                             {
+                                Core.Framework.DBManager.Instance().RollbackTrans();
                                 return -1;
                             }
                             BaseBussiness.Ctrl.JournalAccountCtrl.AddOneJournalAccount(
