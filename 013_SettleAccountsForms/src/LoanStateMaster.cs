@@ -224,14 +224,20 @@ namespace SettleAccounts.Forms
                             // A current loan that has not matured still passes through the
                             // ninety-day check. An unreadable out_day skips the check, and the run
                             // goes on.
+                            bool hasOutDay = false;
+                            DateTime outDay = today;
                             try
                             {
-                                DateTime outDay = DateUtil.ToDate(Convert.ToDateTime(r.Cells["out_day"].Value));
-                                SetOutTableLoan(outDay, today, now, r);
+                                outDay = DateUtil.ToDate(Convert.ToDateTime(r.Cells["out_day"].Value));
+                                hasOutDay = true;
                             }
                             catch
                             {
 
+                            }
+                            if (hasOutDay)
+                            {
+                                SetOutTableLoan(outDay, today, now, r);
                             }
                         }
                         #endregion
