@@ -129,11 +129,12 @@ namespace SettleAccounts.Forms
                     dlg.ShowDialog();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+                return false;
             }
-            // Runs even when the report failed, because exceptions above are swallowed.
+            // Runs only when the report was built without an exception.
             return base.PrintMethod(strs);
         }
 
