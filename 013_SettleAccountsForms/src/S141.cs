@@ -253,13 +253,14 @@ namespace SettleAccounts.Forms
             List<decimal> interests = new List<decimal>();
             List<string> accounts = new List<string>();
             DateTime start = DateUtil.ToDate(xDateTimePicker1.DateValue);
-            // Repeats the 21st rule on submit, so a start date the user picked earlier in a
-            // quarter-end month is moved to the 21st; the end date is not changed.
-            if (start.Month == 3 || start.Month == 6 || start.Month == 9 || start.Month == 12)
+            DateTime end = DateUtil.ToDate(xDateTimePicker2.DateValue);
+            // Repeats the 21st rule on submit, so a start date the user picked before the 21st of a
+            // quarter-end month is moved to the 21st when the end date reaches it; the end date is not changed.
+            if ((start.Month == 3 || start.Month == 6 || start.Month == 9 || start.Month == 12)
+                && start.Day < 21 && end.Date >= new DateTime(start.Year, start.Month, 21))
             {
                 start = new DateTime(start.Year, start.Month, 21, start.Hour, start.Minute, start.Second);
             }
-            DateTime end = DateUtil.ToDate(xDateTimePicker2.DateValue);
             decimal rate = InterestCtrl.GetGHQInterest(xDateTimePicker2.DateValue);
             foreach (DataGridViewRow row in xDataGrid1.Rows)
             {
