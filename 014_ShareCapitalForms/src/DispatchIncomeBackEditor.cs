@@ -19,8 +19,8 @@ namespace ShareCapital.Forms
     {
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Set only by a card swipe. The ID-number lookup fills the labels but leaves this as it
-        /// is.
+        /// Set only by a card swipe. The ID-number lookup fills the labels and clears this when
+        /// the entered ID differs from the swiped member's.
         /// </summary>
         SimpleEmployeeMdl associator=null;
         string paperNo = string.Empty;
@@ -191,9 +191,15 @@ namespace ShareCapital.Forms
             if (e.KeyCode == Keys.Return)
             {
                 // Only 15- or 18-character entries are looked up. Lookup errors are swallowed and
-                // the labels keep their old text.
+                // the labels are left showing "?".
                 if (personalId.Text.Length == 15||personalId.Text.Length==18)
                 {
+                    if (associator != null && associator.PersonalId != personalId.Text)
+                    {
+                        associator = null;
+                    }
+                    name.Text = "?";
+                    allMoney.Text = "?";
                     try
                     {
                         com.calvelia.associator.model.AssociatorMdl inforMdl = ServiceUtil.GetService<com.calvelia.associator.contract.IAssociatorServlet>("Associator").GetAssociatorByPersonalId(Session.ConnCode, personalId.Text);
