@@ -507,7 +507,7 @@ namespace ShareCapital.Forms
                     }
                     // The print state is updated before the report is shown. A negative result
                     // goes to the catch, and the page is not shown.
-                    int issu = ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").UpdatePrintStateTrueAndPrintNum(Session.ConnCode, accountNo.Text,card.Text, shareCapitalTransLogs.Count);
+                    int issu = ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").UpdatePrintStateTrueAndPrintNum(Session.ConnCode, accountNo.Text,card.Text, endGiveNotice);
                     if (issu < 0)
                     {
                         throw new Exception("Update Fail");
