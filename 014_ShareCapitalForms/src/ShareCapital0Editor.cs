@@ -73,7 +73,7 @@ namespace ShareCapital.Forms
                  * 由于这里有多处调用
                  * 所以逻辑规则放在中间层,action间不应该相互调用
                  ***************/
-                double remainLoan = Core.Framework.ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").GetRemainLoanByPersonalId(Session.ConnCode, associator.PersonalId);
+                double remainLoan = associator == null ? 0 : Core.Framework.ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").GetRemainLoanByPersonalId(Session.ConnCode, associator.PersonalId);
                 if (remainLoan > 0)
                 {
                     strb.Append("该社员有未完成贷款， 不允许进行退股\r\n");
@@ -509,6 +509,16 @@ namespace ShareCapital.Forms
                 fr.Visible = associator.IsInitAccount;
                 dtr.Visible = Session.GetSwitchOpened(SwitchCode.Net_jieru);
                 tr.Visible = true;
+                // A newly chosen member starts with no share type selected and no amounts loaded.
+                fr.Checked = false;
+                tr.Checked = false;
+                dtr.Checked = false;
+                shareCapitalBusiness = null;
+                txtMoney.Text = string.Empty;
+                cashBox.Value = 0;
+                cashBoxInterest.Value = 0;
+                xPart.Visible = false;
+                cashBox.IsReadOnly = true;
             }
         }
 
@@ -600,12 +610,16 @@ namespace ShareCapital.Forms
                         this.shareCapitalBusiness = shareCapitalItemForm.result;
                         if (shareCapitalBusiness != null)
                         {
-                            // An item with outstanding placed funds cannot be paid out. This
-                            // return leaves the fields as they were before the selection.
+                            // An item with outstanding placed funds cannot be paid out. The item
+                            // is dropped and the per-item share type is unselected.
                             if (shareCapitalBusiness.SumLoanMoney != 0)
                             {
                                 MessageBox.Show(
                                     "这笔股金有未完成投放金! 请先完成该笔投放金！\r\n");
+                                shareCapitalBusiness = null;
+                                xPart.Visible = false;
+                                cashBox.Value = 0;
+                                dtr.Checked = false;
                                 return;
                             }
                             txtStartTime.Text = shareCapitalBusiness.OperDate;
