@@ -124,16 +124,16 @@ namespace ShareCapital.Forms
             // IsInitAccount, so a hidden but checked fr takes the normal path.
             if (fr.Visible && fr.Checked)
             {
-                // ++businessNum sends a value one above the sequence embedded in paperNo.
+                // businessNum is sent as the same sequence embedded in paperNo.
                 result = ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").AddForInit(Session.ConnCode, associator.AccountNo,
                 cbIntroductor.SelectedValue.ToString(), true, Convert.ToDouble(cashBox.Value), lblPersonalId.Text,
-                Session.OperCode, cashBox.Result, paperNo, ++businessNum, txtAbstractMemo.Text, businessNo);
+                Session.OperCode, cashBox.Result, paperNo, businessNum, txtAbstractMemo.Text, businessNo);
             }
             else
             {
                 result = ServiceUtil.GetService<IShareCapitalServlet>("ShareCapital").AddForNormal(Session.ConnCode, associator.AccountNo,
                 cbIntroductor.SelectedValue.ToString(), false, Convert.ToDouble(cashBox.Value), lblPersonalId.Text,
-                Session.OperCode, cashBox.Result, paperNo, ++businessNum, txtAbstractMemo.Text, businessNo, Convert.ToDouble(vInterest.Value), txtEndTime.Text,
+                Session.OperCode, cashBox.Result, paperNo, businessNum, txtAbstractMemo.Text, businessNo, Convert.ToDouble(vInterest.Value), txtEndTime.Text,
                 DateUtil.GetDaysByNoHours(serverTime, Convert.ToDateTime(txtEndTime.Text).AddDays(-1)).Count, dtr.Visible && dtr.Checked);
             }
             return result;
@@ -269,7 +269,10 @@ namespace ShareCapital.Forms
                     print.ShowDialog();
                 }
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
             return true;
         }
         /// <summary>
@@ -338,8 +341,9 @@ namespace ShareCapital.Forms
 
         private void xNumberBox1_TextChanged(object sender, EventArgs e)
         {
-            // Keeps the maturity date in step with the month count.
+            // Keeps the maturity date and its rate in step with the month count.
             txtEndTime.Text = serverTime.AddMonths(xNumberBox1.Value).ToShortDateString();
+            vInterest.Value = Convert.ToDecimal(ServiceUtil.GetService<IInterestServlet>("Interest").GetGJNInterest(Session.ConnCode, txtEndTime.Text));
         }
 
         private void ShareTypeChaged(object sender, EventArgs e)
