@@ -44,6 +44,8 @@ namespace SomeBusiness.Forms
             var interest = xDecimalBox1.Value;
             var total = (decimal) 0;
             var days = DateUtil.GetDaysByNoHours(startDate, endDate);
+            if (source == null)
+                return;
             foreach (var item in days)
             {
                 total += GetRemainMoney(item, source);
