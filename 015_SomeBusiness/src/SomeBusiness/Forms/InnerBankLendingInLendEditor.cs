@@ -73,6 +73,7 @@ namespace SomeBusiness.Forms
             // The edit handler is detached first, so setting the principal here does not trigger a
             // second interest calculation from the text box.
             cashDischarge.xDecimalBox1.TextChanged -= new EventHandler(xDecimalBox1_TextChanged);
+            if (m == null) return;
             cashDischarge.Value = 0;
             cashDischarge.Value = System.Convert.ToDecimal(m.Discharge - m.ChargeForDischarge);
             // Interest runs from the contract start to the day before the server time read at
@@ -131,6 +132,7 @@ namespace SomeBusiness.Forms
 
         private void xDecimalBox1_TextChanged(object sender, EventArgs e)
         {
+            if (m == null) return;
             decimal interest = GetInnerBankLendingInInterest(cashDischarge.Value, System.Convert.ToDecimal(m.InterestDay), System.Convert.ToDecimal(m.PunishInterestDay), m.EndTime, m.StartTime, DateUtil.DayBefore(now));
             cashInterest.Value = interest;
             txtInterest.Text = "合同约定应付利息：" + interest;
