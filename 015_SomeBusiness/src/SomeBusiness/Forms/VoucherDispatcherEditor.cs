@@ -211,7 +211,7 @@ namespace SomeBusiness.Forms
             string filter = string.Empty;
             if (stat != string.Empty && kind != string.Empty)
             {
-                filter = "(" + stat + ") and (" + kind + ") and (code >=" + this.xTextBox1.Text + ")";
+                filter = "(" + stat + ") and (" + kind + ") and (code >= '" + this.xTextBox1.Text.Replace("'", "''") + "')";
             }
             if (string.IsNullOrEmpty(filter))
             {
