@@ -95,7 +95,8 @@ namespace SomeBusiness.Forms
             }
             // The start code must have exactly the total number of digits. Otherwise the list is
             // emptied, and Check treats an empty list as a bad start code.
-            if (this.nbStartCode.Text.Length != this.VOUCHER_CODE_TOTAL_NUM)
+            if (this.nbStartCode.Text.Length != this.VOUCHER_CODE_TOTAL_NUM
+                || this.VOUCHER_CODE_TOTAL_NUM <= this.VOUCHER_CODE_COUNT_NUM)
             {
                 this.xDataGrid1.RowCount = 0;
                 return;
@@ -292,9 +293,10 @@ namespace SomeBusiness.Forms
         {
             ViewMethod.ShowAlertForm("设定成功！");
             // Only the total length changes. The prefix length stays as loaded, and the list is
-            // rebuilt only when the start code is next edited.
+            // rebuilt for the new length.
             VOUCHER_CODE_TOTAL_NUM = CodeLength.Value;
             this.nbStartCode.MaxLength = VOUCHER_CODE_TOTAL_NUM;
+            this.RefreshCodes();
         }
 
     }
