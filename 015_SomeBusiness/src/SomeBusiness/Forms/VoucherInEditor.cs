@@ -99,7 +99,7 @@ namespace SomeBusiness.Forms
         {
             // The suffix is incremented as an integer and zero-padded back to its width: suffix
             // "0098" with offset 3 gives "0101".
-            string end = (Convert.ToInt32(after) + offset).ToString().PadLeft(after.Length, '0');
+            string end = (Convert.ToDecimal(after) + offset).ToString().PadLeft(after.Length, '0');
             return front + end;
         }
 
