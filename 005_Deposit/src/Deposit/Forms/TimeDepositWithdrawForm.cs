@@ -515,6 +515,7 @@ namespace Deposit.Forms
             }
             catch
             {
+                return false;
             }
             return true;
         }
