@@ -93,11 +93,12 @@ namespace ShareCapital.Forms
             {
                 strb.Append("未划股金证\r\n");
             }
-            // The balance check runs only for a positive amount. txtMoney must hold a number by
-            // this point, because "?" or empty text would make Convert.ToDecimal throw.
+            // The balance check runs only for a positive amount. "?" or empty text in txtMoney
+            // counts as no balance.
             if (cashBox.Value > 0)
             {
-                if (cashBox.Value > Convert.ToDecimal(txtMoney.Text))
+                decimal balance;
+                if (!decimal.TryParse(txtMoney.Text, out balance) || cashBox.Value > balance)
                 {
                     strb.Append("账户余额不足\r\n");
                 }
@@ -655,8 +656,7 @@ namespace ShareCapital.Forms
                         else
                         {
                             // A dialog that returns OK with no item selected clears the display
-                            // back to "?". Check would then fail to convert txtMoney if a positive
-                            // amount were entered.
+                            // back to "?", which Check reads as no balance.
                             txtStartTime.Text = "?";
                             txtEndTime.Text = "?";
                             txtMoney.Text = "?";
