@@ -338,23 +338,20 @@ namespace Deposit.Forms
                 {
                     throw new Exception("程序异常");
                 }
-                // The business number is the operator code followed by the sequence, padded to
-                // three digits. For example, code 07 with sequence 5 gives 07005. Sequences above
-                // 999 are not truncated.
-                string businessNo = Session.OperCode + seq.ToString().PadLeft(3, '0');
-                string paperNo = ServiceUtil.GetService<I41Servlet>("Deposit41").GetDeposit41Seq(Session.ConnCode);
-                // PrintBefor takes (paperNo, businessNo, money), but here businessNo is passed
-                // first and paperNo second, so each lands in the other's parameter. Inside, the
-                // value named paperNo is what reaches SetNormalMoveParam. The slip is printed
-                // before the teller confirms, so cancelling at the next prompt still leaves a
-                // printed slip, with nothing recorded.
-                PrintBefor(businessNo,paperNo,ghqInterest);
+                // The paper number is the operator code followed by the sequence, padded to
+                // three digits, as on the other slips. For example, code 07 with sequence 5 gives
+                // 07005. Sequences above 999 are not truncated.
+                string paperNo = Session.OperCode + seq.ToString().PadLeft(3, '0');
+                string businessNo = ServiceUtil.GetService<I41Servlet>("Deposit41").GetDeposit41Seq(Session.ConnCode);
+                // The slip is printed before the teller confirms, so cancelling at the next prompt
+                // still leaves a printed slip, with nothing recorded.
+                PrintBefor(paperNo,businessNo,ghqInterest);
                 if (MessageBox.Show("确认结清利息？", "确认结清？", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 {
                     return;
                 }
                 //结清利息
-                int result = DemandDepositCtrl.DealInterest(accNo,  inTransit, ghqInterest, curTime, businessNo, seq + 1, paperNo);
+                int result = DemandDepositCtrl.DealInterest(accNo,  inTransit, ghqInterest, curTime, paperNo, seq + 1, businessNo);
                 if (result < 0)
                 {
                     MessageBox.Show("结息失败");
