@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Core.Forms;
 using Core.Framework;
 using Core.Ctrl;
+using Core.Model;
 using com.calvelia.common.model;
 using BaseBussiness.Forms;
 using Microsoft.Reporting.WinForms;
@@ -57,7 +58,7 @@ namespace ShareCapital.Forms
         private void ShareCapitalEditor_Load(object sender, EventArgs e)
         {
             // When switch 106 is off, dtr is hidden. SubmitForAdd then always passes false for it.
-            if (!Session.GetSwitchOpened(106))
+            if (!Session.GetSwitchOpened(SwitchCode.Net_jieru))
             {
                 dtr.Visible = false;
             }
