@@ -6,8 +6,8 @@
 #include <string.h>
 #include <sys/stat.h>
 
-/* The managed side passes a default StringBuilder: room for 16 characters plus the terminator. */
-#define TRACK_MAX 16
+/* The managed side passes StringBuilders with room for 256 characters; a card line holds at most 255. */
+#define TRACK_MAX 255
 
 static void card_path(char *path, size_t size)
 {
