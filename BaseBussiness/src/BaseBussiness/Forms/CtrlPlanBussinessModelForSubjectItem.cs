@@ -175,17 +175,17 @@ namespace BaseBussiness.Forms
                 // here.
                 if (mdlForDaySettleMdl != null)
                 {
-                    BorrowCashNum = mdlForDaySettleMdl.First().BorrowCashNum;
-                    BorrowCashSum = mdlForDaySettleMdl.First().BorrowCashSum;
+                BorrowCashNum = mdlForDaySettleMdl.First().BorrowCashNum;
+                BorrowCashSum = mdlForDaySettleMdl.First().BorrowCashSum;
 
-                    BorrowMoveNum = mdlForDaySettleMdl.First().BorrowMoveNum;
-                    BorrowMoveSum = mdlForDaySettleMdl.First().BorrowMoveSum;
+                BorrowMoveNum = mdlForDaySettleMdl.First().BorrowMoveNum;
+                BorrowMoveSum = mdlForDaySettleMdl.First().BorrowMoveSum;
 
-                    LendCashNum = mdlForDaySettleMdl.First().LendCashNum;
-                    LendCashSum = mdlForDaySettleMdl.First().LendCashSum;
+                LendCashNum = mdlForDaySettleMdl.First().LendCashNum;
+                LendCashSum = mdlForDaySettleMdl.First().LendCashSum;
 
-                    LendMoveNum = mdlForDaySettleMdl.First().LendMoveNum;
-                    LendMoveSum = mdlForDaySettleMdl.First().LendMoveSum;
+                LendMoveNum = mdlForDaySettleMdl.First().LendMoveNum;
+                LendMoveSum = mdlForDaySettleMdl.First().LendMoveSum;
                 }
 
 
