@@ -44,10 +44,15 @@ trap stop_all EXIT
 start_services
 case "${1:-test}" in
   test)
+    # Each test is named as it ends; one that hangs is stopped after ten minutes and named, and a
+    # failed run shows the tails of the stand-in's and the database's logs and the free disk.
+    args=(tests/Tests.csproj --no-build -nologo --logger "console;verbosity=normal"
+          --blame-hang-timeout 10m --blame-hang-dump-type none)
     if [ -n "${DISPLAY:-}" ]; then
-      dotnet test tests/Tests.csproj --no-build -nologo
+      dotnet test "${args[@]}" || { tail -n 20 bin/server.log .db/mysqld.err; df -h .; exit 1; }
     else
-      xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj --no-build -nologo
+      xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test "${args[@]}" \
+        || { tail -n 20 bin/server.log .db/mysqld.err; df -h .; exit 1; }
     fi
     ;;
   start)
