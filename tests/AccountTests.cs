@@ -158,12 +158,13 @@ namespace Tests
         {
             string pid = Member(founder: true);
             Form master = Ui.Open("社员维护");
+            Ui.Set(master, "txtPeronalId", pid);
+            Press(master, "query");
+            Ui.Find<DataGridView>(master, "xDataGrid1").Rows[0].Selected = true;
             Devices(null, "135790");
             string card = null;
             string shown = Press(master, "btnNewShareCapital", Answer("NewShareCapitalEditor", f =>
             {
-                Ui.Set(f, "txtPersonalId", pid);
-                Raise(Ui.Find<Control>(f, "query"), "Click");
                 Ui.Find<CheckBox>(f, "cbIsInitAccount").Checked = true;
                 card = (string)Ui.Find<ComboBox>(f, "cbCapital").SelectedValue;
                 Ui.Set(f, "txtCapital", card);

@@ -145,6 +145,7 @@ namespace Associator.Forms
                     AssociatorMdl mdl = xDataGrid1.SelectedRows[0].DataBoundItem as AssociatorMdl;
                     if (mdl != null)
                     {
+                        nsce.associatorMdl = mdl;
                         nsce.ShowDialog();
                         if (nsce.DialogResult == DialogResult.OK)
                         {

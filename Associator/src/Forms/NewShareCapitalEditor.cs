@@ -30,6 +30,12 @@ namespace Associator.Forms
 
             if (list.Count > 0)
                 cbCapital.SelectedIndex = 0;
+
+            if (associatorMdl != null)
+            {
+                txtPersonalId.Text = associatorMdl.PersonalId;
+                query_Click(sender, e);
+            }
         }
 
         private void btnWrite_Click(object sender, EventArgs e)
