@@ -20,7 +20,7 @@ namespace ShareCapital.Forms
     {
         private System.ComponentModel.IContainer components = null;
 
-        //临时存贮的划卡员工信息
+        //临时存贮的划卡或按身份证号查得的员工信息
         SimpleEmployeeMdl associator = null;
 
 
@@ -182,6 +182,12 @@ namespace ShareCapital.Forms
             {
                 if (personalId.Text.Length == 15 || personalId.Text.Length == 18)
                 {
+                    if (this.associator != null && this.associator.PersonalId != personalId.Text)
+                    {
+                        this.associator = null;
+                    }
+                    name.Text = "?";
+                    allMoney.Text = "?";
                     try
                     {
                         com.calvelia.associator.model.AssociatorMdl associator = Core.Framework.ServiceUtil.GetService<
@@ -193,6 +199,10 @@ namespace ShareCapital.Forms
                             if (rd0.Checked) type = Convert.ToInt32(rd0.Tag);
                             if (rd1.Checked) type = Convert.ToInt32(rd1.Tag);
                             name.Text = associator.Name;
+                            if (this.associator == null)
+                            {
+                                this.associator = Core.Framework.ServiceUtil.GetService<ISimpleEmployeeServlet>("SimpleEmployee").GetSimpleEmployeeByPersonalIdOnly(Core.Framework.Session.ConnCode, associator.PersonalId);
+                            }
                             double remain = Core.Framework.ServiceUtil.GetService<IDispatchServlet>("Dispatch").
                                 GetRemainForBonus(Core.Framework.Session.ConnCode,type,associator.PersonalId);
                             allMoney.Text = remain.ToString();
