@@ -142,6 +142,15 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Text typed into a box and Enter pressed.
+        /// </summary>
+        private static void Enter(Form f, string name, string text)
+        {
+            Ui.Set(f, name, text);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Control>(f, name), new object[] { new KeyEventArgs(Keys.Return) });
+        }
+
         private static void Cash(Form f, decimal value, string name = "cashBox")
         {
             Ui.Find<CashBoxControl>(f, name).Value = value;
@@ -220,13 +229,27 @@ namespace Tests
                 Assert.Contains("200", shown);
             }
             Assert.Equal(100m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 215 AND extend = ?p", "?p", PersonalId(card)));
+
+            // an ID number typed after another member's swipe: the slip names the typed member
+            string other = Member();
+            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('社员股金分红', 20, 215, 300, NOW(), '001', ?p)",
+                "?p", PersonalId(other));
+            using (Form f = Ui.Open("分红支取"))
+            {
+                Swipe(f, "btnPerson", card);
+                Enter(f, "personalId", PersonalId(other));
+                Cash(f, 100);
+                string shown = Submit(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Contains("associatorCode=S" + other.Substring(6), shown);
+            }
         }
 
         [Fact]
         public void S4_PaySurplusReturnFromBusinessNumMaster()
         {
             string card = Member();
-            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('盈余返还', 20, 220, 150, NOW(), '001', ?p)",
+            Exec("INSERT INTO journal_account (name, first_subject_id, second_subject_id, lend, create_time, create_oper_code, extend) VALUES ('盈余返还', 20, 220, 250, NOW(), '001', ?p)",
                 "?p", PersonalId(card));
             Till(5);
             string allMoney = null;
@@ -245,7 +268,26 @@ namespace Tests
                 return true;
             }))
                 Ui.Click(master, "xButton10");
-            Assert.Equal("150", allMoney);
+            Assert.Equal("250", allMoney);
+            Assert.Equal(150m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 220 AND extend = ?p", "?p", PersonalId(card)));
+
+            // the member by ID number, no card swiped: the slip is printed for that member
+            string shown = null;
+            using (Form master = Ui.Open("业务笔数"))
+            using (new Modals(d =>
+            {
+                if (d.GetType().Name == "DispatchIncomeBackEditor")
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        Enter(d, "personalId", PersonalId(card));
+                        Cash(d, 100);
+                        shown = Submit(d);
+                        d.Close();
+                    }));
+                return true;
+            }))
+                Ui.Click(master, "xButton10");
+            Assert.Contains("associatorCode=S" + card.Substring(6), shown);
             Assert.Equal(50m, Dec("SELECT SUM(lend - borrow) FROM journal_account WHERE second_subject_id = 220 AND extend = ?p", "?p", PersonalId(card)));
         }
 

@@ -19,8 +19,7 @@ namespace ShareCapital.Forms
     {
         private System.ComponentModel.IContainer components = null;
         /// <summary>
-        /// Set only by a card swipe. The ID-number lookup fills the labels and clears this when
-        /// the entered ID differs from the swiped member's.
+        /// Set by a card swipe, or by the ID-number lookup when no member with that ID was swiped.
         /// </summary>
         SimpleEmployeeMdl associator=null;
         string paperNo = string.Empty;
@@ -152,8 +151,8 @@ namespace ShareCapital.Forms
                         }
                         printForm.Report.ReportPath = @"Rdlc\TimeDepositReturn.rdlc";
                         int TransCode = 219;
-                        // Reads the card-swiped member. Without one this throws and ends in the
-                        // catch below.
+                        // Reads the swiped or looked-up member. Without one this throws and ends
+                        // in the catch below.
                         printForm.SetNormalTimeDepositRetrunParam(shareCapitalSeq, TransCode, Session.CompanyName, associator.AccountNo, Session.OperCode, associator.Name, false, cashBox.Value, paperNo, associator.AssociatorCode);
                         printForm.RefreshReport();
                         printForm.ShowDialog();
@@ -207,6 +206,10 @@ namespace ShareCapital.Forms
                         if (inforMdl != null && !string.IsNullOrEmpty(inforMdl.PersonalId))
                         {
                             name.Text = inforMdl.Name;  
+                            if (associator == null)
+                            {
+                                associator = ServiceUtil.GetService<ISimpleEmployeeServlet>("SimpleEmployee").GetSimpleEmployeeByPersonalIdOnly(Session.ConnCode, inforMdl.PersonalId);
+                            }
                             double allMoney=ServiceUtil.GetService<IDispatchServlet>("Dispatch").GetRemainForBonus(Session.ConnCode, 220, inforMdl.PersonalId);
                             this.allMoney.Text = allMoney.ToString();
                           
