@@ -30,7 +30,7 @@ namespace BaseBussiness.Forms
         private XDateTimePicker xDateTimePicker1;
         private System.Collections.Generic.List<PlanBusinessMdl> source;
         private XButton xButton3;
-        private List<DaySettleMdl> daySettleSource;
+        private List<DaySettleMdl> daySettleSource = new List<DaySettleMdl>();
         private XButton DaySettle;
         private DataGridViewTextBoxColumn nameDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn abstractMemoDataGridViewTextBoxColumn;

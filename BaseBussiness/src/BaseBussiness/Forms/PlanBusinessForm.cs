@@ -35,7 +35,7 @@ namespace BaseBussiness.Forms
             return true;
         }
         List<PlanBusinessMdl> source;//常用事务类
-        List<DaySettleMdl> daySettleSource;//日结数据模型
+        List<DaySettleMdl> daySettleSource = new List<DaySettleMdl>();//日结数据模型
         private void PlanBusinessForm_Load(object sender, EventArgs e)
         {
           
