@@ -118,10 +118,9 @@ namespace SomeBusiness.Forms {
         /// 查询
         /// </summary>
         private void btnSubmitQuery_Click(object sender, EventArgs e) {
-            // Both bounds use DateWithZeroTime, so the end date means midnight at its start. A
-            // range ending on a given day keeps only rows stamped exactly at that midnight. The
+            // The end bound is midnight after the end date, so the whole end day is kept. The
             // dates are formatted with the current culture's ToString.
-            string exp = string.Format("create_time >= '{0}' and create_time <= '{1}'", this.dtpStart.DateWithZeroTime.ToString(), this.dtpEnd.DateWithZeroTime.ToString());
+            string exp = string.Format("create_time >= '{0}' and create_time < '{1}'", this.dtpStart.DateWithZeroTime.ToString(), this.dtpEnd.DateWithZeroTime.AddDays(1).ToString());
             base.FilterSource(exp);
         }
     }
